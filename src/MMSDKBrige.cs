@@ -17,12 +17,14 @@ public class MMSDKBrige : MonoSingleton<MMSDKBrige>
     public enum IOSSDKType
     {
         None,
+        Null = None,
         HeyiJoy,
         WeChatAndQQ
     }
     public enum AndroidSDKType
     {
         None = 0,
+        Null = None,
         U8 = 10,
         MiSDK = 11,
         QuickSDK = 12,

@@ -1,4 +1,3 @@
-using IxdeZo.Config;
 using IxdeZo.Data;
 using IxdeZo.DataInterface;
 using IxdeZo.Modules.ItemContent;

@@ -422,8 +422,8 @@ namespace IxdeZo.Data
 
             // The local keys must match those in Load, and each save also pushes the same lists to
             // the server.
-            FensaVel.SerializeSingleton<LocalSaveDataManager>.Instance.SaveHeroData<EDActivitySaveData>("SumDiamondActivityInfo", listSumUp);
-            FensaVel.SerializeSingleton<LocalSaveDataManager>.Instance.SaveHeroData<EDActivitySaveData>("DailyDiamondActivity", listDailyDiamond);
+            FensaVel.SerializeSingleton<LocalSaveDataManager>.Instance.SaveHeroData("SumDiamondActivityInfo", listSumUp);
+            FensaVel.SerializeSingleton<LocalSaveDataManager>.Instance.SaveHeroData("DailyDiamondActivity", listDailyDiamond);
 
             Singleton<ServerDataManager>.Instance.SavePurchaseActivityData(listSumUp,listDailyDiamond);
         }
@@ -435,7 +435,7 @@ namespace IxdeZo.Data
             {
                 listA.Add(pair.Value.GetSaveData());
             }
-            FensaVel.SerializeSingleton<LocalSaveDataManager>.Instance.SaveHeroData<SevenDayActivitySaveData>("SevenDayPurchaseSaveData", listA);
+            FensaVel.SerializeSingleton<LocalSaveDataManager>.Instance.SaveHeroData("SevenDayPurchaseSaveData", listA);
             Singleton<ServerDataManager>.Instance.SaveSevenDayDiamondData(listA);
         }
 

@@ -109,7 +109,7 @@ namespace IxdeZo.Role
                 foreach (var mate in teamMates)
                 {
                     float distance = 0;
-                    if (mate.RoleBehaviorData.RoleType == RoleType.Player)
+                    if (mate.RoleBehaviorData.RoleType == RoleTypeEnum.Player)
                     {
                         // Repulsion starts below 2/1.2, about 1.67 units; at 1 unit apart it is
                         // (2-1.2)*3 = 2.4 from the player and 0.64 from other mates.

@@ -82,7 +82,7 @@ namespace IxdeZo.UI
             {
                 label_commonTip.text = "闯关宝箱中赠送";
             }
-            else if (thisItemInfo.FromType == ItemReduceType.Normal)
+            else if (thisItemInfo.FromType == ItemFromType.Normal)
             {
                 label_commonTip.text = Localization.Get("killBossInCommonStage");
             }
@@ -114,7 +114,7 @@ namespace IxdeZo.UI
             {
                 FensaVel.UI.MMUIManager.Instance.OpenWindow("BigMapWindow");
             }
-            else if (thisItemInfo.FromType == ItemReduceType.Normal)
+            else if (thisItemInfo.FromType == ItemFromType.Normal)
             {
                 FensaVel.UI.MMUIManager.Instance.OpenWindow("BigMapWindow");
             }

@@ -6,6 +6,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using XLua;
 using LuaAPI = XLua.LuaDLL.Lua;
+using RealStatePtr = System.IntPtr;
 
 namespace XLua.CSObjectWrap
 {

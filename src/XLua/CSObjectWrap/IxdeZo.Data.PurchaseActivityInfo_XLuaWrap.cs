@@ -5,6 +5,7 @@ using UnityEngine;
 #endif
 using XLua;
 using LuaAPI = XLua.LuaDLL.Lua;
+using RealStatePtr = System.IntPtr;
 
 namespace XLua.CSObjectWrap
 {

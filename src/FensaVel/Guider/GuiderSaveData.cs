@@ -1,0 +1,13 @@
+using System;
+
+namespace FensaVel.Guider
+{
+    /// <summary>
+    /// 新手引导存储数据, sent as a list to the server ("guiderData"); no field is read outside
+    /// GuiderManager.
+    /// </summary>
+    [Serializable]
+    public class GuiderSaveData
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace FensaVel.UI
+{
+    /// <summary>
+    /// 窗口所属场景。
+    /// </summary>
+    public enum GameSceneEnum
+    {
+        MainMenu
+    }
+}

@@ -1,0 +1,12 @@
+namespace IxdeZo.Data
+{
+    /// <summary>
+    /// Condition of a purchase activity reward.
+    /// </summary>
+    public enum ActivityNeededType
+    {
+        MonthCard,
+        UltraCard,
+        Privilege
+    }
+}

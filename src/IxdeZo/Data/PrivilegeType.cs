@@ -1,0 +1,12 @@
+namespace IxdeZo.Data
+{
+    /// <summary>
+    /// Card privilege of the player.
+    /// </summary>
+    public enum PrivilegeType
+    {
+        Normal,
+        MonthCard,
+        UltraCard
+    }
+}

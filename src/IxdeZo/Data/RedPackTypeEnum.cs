@@ -1,0 +1,10 @@
+namespace IxdeZo.Data
+{
+    /// <summary>
+    /// 红包类型 (SendRedPack / SendGuildRedPack argument).
+    /// No caller names a member.
+    /// </summary>
+    public enum RedPackTypeEnum
+    {
+    }
+}

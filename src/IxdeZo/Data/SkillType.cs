@@ -1,0 +1,11 @@
+namespace IxdeZo.Data
+{
+    /// <summary>
+    /// 技能类型.
+    /// </summary>
+    public enum SkillType
+    {
+        Active,
+        Passive
+    }
+}
