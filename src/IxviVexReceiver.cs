@@ -1,5 +1,6 @@
 using UnityEngine;
 using JsonOrg;
+using IxdeZo.Data;
 
 /// <summary>
 /// Receives string messages sent from Java by GameObject name. Method names are matched by string,

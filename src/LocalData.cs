@@ -114,6 +114,7 @@ public class LocalData : MonoSingleton<LocalData>
     public List<GuildBossAttendRewardData> GuildBossAttendRewardDataList = new List<GuildBossAttendRewardData>();
     public List<GuildBossTotalDamageRewardData> GuildBossTotalDamageRewardDataList = new List<GuildBossTotalDamageRewardData>();
     public List<GuildTaskData> GuildTaskDataList = new List<GuildTaskData>();
+    public List<FensaVel.Guider.ModuleUnlockData> ModuleUnlockDataList = new List<FensaVel.Guider.ModuleUnlockData>();
 
     public List<UpgradeTaskData> UpgradeTaskDataList = new List<UpgradeTaskData>();
     public List<UpgradeHeroTypeRewardData> UpgradeHeroTypeDataList = new List<UpgradeHeroTypeRewardData>();

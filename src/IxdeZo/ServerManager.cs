@@ -33,6 +33,7 @@ namespace IxdeZo
         public CachedWaitingRequest CachedRequest { get; private set; }
 
         private ServerConnection connection;
+        private string loginUserName;
         private readonly Queue<KeyValuePair<string, JsonData>> unsent = new Queue<KeyValuePair<string, JsonData>>();
 
         // 服务器时间 = 本机时间 + 偏移（只信任本机流逝的时间，不信任本机时钟）
@@ -78,6 +79,11 @@ namespace IxdeZo
         /// </summary>
         public void Send(string eventName, JsonData data, string waitEventName)
         {
+            if (eventName == "login")
+            {
+                // 断线重连时用同一账号恢复会话
+                loginUserName = data["userName"].ToString();
+            }
             if (!string.IsNullOrEmpty(waitEventName) && !CachedWaitingRequest.NoCachedEventList.Contains(eventName))
             {
                 CachedRequest = new CachedWaitingRequest(eventName, data, waitEventName);
@@ -133,7 +139,7 @@ namespace IxdeZo
             if (User.Me.CurHero != null)
             {
                 JsonData data = new JsonData();
-                data["userName"] = string.IsNullOrEmpty(MMSDKBrige.SDKUserName) ? SystemInfo.deviceUniqueIdentifier : MMSDKBrige.SDKUserName;
+                data["userName"] = loginUserName;
                 data["HeroUUID"] = User.Me.CurHero.HeroUUID;
                 data["versionCode"] = GameManager.LocalVersionCode;
                 data["deviceId"] = SystemInfo.deviceUniqueIdentifier;

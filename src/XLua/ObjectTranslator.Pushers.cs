@@ -4,8 +4,8 @@ using UnityEngine;
 namespace XLua
 {
     /// <summary>
-    /// 生成代码用到的按类型压栈函数：每个都和 Push 一样把值压成 Lua 对象。
-    /// 枚举参数写成 System.Enum，这样各个枚举由各自的模块补上时，用到它的包装类可以分别编进来。
+    /// The typed pushers the generated wrappers call; each pushes its value like Push. The enum
+    /// parameters are System.Enum so that a wrapper enters the build as soon as its own enum exists.
     /// </summary>
     public partial class ObjectTranslator
     {

@@ -213,7 +213,7 @@ namespace GameServer
             reply["NeedAllData"] = needAllData;
             if (needAllData)
             {
-                reply["recoveryData"] = Copy(hero["recovery"]);
+                reply["recoveryData"] = Recovery(hero);
             }
             reply["announcement"] = Copy(Settings["announcement"]);
             return reply;
@@ -416,6 +416,10 @@ namespace GameServer
             JsonData plate = new JsonData();
             plate["plateReward"] = "[]";
             reply["plateReward"] = plate;
+            // Card state, activity calendar and turntable slots (stores and tasks part).
+            StoreAndTaskFields(hero, reply);
+            // Friend lists and guild state (social part).
+            SocialFields(hero, reply);
             return reply;
         }
     }

@@ -75,6 +75,22 @@ namespace GameServer
             Save();
         }
 
+        /// <summary>
+        /// The hero's stored sections as the client reads them back; a section the client never sent
+        /// because it had nothing to keep is answered as empty.
+        /// </summary>
+        JsonData Recovery(JsonData hero)
+        {
+            JsonData recovery = Copy(hero["recovery"]);
+            if (!recovery.ContainsKey("guildBossSaveData"))
+            {
+                // No guild-boss reward claimed yet.
+                recovery["guildBossSaveData"] = JsonMapper.ToObject(
+                    "{\"guildRankRewardRecord\":\"False\",\"totalDamageRewardRecord\":\"[]\",\"killRewardRecord\":\"[]\"}");
+            }
+            return recovery;
+        }
+
         [Request("recoveryData")]
         JsonData RecoveryData(Session session, JsonData data)
         {
@@ -84,7 +100,7 @@ namespace GameServer
                 return Result(false);
             }
             JsonData reply = Result(true);
-            reply["recoveryData"] = Copy(Heroes[uuid]["recovery"]);
+            reply["recoveryData"] = Recovery(Heroes[uuid]);
             return reply;
         }
     }

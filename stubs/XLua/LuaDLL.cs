@@ -41,6 +41,7 @@ namespace XLua.LuaDLL
             luaL_where(L, 1);
             lua_pushstring(L, message);
             lua_concat(L, 2);
+            StaticLuaCallbacks.NoteError();
             return ERROR_SENTINEL;
         }
 

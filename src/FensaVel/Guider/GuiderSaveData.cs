@@ -9,5 +9,11 @@ namespace FensaVel.Guider
     [Serializable]
     public class GuiderSaveData
     {
+        /// <summary>
+        /// GuiderTag 的成员名
+        /// </summary>
+        public string Tag;
+
+        public bool IsFinished;
     }
 }

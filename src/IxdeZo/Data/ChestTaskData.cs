@@ -16,5 +16,14 @@ namespace IxdeZo.Data
         public string RewardType;
 
         public int RewardNum;
+
+        public string TaskName;
+
+        public string TaskIconString;
+
+        /// <summary>
+        /// 需要的活跃度
+        /// </summary>
+        public int TargetValue;
     }
 }

@@ -16,5 +16,25 @@ namespace IxdeZo.Data
         public string RewardType;
 
         public int RewardNum;
+
+        public string TaskName;
+
+        public string TaskDescribe;
+
+        public string TaskIconString;
+
+        public string TaskJumpKey;
+
+        public int TargetValue;
+
+        /// <summary>
+        /// 计数的事件名（多个用 . 分隔）:数据名
+        /// </summary>
+        public string DataString;
+
+        /// <summary>
+        /// 领取后增加的活跃度
+        /// </summary>
+        public int LivenessNum;
     }
 }

@@ -112,6 +112,14 @@ namespace IxdeZo.Data
 
         private int meltValueCost;
 
+        /// <summary>
+        /// 要制作的装备比英雄已装备的新（红点提示用）
+        /// </summary>
+        public bool IsNew
+        {
+            get { return EquipToMake.IsNew; }
+        }
+
         public int MeltValueCost
         {
             get

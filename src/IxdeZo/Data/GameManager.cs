@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using FensaVel.UI;
 using IxdeZo.AB;
 using IxdeZo.Lua;
@@ -59,6 +58,7 @@ namespace IxdeZo.Data
             MonoSingleton<LocalData>.Instance.Load(Singleton<AssetBundleManager>.Instance.AssetBundleData);
             InitLocalData();
             InitEventListener();
+            LoadAutoLoadWindows();
             OpenLoginWindow();
         }
 
@@ -105,8 +105,11 @@ namespace IxdeZo.Data
             MonthCardManager.Instance.InitLocalData();
             GuildStoreManager.Instance.InitLocalData();
             GuildTaskManager.Instance.InitLocalData();
+            FensaVel.Guider.GuiderManager.Instance.InitLocalData();
             UpgradeManager.Instance.InitLocalData();
             RandomNameManager.Instance.InitLocalData();
+            // 可选宝箱的奖励要用到天赋、宠物、时装和宝石表，所以放在最后
+            ItemManager.Instance.LoadChooseRewardList();
         }
 
         /// <summary>各管理器注册服务器消息与数据事件，只执行一次</summary>
@@ -148,6 +151,22 @@ namespace IxdeZo.Data
             UpgradeManager.Instance.InitEventListener();
             GameStatisticsData.Instance.InitEventListener();
             NewLogicManager.Instance.InitEventListener();
+            FensaVel.Guider.GuiderManager.Instance.InitEventListener();
+        }
+
+        /// <summary>
+        /// 预先建立标记为自动加载的窗口（隐藏）：子窗口在父窗口未打开时要先有窗口对象，
+        /// MMUIManager 才能取到它给父窗口的参数。
+        /// </summary>
+        private void LoadAutoLoadWindows()
+        {
+            foreach (MMUIWindowInfo windowInfo in Singleton<MMUIManager>.Instance.AllUIWindowInfo.Values)
+            {
+                if (windowInfo.IsAutoLoad)
+                {
+                    windowInfo.CreateWindowObject();
+                }
+            }
         }
 
         /// <summary>
@@ -188,6 +207,11 @@ namespace IxdeZo.Data
             isLoadingStage = true;
             DateTime startTime = DateTime.Now;
             Singleton<MMUIManager>.Instance.OpenWindow("LoadingPopup");
+            // 主场景（地图根节点 "Environment"）只加载一次
+            if (GameObject.Find("Environment") == null)
+            {
+                UnityEngine.SceneManagement.SceneManager.LoadScene("Main", UnityEngine.SceneManagement.LoadSceneMode.Additive);
+            }
             StageShell.Instance.Initialize((float progress) =>
             {
                 Singleton<LoadProgressEvent>.Instance.InvokeLoadProgress(progress, "MainScene");
@@ -230,21 +254,6 @@ namespace IxdeZo.Data
             Singleton<MailBoxManager>.Instance.ResetMailBoxData();
             Singleton<GuildDataManager>.Instance.ResetModule();
             Singleton<MMUIManager>.Instance.OpenWindow(LoginWindowKey);
-        }
-
-        /// <summary>TimeHelper.StartDelayAction 的计时协程</summary>
-        public void DelayAction(Action action, float delay)
-        {
-            StartCoroutine(RunDelayAction(action, delay));
-        }
-
-        private IEnumerator RunDelayAction(Action action, float delay)
-        {
-            yield return new WaitForSeconds(delay);
-            if (action != null)
-            {
-                action();
-            }
         }
     }
 }

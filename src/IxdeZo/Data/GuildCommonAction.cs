@@ -1,11 +1,18 @@
 namespace IxdeZo.Data
 {
     /// <summary>
-    /// 公会日志行为 (action of a guild log entry).
-    /// No caller names a member; values read from tables or the server parse by number until
-    /// names are added.
+    /// 公会日志的行为 (GuildCommonLogData.Action, the server's "action" name).
     /// </summary>
     public enum GuildCommonAction
     {
+        Create,
+        Join,
+        Leave,
+        Kicked,
+        ChangeLeader,
+        Improve,
+        Demote,
+        Donate,
+        LevelUp
     }
 }

@@ -956,7 +956,17 @@ namespace IxdeZo.Data
             LoadRefineData(Local.LoadHeroDataList<RefineAttriSaveData>("_RefineData"));
             LoadArtifactData(Local.LoadHeroDataList<ArtifactSaveData>("_ArtifactData"));
             LoadDungeonData(Local.LoadHeroDataList<DungeonSaveData>("_DungeonData"));
+            OnDataLoaded();
+        }
+
+        /// <summary>读入存档后：重新计算属性，当前关卡跟随读入的闯关进度</summary>
+        private void OnDataLoaded()
+        {
             UpdateUniversalData();
+            if (User.Me.CurHero == this)
+            {
+                Singleton<StageManager>.Instance.Refresh();
+            }
         }
 
         private void LoadCommonData(HeroCommonSaveData data)
@@ -1069,7 +1079,7 @@ namespace IxdeZo.Data
                 foreach (FashionSaveData save in wearList)
                 {
                     FashionInfo fashion = Singleton<FashionManager>.Instance.GetFashionCopy(save.FashionId);
-                    fashion.IsEquiped = true;
+                    fashion.OnEquiped();
                     BodyFashionList[fashion.FaPosition] = fashion;
                 }
             }
@@ -1223,7 +1233,7 @@ namespace IxdeZo.Data
                     DungeonPassList[Int(dungeon[i]["DungeonId"])] = Int(dungeon[i]["PassStageId"]);
                 }
             }
-            UpdateUniversalData();
+            OnDataLoaded();
         }
 
         private static JsonData Section(JsonData data, string key)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using UnityEngine;
-using IxdeZo.ExcelToCSharp;
 using Random = UnityEngine.Random;
 
 
@@ -44,7 +43,7 @@ namespace IxdeZo.Data
         {
             // Always reads from the current player object, so this overload serves PLAYER and
             // SERVER sources; DUNGEON tasks ignore the carrier inside GetData.
-            GetData(PlayerManager.Instance.GetPlayer(), DataKey);
+            GetData(User.Me.CurHero, DataKey);
         }
 
         /// <summary>
@@ -53,11 +52,12 @@ namespace IxdeZo.Data
         /// <param name="resultType"></param>
         public void RefreshData(int resultType)
         {
-            // Only records the request with the dungeon manager; CurrentValue is not changed here.
-            IxdeZoDungeonManager.Instance.SetRefreshDataAfterFinishDungeon(ID, resultType);
+            // The value arrives from outside (a tier, a count); completion is judged on it at once.
+            CurrentValue = resultType;
+            IsCompleted = CurrentValue >= TargetValue;
         }
 
-        public void FinishTask()
+        public virtual void FinishTask()
         {
             // The boxed CurrentValue becomes the carrier, so PLAYER and SERVER tasks look the key
             // up on that int rather than on the player.
@@ -69,7 +69,7 @@ namespace IxdeZo.Data
             UpdateSpecialTaskState();
         }
 
-        public void GetData(object carrier, string key)
+        public virtual void GetData(object carrier, string key)
         {
             // Only REFLECTION writes CurrentValue; the other two kinds leave it unchanged.
             switch (TheDataGetType)
@@ -93,7 +93,7 @@ namespace IxdeZo.Data
                     }
                     // With an unlisted source, data stays null and is still handed to the lookup.
                     CurrentValue =
-                                    IxdeZoUtils.GetDataByPropertyName(data, key);
+                                    TaskDataHelper.GetDataByPropertyName(data, key);
                         break;
                     
                 case DataGetType.DEFINED_FUNCTION:
@@ -154,10 +154,8 @@ namespace IxdeZo.Data
             // The ID is stored under the type's full name, and the data under ID plus that name,
             // e.g. ID 12 gives key "12" followed by the full name. TimeRefreshTaskData must be
             // non-null here.
-            LocalSaveManager.SaveObject(ID, TimeRefreshTaskData.GetType().FullName,
-                IxdeZoUtils.GetDataBasePath(IxdeZoUtils.Context));
-            LocalSaveManager.SaveObject(TimeRefreshTaskData, ID + TimeRefreshTaskData.GetType().FullName,
-                IxdeZoUtils.GetDataBasePath(IxdeZoUtils.Context));
+            LocalSaveDataManager.Instance.SaveHeroData(TimeRefreshTaskData.GetType().FullName, ID);
+            LocalSaveDataManager.Instance.SaveHeroData(ID + TimeRefreshTaskData.GetType().FullName, TimeRefreshTaskData);
         }
 
         /// <summary>
@@ -167,28 +165,27 @@ namespace IxdeZo.Data
         {
             // The key is built from the current instance's type, so TimeRefreshTaskData must
             // already hold an object before loading.
-            TimeRefreshTaskData = (TaskRefreshTimeData)LocalSaveManager.GetObject(ID + TimeRefreshTaskData.GetType().FullName,
-                typeof(TaskRefreshTimeData), IxdeZoUtils.GetDataBasePath(IxdeZoUtils.Context));
+            TimeRefreshTaskData = LocalSaveDataManager.Instance.LoadHeroData<TaskRefreshTimeData>(ID + TimeRefreshTaskData.GetType().FullName);
         }
 
-        public int ID { get; private set; }
-        public string TaskSource { get; private set; }
-        public List<RewardInfo> RewardList { get; private set; }
-        public int TargetValue { get; private set; }
-        public bool IsCompleted { get; private set; }
-        public bool IsReceived { get; private set; }
+        public int ID { get; protected set; }
+        public virtual string TaskSource { get; protected set; }
+        public List<CommonRewardData> RewardList { get; protected set; }
+        public int TargetValue { get; protected set; }
+        public virtual bool IsCompleted { get; protected set; }
+        public virtual bool IsReceived { get { return isReceived; } }
         /// <summary>
         /// 每日任务里的限时任务特有的数据
         /// </summary>
-        public TaskRefreshTimeData TimeRefreshTaskData { get; private set; }
-        public string TaskName { get; private set; }
-        public string TaskDescribe { get; private set; }
-        public string TaskIconString { get; private set; }
-        public string TaskJumpKey { get; private set; }
-        public TaskTypeKey TaskTypeKey { get; private set; }
-        public string Para2 { get; private set; }
-        public CompleteType ThisTaskCompleteType { get; private set; }
-        public int CurrentValue { get; private set; }
+        public TaskRefreshTimeData TimeRefreshTaskData { get; protected set; }
+        public string TaskName { get; protected set; }
+        public string TaskDescribe { get; protected set; }
+        public string TaskIconString { get; protected set; }
+        public string TaskJumpKey { get; protected set; }
+        public TaskType TaskTypeKey { get; protected set; }
+        public int Para2 { get; protected set; }
+        public TaskCompleteType ThisTaskCompleteType { get { return IsReceived ? TaskCompleteType.Received : IsCompleted ? TaskCompleteType.Complete : TaskCompleteType.Uncomplete; } }
+        public int CurrentValue { get; protected set; }
         public DataSource TaskDataType { get; set; }
         public string DataString { get; set; }
         public DataGetType TheDataGetType { get; set; }

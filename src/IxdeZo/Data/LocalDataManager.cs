@@ -11,10 +11,11 @@ namespace IxdeZo.Data
     [Hotfix(HotfixFlag.Stateless)]
     public class LocalDataManager : Singleton<LocalDataManager>
     {
-        /// <summary>与职业有关的数据（精炼属性表）</summary>
+        /// <summary>与职业有关的数据（精炼属性表、装备表）</summary>
         public void SetHeroBasedData(HeroType type)
         {
             Singleton<EquipRefineManager>.Instance.GetTableBasedOnHeroType(type);
+            Singleton<EquipManager>.Instance.SetTableToUseBasedOnCurHero(type);
         }
 
         /// <summary>新英雄创建后：初始化全部模块并保存一份（本地与服务器）</summary>

@@ -91,7 +91,7 @@ namespace IxdeZo.Data
         {
             get
             {
-                return SkillName;
+                return AttriDescribe;
             }
         }
 

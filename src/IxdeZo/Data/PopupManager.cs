@@ -9,6 +9,7 @@ using XLua;
 
 namespace IxdeZo.Data
 {
+	using Camera = UnityEngine.Camera;
 	/// <summary>
 	/// 弹窗信息监听管理
 	/// </summary>

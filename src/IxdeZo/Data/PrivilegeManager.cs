@@ -14,6 +14,11 @@ namespace IxdeZo.Data
     public class PrivilegeManager : Singleton<PrivilegeManager>
     {
         /// <summary>
+        /// VIP tiers named by the code (Gold = VIP2).
+        /// </summary>
+        public enum UserRank { Gold = 2 }
+
+        /// <summary>
         /// Configured tiers keyed by tier ID; Privilege looks the current tier up here, so every
         /// tier the server can report must have an entry.
         /// </summary>

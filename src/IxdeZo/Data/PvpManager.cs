@@ -182,7 +182,7 @@ namespace IxdeZo.Data
             // The opponent list and ranks are filled in before the event is raised and the window
             // opened, so listeners and the window read the new data.
             Singleton<MessageManager>.Instance.CastEvent("Data", "enterPvp");
-            Singleton<MMUIManager>.Instance.OpenWindow("PvpWindow", new Hashtable[0]);
+            Singleton<MMUIManager>.Instance.OpenWindow("PvpWindow", new Hashtable());
         }
 
         private void HandlerRefreshPvpList(JsonData data)
@@ -221,7 +221,7 @@ namespace IxdeZo.Data
                 // The tally is cleared after the fight starts and again when the result arrives,
                 // so only damage posted during this fight is counted.
                 tempPvpAccount = 0.0f;
-                Singleton<MMUIManager>.Instance.OpenWindow("FightWindow", new Hashtable[0]);
+                Singleton<MMUIManager>.Instance.OpenWindow("FightWindow", new Hashtable());
                 Singleton<MessageManager>.Instance.CastEvent("Data", "startPvp");
             }
             else    
@@ -288,7 +288,7 @@ namespace IxdeZo.Data
                     RecordList.Add(pvpRecordInfo);
                 }
                 Singleton<MessageManager>.Instance.CastEvent("Data", "getPvpRecord");
-                Singleton<MMUIManager>.Instance.OpenWindow("PvpRecordPopup", new Hashtable[0]);
+                Singleton<MMUIManager>.Instance.OpenWindow("PvpRecordPopup", new Hashtable());
             }
             else
                 Debug.LogError("Invalid jsonArray data when refresh recommend friend request");

@@ -8,5 +8,18 @@ namespace IxdeZo.Data
     [Serializable]
     public class TeamStageData
     {
+        public int ID;
+
+        public int OpenLevel;
+
+        public int TotalLayer;
+
+        public string SecretTitle;
+
+        public int EggDropId;
+
+        public int GiftDropId;
+
+        public string TotalBossId;
     }
 }

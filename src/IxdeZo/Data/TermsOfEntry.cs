@@ -1,11 +1,13 @@
 namespace IxdeZo.Data
 {
     /// <summary>
-    /// 公会加入方式 (entryTerm; sent back as entryMode by name).
-    /// No caller names a member; values read from tables or the server parse by number until
-    /// names are added.
+    /// 公会加入条件 (GuildShowData.EntryTerm, the "entryMode" of create/setting requests): anyone,
+    /// only heroes whose power reaches EntryPowerNeeded, or nobody.
     /// </summary>
     public enum TermsOfEntry
     {
+        Free,
+        PowerNeeded,
+        Closed
     }
 }

@@ -1,6 +1,8 @@
 using System;
+using System.Collections;
 using System.Globalization;
 using UnityEngine;
+using Object = UnityEngine.Object;
 
 namespace IxdeZo.Data
 {
@@ -22,10 +24,32 @@ namespace IxdeZo.Data
             return ((long)(time.ToUniversalTime() - UnixEpoch).TotalSeconds).ToString(CultureInfo.InvariantCulture);
         }
 
+        private static DelayRunner runner;
+
         /// <summary>delay 秒（游戏时间）后执行 action</summary>
         public static void StartDelayAction(Action action, float delay)
         {
-            MonoSingleton<GameManager>.Instance.DelayAction(action, delay);
+            if (runner == null)
+            {
+                GameObject go = new GameObject("TimeHelper");
+                Object.DontDestroyOnLoad(go);
+                runner = go.AddComponent<DelayRunner>();
+            }
+            runner.StartCoroutine(RunDelayAction(action, delay));
+        }
+
+        private static IEnumerator RunDelayAction(Action action, float delay)
+        {
+            yield return new WaitForSeconds(delay);
+            if (action != null)
+            {
+                action();
+            }
+        }
+
+        /// <summary>延时协程挂在这个隐藏物体上</summary>
+        private class DelayRunner : MonoBehaviour
+        {
         }
     }
 }

@@ -47,9 +47,10 @@ namespace IxdeZo.Data
         public int GoldExpMonsterBornRatio = 10;
 
         /// <summary>
-        /// 一个英雄完整存档在 LocalSaveDataManager.DataKeyList 里的键数（各模块 SaveHeroData 的键）。
-        /// ServerDataManager.ValidateLocalData 与本地键数相差超过 10 时改用服务器的完整存档。
+        /// 一个英雄完整存档（LocalDataManager.SaveAllData）在 LocalSaveDataManager.DataKeyList 里的键数：
+        /// HeroInfo 18 个、各模块 48 个、新手引导 1 个。ServerDataManager.ValidateLocalData 与本地键数
+        /// 相差超过 10 时（例如换了设备、本地没有存档）改用服务器的完整存档。
         /// </summary>
-        public int LocalKeyNum = 48;
+        public int LocalKeyNum = 67;
     }
 }

@@ -8,5 +8,14 @@ namespace IxdeZo.Data
     [Serializable]
     public class UpgradeHeroTypeRewardData
     {
+        public string HeroType;
+
+        public int Level;
+
+        public string Label1;
+
+        public string NickName;
+
+        public int SkillID;
     }
 }

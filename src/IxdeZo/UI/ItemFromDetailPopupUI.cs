@@ -122,7 +122,7 @@ namespace IxdeZo.UI
             {
                 if (!FensaVel.Guider.GuiderManager.Instance.UnlockedModuleList.Contains(FensaVel.Guider.ModuleEnum.Artifact))
                 {
-                    IxdeZo.UI.MessageHelper.ShowShortMessage("地牢玩法尚未解锁!");
+                    MessageHelper.ShowShortMessage("地牢玩法尚未解锁!");
                     return;
                 }
                 if (DungeonManager.Instance.IsDungeonUnlocked(thisItemInfo.FromDungeonId))

@@ -1,0 +1,244 @@
+using System.Collections.Generic;
+using IxdeZo.AI;
+using IxdeZo.Data;
+using IxdeZo.Role;
+using IxdeZo.Skill;
+using IxdeZo.Stage;
+using IxdeZo.Utils;
+using UnityEngine;
+using Xunit;
+using static IxdeZo.Tests.Fight.FightGame;
+
+namespace IxdeZo.Tests.Fight
+{
+    /// <summary>The fight's rules the jobs rest on: kills, buffs, stuns, fake death, skills, defeat.</summary>
+    public class FightRuleTests
+    {
+        static RoleBuffManager Buffs
+        {
+            get { return MonoSingleton<RoleBuffManager>.Instance; }
+        }
+
+        [Fact]
+        public void KillingACreepPaysItsGoldAndExpOnceAndCountsTowardTheBoss()
+        {
+            IxdeZo.Role.Hero hero = QuietHero();
+            Monster creep = SpawnMonster(1, new Vector3(0f, 0f, 6f));
+            MonsterInfo info = (MonsterInfo)creep.RoleData.Mydata;
+            BonusManager.BonusDic[BonusEnum.ExtraGold] = 0.5f;
+            float gold = User.Me.CurHero.Gold;
+            float exp = User.Me.CurHero.CurExp;
+            try
+            {
+                Hurt(hero, creep, 1000f);
+                Player.RunFrames(2);
+                Hurt(hero, creep, 1000f);
+                Player.RunFrames(2);
+            }
+            finally
+            {
+                BonusManager.BonusDic[BonusEnum.ExtraGold] = 0f;
+            }
+
+            Assert.False(creep.RoleData.ALive);
+            Assert.Equal(gold + info.FinalGold * 1.5f, (float)User.Me.CurHero.Gold, 3);
+            Assert.Equal(exp + info.FinalExp, (float)User.Me.CurHero.CurExp, 3);
+            Assert.Equal(1, StageManager.Instance.mKilledInStage);
+            Player.Wait(2);
+            Assert.DoesNotContain(creep, RoleManager.Instance.Roles());
+        }
+
+        [Fact]
+        public void KillingTheStageBossPaysButDoesNotCountAsACreep()
+        {
+            IxdeZo.Role.Hero hero = QuietHero();
+            Monster boss = SpawnMonster(3, new Vector3(0f, 0f, 6f));
+            Assert.True(boss.IsBoss);
+            float gold = User.Me.CurHero.Gold;
+
+            Hurt(hero, boss, 10000f);
+            Player.RunFrames(2);
+
+            Assert.Equal(gold + ((MonsterInfo)boss.RoleData.Mydata).FinalGold, (float)User.Me.CurHero.Gold, 3);
+            Assert.Equal(0, StageManager.Instance.mKilledInStage);
+        }
+
+        [Fact]
+        public void ATimedBuffReplacesTheSameBuffAndWearsOffExactly()
+        {
+            IxdeZo.Role.Hero hero = QuietHero();
+
+            Buffs.AddABuff(hero, hero, RoleBuffEffect.ExtraAttackSpeed, true, 1f, 0.5f, 0f, RoleBehaviourFxEnum.None);
+            Buffs.AddABuff(hero, hero, RoleBuffEffect.ExtraAttackSpeed, true, 1f, 0.3f, 0f, RoleBehaviourFxEnum.None);
+            Assert.Equal(1.3f, hero.RoleData.AttackSpeedRatio, 4);
+            Player.Wait(1.2f);
+
+            Assert.Null(Buffs.GetAnExistBuff(RoleBuffEffect.ExtraAttackSpeed, hero));
+            Assert.Equal(1f, hero.RoleData.AttackSpeedRatio, 4);
+        }
+
+        [Fact]
+        public void AStunnedMonsterStopsAttackingUntilTheStunEnds()
+        {
+            IxdeZo.Role.Hero hero = QuietHero();
+            Monster creep = SpawnMonster(1, new Vector3(0f, 0f, 1.2f));
+            Player.Wait(2.5f);
+            Assert.True(hero.RoleData.CurHPRatio < 1f);
+
+            Buffs.AddABuff(creep, hero, RoleBuffEffect.Stuned, true, 2f, 0f, 0f, RoleBehaviourFxEnum.Stuned);
+            float hp = hero.RoleData.CurHPRatio;
+            Player.Wait(1.5f);
+            Assert.True(creep.IsStuned);
+            Assert.Equal(hp, hero.RoleData.CurHPRatio);
+
+            Player.Wait(2.5f);
+            Assert.False(creep.IsStuned);
+            Assert.True(hero.RoleData.CurHPRatio < hp);
+        }
+
+        [Fact]
+        public void ABurnHurtsOncePerSecondFromItsSourceAndStopsWhenItEnds()
+        {
+            IxdeZo.Role.Hero hero = QuietHero();
+            Monster creep = SpawnMonster(1, new Vector3(0f, 0f, 8f));
+            creep.StopAI();
+            float maxHP = creep.RoleData.CurrentMaxHP;
+
+            Buffs.AddABuff(creep, hero, RoleBuffEffect.Burned, true, 3f, 1f, 0f, RoleBehaviourFxEnum.Pet_Burn);
+            Player.Wait(2.5f);
+            Assert.Equal(1f - 2f / maxHP, creep.RoleData.CurHPRatio, 4);
+
+            Player.Wait(1.5f);
+            float afterBurn = creep.RoleData.CurHPRatio;
+            Assert.Null(Buffs.GetAnExistBuff(RoleBuffEffect.Burned, creep));
+            Player.Wait(2f);
+            Assert.Equal(afterBurn, creep.RoleData.CurHPRatio);
+        }
+
+        [Fact]
+        public void ARebornTalentSavesAMonsterOnceThenItDies()
+        {
+            IxdeZo.Role.Hero hero = QuietHero();
+            Monster creep = SpawnMonster(1, new Vector3(0f, 0f, 8f));
+            Buffs.AddABuff(creep, creep, RoleBuffEffect.RebornReady, false, 0f, 0.5f, 0f, RoleBehaviourFxEnum.None);
+
+            Hurt(hero, creep, 1000f);
+            Player.RunFrames(2);
+            Assert.True(creep.RoleData.ALive);
+            Assert.True(creep.RoleData.IsUnderFakeDead);
+            Hurt(hero, creep, 1000f);
+            Assert.True(creep.RoleData.ALive);
+
+            Player.Wait(2.5f);
+            Assert.False(creep.RoleData.IsUnderFakeDead);
+            Assert.Equal(0.5f, creep.RoleData.CurHPRatio, 4);
+            Assert.Null(Buffs.GetAnExistBuff(RoleBuffEffect.RebornReady, creep));
+
+            Hurt(hero, creep, 1000f);
+            Player.RunFrames(2);
+            Assert.False(creep.RoleData.ALive);
+        }
+
+        [Fact]
+        public void EnemiesInRangeAreSortedByDistanceAndSkipFakeDeadAndThoseBehind()
+        {
+            IxdeZo.Role.Hero hero = QuietHero();
+            Monster far = SpawnMonster(1, new Vector3(0f, 0f, 3f));
+            Monster near = SpawnMonster(1, new Vector3(0f, 0f, 1f));
+            Monster fake = SpawnMonster(1, new Vector3(0.5f, 0f, 0.5f));
+            Monster behind = SpawnMonster(1, new Vector3(0f, 0f, -2f));
+            fake.TriggerFakeDead(5f);
+
+            List<RoleCpt> ahead;
+            RoleManager.Instance.HasEnemyInRange(hero, 5f, out ahead, true);
+            List<RoleCpt> all;
+            RoleManager.Instance.HasEnemyInRange(hero, 5f, out all, false);
+
+            Assert.Equal(new RoleCpt[] { near, far }, ahead);
+            Assert.Equal(new RoleCpt[] { near, behind, far }, all);
+        }
+
+        [Fact]
+        public void AHeroSkillGoesOnCooldownAndHurtsTheEnemy()
+        {
+            IxdeZo.Role.Hero hero = QuietHero();
+            Monster creep = SpawnMonster(3, new Vector3(0f, 0f, 2f));
+            creep.StopAI();
+            hero.SetEnemy(creep);
+            JewelSkillInfo starFall = new JewelSkillInfo(new JewelSkillData { Id = 9, CD = 5f, LastTime = 1f, SkillEffect = "Gem_StarFall" });
+            starFall.SetFinalValue(1f);
+            RoleSkillData skill = new RoleSkillData();
+            skill.Init(starFall);
+            skill.SkillCDRemain = 0f;
+
+            hero.TriggerSkill(skill);
+            Assert.True(hero.IsCastingSkill());
+            Assert.Equal(5f, skill.SkillCDRemain);
+            Player.Wait(1f);
+
+            Assert.True(creep.RoleData.CurHPRatio < 1f);
+            float hp = creep.RoleData.CurHPRatio;
+            hero.TriggerSkill(skill);
+            Player.Wait(1f);
+            Assert.Equal(hp, creep.RoleData.CurHPRatio);
+        }
+
+        [Fact]
+        public void DyingToTheStageBossFailsTheStageAndTheHeroComesBackElsewhere()
+        {
+            IxdeZo.Role.Hero hero = EnterFight();
+            StageShell.Instance.StartBossFight();
+            Play(() => StageShell.Instance.m_FightingBoss, 60);
+            Monster boss = System.Linq.Enumerable.First(RoleManager.Instance.Monsters());
+
+            Hurt(boss, hero, 100000f);
+            Player.RunFrames(2);
+            Assert.False(StageShell.Instance.m_FightingBoss);
+            Assert.False(StageManager.Instance.isAutoChallenge);
+            Assert.Equal(10, StageManager.Instance.mKilledInStage);
+
+            Play(() => hero.RoleData.ALive, 5);
+            Assert.Equal(1f, hero.RoleData.CurHPRatio);
+            Assert.Empty(RoleManager.Instance.Monsters());
+            Assert.Equal(1, (int)User.Me.CurHero.CurMaxStage);
+            Assert.Equal(StageState.Normal, StageStateManager.Instance.CurStageState);
+        }
+
+        [Fact]
+        public void TheStateMachineLetsHigherChecksInterruptAndFallsBackWhenAStateIsNotKept()
+        {
+            var machine = new StateMachine<MonsterAICpt.State>();
+            var log = new List<string>();
+            bool attacking = true, stunned = false;
+            machine.OpenTransition(MonsterAICpt.State.Idle, MonsterAICpt.State.AIAttack);
+            machine.OpenTransition(MonsterAICpt.State.AIAttack, MonsterAICpt.State.Idle, () => log.Add("attack>idle"));
+            machine.OpenTransition(MonsterAICpt.State.AIAttack, MonsterAICpt.State.Stuned);
+            machine.OpenTransition(MonsterAICpt.State.Stuned, MonsterAICpt.State.Idle);
+            machine.SetCheckEvent(MonsterAICpt.State.Idle, () => true, 0);
+            machine.SetCheckEvent(MonsterAICpt.State.AIAttack, () => attacking, 3);
+            machine.SetCheckEvent(MonsterAICpt.State.Stuned, () => stunned, 5);
+            machine.SetKeepEvent(MonsterAICpt.State.AIAttack, () => attacking);
+            machine.SetKeepEvent(MonsterAICpt.State.Stuned, () => stunned);
+            machine.SetEnterEvent(MonsterAICpt.State.AIAttack, () => log.Add("enter attack"));
+            machine.SetLeaveEvent(MonsterAICpt.State.AIAttack, () => log.Add("leave attack"));
+            machine.State = MonsterAICpt.State.Idle;
+
+            machine.Update();
+            machine.Update();
+            Assert.Equal(MonsterAICpt.State.AIAttack, machine.State);
+            stunned = true;
+            machine.Update();
+            Assert.Equal(MonsterAICpt.State.Stuned, machine.State);
+            stunned = false;
+            attacking = false;
+            machine.Update();
+            Assert.Equal(MonsterAICpt.State.Idle, machine.State);
+            attacking = true;
+            machine.Update();
+            attacking = false;
+            machine.Update();
+
+            Assert.Equal(new[] { "enter attack", "leave attack", "enter attack", "leave attack", "attack>idle" }, log);
+        }
+    }
+}

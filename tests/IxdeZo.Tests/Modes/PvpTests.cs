@@ -1,0 +1,75 @@
+using FensaVel.UI;
+using IxdeZo.Data;
+using IxdeZo.Stage;
+using IxdeZo.Tests.Account;
+using IxdeZo.Tests.Social;
+using LitJson;
+using UnityEngine;
+using Xunit;
+
+namespace IxdeZo.Tests.Modes
+{
+    /// <summary>Job J18: the arena. The arena window is a Lua window, so the tests call what it calls.</summary>
+    public class PvpTests
+    {
+        [Fact]
+        public void J18_BeatingABetterRankedOpponentTakesItsRank()
+        {
+            HeroInfo me = ModesGame.NewHero(HeroType.Warrior, "挑战者");
+            OtherPlayer rival = new OtherPlayer("守擂者");
+            ModesGame.Record(rival.HeroUUID)["pvpRank"] = 1;
+            ModesGame.Record(me.HeroUUID)["pvpRank"] = 2;
+            ModesGame.Record(me.HeroUUID)["topPvpRank"] = 2;
+
+            PvpManager.Instance.EnterPvp();
+            AccountGame.Until(() => MMUIManager.Instance.IsWindowOpen("PvpWindow"));
+            Assert.Equal(2, (int)me.CurrentPvpRank);
+            PvpSimpleInfo opponent = Assert.Single(PvpManager.Instance.OpponentList);
+            Assert.Equal(rival.HeroUUID, opponent.HeroUUID);
+
+            PvpManager.Instance.StartPvp(opponent);
+            AccountGame.Until(() => PvpManager.Instance.CurrentOpponent != null);
+            Assert.Equal("守擂者", PvpManager.Instance.CurrentOpponent.UserHeroName);
+            Assert.True(StageShell.Instance.m_PendingPVPEnemey);
+
+            PvpManager.Instance.EndPvp(PvpManager.Instance.CurrentOpponent, true);
+            AccountGame.Until(() => MMUIManager.Instance.IsWindowOpen("TopPvpRankPopup"));
+            Assert.Equal(1, (int)me.CurrentPvpRank);
+            Assert.Equal(2, (int)ModesGame.Record(rival.HeroUUID)["pvpRank"]);
+
+            PvpManager.Instance.GetPvpRecord();
+            AccountGame.Until(() => MMUIManager.Instance.IsWindowOpen("PvpRecordPopup"));
+            PvpRecordInfo record = Assert.Single(PvpManager.Instance.RecordList);
+            Assert.True(record.IsWin);
+            Assert.Equal(1, record.RankDelta);
+        }
+
+        [Fact]
+        public void ALostChallengeKeepsTheRanksAndNoAttemptLeftIsRefused()
+        {
+            HeroInfo me = ModesGame.NewHero(HeroType.Archer, "擂主");
+            OtherPlayer rival = new OtherPlayer("挑战者");
+            PvpManager.Instance.EnterPvp();
+            AccountGame.Until(() => MMUIManager.Instance.IsWindowOpen("PvpWindow"));
+            Assert.Equal(1, (int)me.CurrentPvpRank);
+            PvpSimpleInfo below = Assert.Single(PvpManager.Instance.OpponentList);
+            int attempts = DailyDataManager.Instance.LeftPvpRushTime;
+
+            PvpManager.Instance.StartPvp(below);
+            AccountGame.Until(() => PvpManager.Instance.CurrentOpponent != null);
+            PvpManager.Instance.EndPvp(PvpManager.Instance.CurrentOpponent, false);
+            AccountGame.Until(() => MMUIManager.Instance.IsWindowOpen("PvpResultPopup"));
+            Assert.False(MMUIManager.Instance.IsWindowOpen("TopPvpRankPopup"));
+            Assert.Equal(attempts - 1, (int)DailyDataManager.Instance.LeftPvpRushTime);
+            Assert.Equal(1, (int)ModesGame.Record(me.HeroUUID)["pvpRank"]);
+            Assert.Equal(2, (int)ModesGame.Record(rival.HeroUUID)["pvpRank"]);
+            JsonData rivalRecord = ModesGame.Record(rival.HeroUUID)["pvpRecords"][0];
+            Assert.True((bool)rivalRecord["IsWin"]);
+            Assert.Equal("擂主", (string)rivalRecord["Name"]);
+
+            DailyDataManager.Instance.LeftPvpRushTime = 0;
+            PvpManager.Instance.StartPvp(below);
+            Assert.Contains("挑战次数不足！", Player.Show("UIRoot/ShortPopUpWindow"));
+        }
+    }
+}
