@@ -275,7 +275,10 @@ end
                 for (int i = 0; i < resultTypes.Length; i++)
                 {
                     Type t = resultTypes[i];
-                    object v = i < n ? translator.GetObject(L, oldTop + 1 + i, t) : null;
+                    // a bool result is Lua's truth of the value, as in xLua's generated bridges
+                    object v = i >= n ? null
+                        : t == typeof(bool) ? LuaAPI.lua_toboolean(L, oldTop + 1 + i)
+                        : translator.GetObject(L, oldTop + 1 + i, t);
                     if (v == null && t.IsValueType)
                     {
                         v = Activator.CreateInstance(t);

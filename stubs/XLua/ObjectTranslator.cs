@@ -423,7 +423,7 @@ namespace XLua
 
         internal static string LuaTypeName(LuaTypes t)
         {
-            return t.ToString().Substring(6).ToLowerInvariant();
+            return t.ToString().Substring(5).ToLowerInvariant();
         }
 
         public bool Assignable<T>(IntPtr L, int index)

@@ -80,7 +80,7 @@ namespace IxdeZo.Data
         public virtual ObscuredInt CurMaxStage
         {
             get { return curMaxStage; }
-            set { curMaxStage = value; }
+            set { SetValue(ref curMaxStage, value, "SetCurMaxStage"); }
         }
 
         public ObscuredInt BagCapacity { get; set; }
@@ -112,13 +112,13 @@ namespace IxdeZo.Data
         public ObscuredInt CurrentHonour
         {
             get { return currentHonour; }
-            set { SetValue(ref currentHonour, value, "CurrentHonour"); }
+            set { SetValue(ref currentHonour, value, "CurrentHonourChange"); }
         }
 
         public ObscuredInt TotalHonour
         {
             get { return totalHonour; }
-            set { SetValue(ref totalHonour, value, "TotalHonour"); }
+            set { SetValue(ref totalHonour, value, "TotalHonourChange"); }
         }
 
         public ObscuredInt FriendCoin
@@ -211,15 +211,16 @@ namespace IxdeZo.Data
 
         #region 属性与战力
 
-        /// <summary>最终一级属性 = 等级成长 + 分配的属性 + 装备随机属性</summary>
+        /// <summary>最终一级属性 = 等级成长 + 分配的属性 + 装备随机属性 + 镶嵌的宝石</summary>
         public FLAttribute FinalFLAttribute
         {
             get
             {
                 FLAttribute attri = FLAttribute.Empty();
+                FLAttribute jewels = Singleton<JewelManager>.Instance.GetJewelAttribute(MyJewelList);
                 foreach (FLAttri type in Enum.GetValues(typeof(FLAttri)))
                 {
-                    float value = GrowthValue(type) * (int)CurLevel + userBaseFLAttribute.GetAttriValue(type);
+                    float value = GrowthValue(type) * (int)CurLevel + userBaseFLAttribute.GetAttriValue(type) + jewels.GetAttriValue(type);
                     foreach (EquipInfo equip in EquipedList.Values)
                     {
                         if (equip != null)
@@ -293,9 +294,26 @@ namespace IxdeZo.Data
             finalAttribute = attri;
         }
 
+        /// <summary>
+        /// 当前英雄另有自己学会的公会科技加成（与 InvadeHeroInfo 的算法相同）；战力变化时先通知（统计最高战力、弹出提示）
+        /// </summary>
         public virtual void UpdateFinalAttribute()
         {
+            int oldPower = TotalPower;
             UpdateUniversalData();
+            if (User.Me.CurHero == this)
+            {
+                GuildTechInfo tech = Singleton<GuildDataManager>.Instance.MyCurrentGuildStatus.TechInfo;
+                finalAttribute.HP *= 1 + tech.HPbonusValue;
+                finalAttribute.PhyAttack *= 1 + tech.DMGbonusValue;
+                finalAttribute.MagAttack *= 1 + tech.DMGbonusValue;
+                int delta = TotalPower - oldPower;
+                if (delta != 0)
+                {
+                    List<string> changes = new List<string> { "战力 " + (delta > 0 ? "+" : "") + delta };
+                    Singleton<MessageManager>.Instance.CastEvent("Data", oldPower, changes, "TotalPowerChange");
+                }
+            }
             Singleton<MessageManager>.Instance.CastEvent("Data", "FinalAttriChange");
         }
 
@@ -639,19 +657,27 @@ namespace IxdeZo.Data
             {
                 GeniusList.Add(genius);
             }
+            Singleton<MessageManager>.Instance.CastEvent("Data", null, genius, "GainNewGenius");
             SaveGeniusData();
         }
 
         public void GainGeniusFrag(int geniusId, int num)
         {
-            GeniusFragList[geniusId] = (GeniusFragList.ContainsKey(geniusId) ? GeniusFragList[geniusId] : 0) + num;
+            ChangeGeniusFrag(geniusId, num);
             SaveGeniusData();
         }
 
         /// <summary>消耗天赋碎片（调用者负责保存）</summary>
         public void ExpendGeniusFrag(int geniusId, int num)
         {
-            GeniusFragList[geniusId] = Math.Max(0, (GeniusFragList.ContainsKey(geniusId) ? GeniusFragList[geniusId] : 0) - num);
+            ChangeGeniusFrag(geniusId, -num);
+        }
+
+        private void ChangeGeniusFrag(int geniusId, int num)
+        {
+            int old = GeniusFragList.ContainsKey(geniusId) ? GeniusFragList[geniusId] : 0;
+            GeniusFragList[geniusId] = Math.Max(0, old + num);
+            Singleton<MessageManager>.Instance.CastEvent("Data", old, GeniusFragList[geniusId], "GeFragChange");
         }
 
         /// <summary>通关地牢第一关时获得该地牢的神器</summary>
@@ -665,6 +691,7 @@ namespace IxdeZo.Data
             ArtifactInfo artifact = new ArtifactInfo(new ArtifactSaveData { Id = template.Id, Level = 1 });
             artifact.SetOwner(this);
             ArtifactList.Add(artifact);
+            Singleton<MessageManager>.Instance.CastEvent("Data", null, artifact, "UnlockArtifact");
             SaveArtifactData();
         }
 
@@ -690,6 +717,7 @@ namespace IxdeZo.Data
             {
                 skill.Reset();
             }
+            Singleton<MessageManager>.Instance.CastEvent("Data", "ResetSkill");
             SaveSkillData();
             SaveCommonData();
         }
@@ -762,13 +790,16 @@ namespace IxdeZo.Data
                 }
             }
             forgeList = new List<EquipSaveData>();
+            // 每件两个数：制作表中的熔炼值原价（MeltValueCost 是打过折的，读入后 MakeEquipInfo 会再打折）和钻石价格
             List<int> costs = new List<int>();
             foreach (MakeEquipInfo make in MakeEquipList.Values)
             {
                 if (make != null)
                 {
+                    MakeEquipDataInfo recipe = Singleton<EquipManager>.Instance.MakeEquipInfoList.Find(r => r.ID == make.EquipToMake.ID);
                     forgeList.Add(make.EquipToMake.GetSaveData());
-                    costs.Add(make.MeltValueCost);
+                    costs.Add(recipe != null ? recipe.MeltValueCost : make.MeltValueCost);
+                    costs.Add(make.DiamondPrice);
                 }
             }
             forgeCost = JsonHelper.Serialize(costs);
@@ -881,6 +912,7 @@ namespace IxdeZo.Data
             UserAttriSaveData data;
             SaveAttriData(out data);
             Singleton<ServerDataManager>.Instance.SaveHeroAttriData(userBaseFLAttribute);
+            Singleton<MessageManager>.Instance.CastEvent("Data", "ConfirmUnsavedAttri");
         }
 
         public void SaveRefineData()
@@ -1017,7 +1049,8 @@ namespace IxdeZo.Data
                 for (int i = 0; i < forgeList.Count; i++)
                 {
                     EquipInfo equip = new EquipInfo(forgeList[i], this);
-                    MakeEquipList[equip.EquipPosition] = new MakeEquipInfo(equip, costs != null && i < costs.Count ? costs[i] : 0);
+                    bool saved = costs != null && 2 * i + 1 < costs.Count;
+                    MakeEquipList[equip.EquipPosition] = saved ? new MakeEquipInfo(equip, costs[2 * i], costs[2 * i + 1]) : new MakeEquipInfo(equip, 0);
                 }
             }
         }

@@ -1,3 +1,4 @@
+using System.Collections;
 using FensaVel.Guider;
 using XLua;
 
@@ -11,6 +12,20 @@ namespace IxdeZo.Data
     [Hotfix(HotfixFlag.Stateless)]
     public class LocalDataManager : Singleton<LocalDataManager>
     {
+        /// <summary>技能、天赋、宝石、宠物、公会科技变化时发 "TotalPower" 事件：重新计算当前英雄的属性与战力</summary>
+        public LocalDataManager()
+        {
+            Singleton<MessageManager>.Instance.AddListener(OnTotalPowerEvent, "TotalPower");
+        }
+
+        private void OnTotalPowerEvent(string key, Hashtable hash)
+        {
+            if (User.Me.CurHero != null)
+            {
+                User.Me.CurHero.UpdateFinalAttribute();
+            }
+        }
+
         /// <summary>与职业有关的数据（精炼属性表、装备表）</summary>
         public void SetHeroBasedData(HeroType type)
         {

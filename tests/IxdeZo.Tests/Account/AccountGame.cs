@@ -24,9 +24,7 @@ namespace IxdeZo.Tests.Account
         /// <summary>Starts the program on that persistent folder and runs it until the login window shows.</summary>
         public static void Start(string persistent, bool deviceUser = true)
         {
-            Player.Reset();
-            ForgetGameStatics();
-            Player.PersistentFolder = persistent;
+            NewRun(persistent);
             Player.Boot();
             if (deviceUser)
             {
@@ -86,6 +84,19 @@ namespace IxdeZo.Tests.Account
         public static GameWorld World
         {
             get { return GameServerHost.World; }
+        }
+
+        /// <summary>
+        /// A new run of the program on that persistent folder, before its first scene: no objects, no game
+        /// statics, and the engine's random stream from the same seed, so what a test sees does not depend
+        /// on the tests that ran before it (the fight's crits, dodges and waves draw from that stream).
+        /// </summary>
+        public static void NewRun(string persistent)
+        {
+            Player.Reset();
+            ForgetGameStatics();
+            UnityEngine.Random.InitState(0);
+            Player.PersistentFolder = persistent;
         }
 
         /// <summary>The game keeps its managers in statics, as one program run does; a new run starts without them.</summary>

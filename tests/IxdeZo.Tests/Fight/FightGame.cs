@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using IxdeZo.Data;
 using IxdeZo.Role;
 using IxdeZo.Stage;
-using LitJson;
 using UnityEngine;
 using static IxdeZo.Tests.Account.AccountGame;
 
@@ -18,17 +17,11 @@ namespace IxdeZo.Tests.Fight
         /// <summary>The load progress values the loading popup was shown during the last EnterFight.</summary>
         public static readonly List<float> Progress = new List<float>();
 
-        const string Create = "UIRoot/CreateHeroWindow/createPanel/";
-
         public static IxdeZo.Role.Hero EnterFight(HeroType type = HeroType.Warrior)
         {
             Progress.Clear();
-            IxdeZo.Tests.Account.AccountGame.Start(NewFolder());
-            Login();
-            Singleton<LoadProgressEvent>.Instance.OnLoadProgress += (progress, name) => Progress.Add(progress);
-            Tap(Create + "btn_" + type);
-            Player.Type(Create + "inputName", "战斗" + type);
-            Tap(Create + "btn_create");
+            HeroGame.NewHero("战斗" + type, type,
+                () => Singleton<LoadProgressEvent>.Instance.OnLoadProgress += (progress, name) => Progress.Add(progress));
             Until(() => StageShell.Instance.IsStart && !Active("UIRoot/LoadingPopup"));
             return RoleManager.Instance.MyHero();
         }
@@ -44,7 +37,8 @@ namespace IxdeZo.Tests.Fight
             if (!condition())
             {
                 throw new Exception("not reached in " + seconds + " s of play; stage " + (int)User.Me.CurHero.CurMaxStage
-                    + ", kills " + StageManager.Instance.mKilledInStage + ", state " + StageStateManager.Instance.CurStageState);
+                    + ", kills " + StageManager.Instance.mKilledInStage + ", state " + StageStateManager.Instance.CurStageState
+                    + (StageManager.Instance.isAutoChallenge ? "" : ", no auto-challenge (a boss fight was lost)"));
             }
         }
 
@@ -78,12 +72,6 @@ namespace IxdeZo.Tests.Fight
             data.DamageType = DamageType.PhysicalDamage;
             data.DamageValue = damage;
             MonoSingleton<RoleDataManager>.Instance.DealDirectHurt(data, to);
-        }
-
-        /// <summary>The server's copy of one save section of the current hero.</summary>
-        public static JsonData ServerCopy(string section)
-        {
-            return GameServer.GameServerHost.World.Heroes[User.Me.CurHero.HeroUUID]["recovery"][section];
         }
     }
 }

@@ -8,6 +8,7 @@ using LitJson;
 using UnityEngine;
 using Xunit;
 using static IxdeZo.Tests.Fight.FightGame;
+using static IxdeZo.Tests.HeroGame;
 
 namespace IxdeZo.Tests.Fight
 {
@@ -82,7 +83,9 @@ namespace IxdeZo.Tests.Fight
         public void J14_ClearingANewStageGivesAChestThatOpensForItsRewards()
         {
             EnterFight();
-            Play(() => EDStageChestManager.Instance.CurrentStageChestInfo.Count == 1, 300);
+            // The tenth kill's call (J12 plays the way there): the boss comes with the next wave.
+            StageShell.Instance.StartBossFight();
+            Play(() => EDStageChestManager.Instance.CurrentStageChestInfo.Count == 1, 60);
             StageShell.Instance.StopHeroAI();
             EDStageChestInfo chest = EDStageChestManager.Instance.CurrentStageChestInfo[0];
             float gold = User.Me.CurHero.Gold;

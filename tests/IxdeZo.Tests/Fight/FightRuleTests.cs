@@ -1,10 +1,8 @@
 using System.Collections.Generic;
-using IxdeZo.AI;
 using IxdeZo.Data;
 using IxdeZo.Role;
 using IxdeZo.Skill;
 using IxdeZo.Stage;
-using IxdeZo.Utils;
 using UnityEngine;
 using Xunit;
 using static IxdeZo.Tests.Fight.FightGame;
@@ -20,11 +18,14 @@ namespace IxdeZo.Tests.Fight
         }
 
         [Fact]
-        public void KillingACreepPaysItsGoldAndExpOnceAndCountsTowardTheBoss()
+        public void KillsPayGoldAndExpOnceAndOnlyCreepsCountTowardTheBoss()
         {
             IxdeZo.Role.Hero hero = QuietHero();
             Monster creep = SpawnMonster(1, new Vector3(0f, 0f, 6f));
-            MonsterInfo info = (MonsterInfo)creep.RoleData.Mydata;
+            Monster boss = SpawnMonster(3, new Vector3(0f, 0f, -6f));
+            Assert.True(boss.IsBoss);
+            MonsterInfo creepInfo = (MonsterInfo)creep.RoleData.Mydata;
+            MonsterInfo bossInfo = (MonsterInfo)boss.RoleData.Mydata;
             BonusManager.BonusDic[BonusEnum.ExtraGold] = 0.5f;
             float gold = User.Me.CurHero.Gold;
             float exp = User.Me.CurHero.CurExp;
@@ -41,26 +42,17 @@ namespace IxdeZo.Tests.Fight
             }
 
             Assert.False(creep.RoleData.ALive);
-            Assert.Equal(gold + info.FinalGold * 1.5f, (float)User.Me.CurHero.Gold, 3);
-            Assert.Equal(exp + info.FinalExp, (float)User.Me.CurHero.CurExp, 3);
+            Assert.Equal(gold + creepInfo.FinalGold * 1.5f, (float)User.Me.CurHero.Gold, 3);
+            Assert.Equal(exp + creepInfo.FinalExp, (float)User.Me.CurHero.CurExp, 3);
             Assert.Equal(1, StageManager.Instance.mKilledInStage);
             Player.Wait(2);
             Assert.DoesNotContain(creep, RoleManager.Instance.Roles());
-        }
 
-        [Fact]
-        public void KillingTheStageBossPaysButDoesNotCountAsACreep()
-        {
-            IxdeZo.Role.Hero hero = QuietHero();
-            Monster boss = SpawnMonster(3, new Vector3(0f, 0f, 6f));
-            Assert.True(boss.IsBoss);
-            float gold = User.Me.CurHero.Gold;
-
+            gold = User.Me.CurHero.Gold;
             Hurt(hero, boss, 10000f);
             Player.RunFrames(2);
-
-            Assert.Equal(gold + ((MonsterInfo)boss.RoleData.Mydata).FinalGold, (float)User.Me.CurHero.Gold, 3);
-            Assert.Equal(0, StageManager.Instance.mKilledInStage);
+            Assert.Equal(gold + bossInfo.FinalGold, (float)User.Me.CurHero.Gold, 3);
+            Assert.Equal(1, StageManager.Instance.mKilledInStage);
         }
 
         [Fact]
@@ -202,43 +194,6 @@ namespace IxdeZo.Tests.Fight
             Assert.Empty(RoleManager.Instance.Monsters());
             Assert.Equal(1, (int)User.Me.CurHero.CurMaxStage);
             Assert.Equal(StageState.Normal, StageStateManager.Instance.CurStageState);
-        }
-
-        [Fact]
-        public void TheStateMachineLetsHigherChecksInterruptAndFallsBackWhenAStateIsNotKept()
-        {
-            var machine = new StateMachine<MonsterAICpt.State>();
-            var log = new List<string>();
-            bool attacking = true, stunned = false;
-            machine.OpenTransition(MonsterAICpt.State.Idle, MonsterAICpt.State.AIAttack);
-            machine.OpenTransition(MonsterAICpt.State.AIAttack, MonsterAICpt.State.Idle, () => log.Add("attack>idle"));
-            machine.OpenTransition(MonsterAICpt.State.AIAttack, MonsterAICpt.State.Stuned);
-            machine.OpenTransition(MonsterAICpt.State.Stuned, MonsterAICpt.State.Idle);
-            machine.SetCheckEvent(MonsterAICpt.State.Idle, () => true, 0);
-            machine.SetCheckEvent(MonsterAICpt.State.AIAttack, () => attacking, 3);
-            machine.SetCheckEvent(MonsterAICpt.State.Stuned, () => stunned, 5);
-            machine.SetKeepEvent(MonsterAICpt.State.AIAttack, () => attacking);
-            machine.SetKeepEvent(MonsterAICpt.State.Stuned, () => stunned);
-            machine.SetEnterEvent(MonsterAICpt.State.AIAttack, () => log.Add("enter attack"));
-            machine.SetLeaveEvent(MonsterAICpt.State.AIAttack, () => log.Add("leave attack"));
-            machine.State = MonsterAICpt.State.Idle;
-
-            machine.Update();
-            machine.Update();
-            Assert.Equal(MonsterAICpt.State.AIAttack, machine.State);
-            stunned = true;
-            machine.Update();
-            Assert.Equal(MonsterAICpt.State.Stuned, machine.State);
-            stunned = false;
-            attacking = false;
-            machine.Update();
-            Assert.Equal(MonsterAICpt.State.Idle, machine.State);
-            attacking = true;
-            machine.Update();
-            attacking = false;
-            machine.Update();
-
-            Assert.Equal(new[] { "enter attack", "leave attack", "enter attack", "leave attack", "attack>idle" }, log);
         }
     }
 }

@@ -6,7 +6,7 @@ using LitJson;
 using UnityEngine;
 using Xunit;
 using static IxdeZo.Tests.Account.AccountGame;
-using static IxdeZo.Tests.HeroBuild.HeroGame;
+using static IxdeZo.Tests.HeroGame;
 
 namespace IxdeZo.Tests.HeroBuild
 {
@@ -28,7 +28,7 @@ namespace IxdeZo.Tests.HeroBuild
         [Fact]
         public void J21_EquipmentWornSoldMeltedAndBackFromTheSave()
         {
-            HeroInfo hero = NewHero(HeroType.Warrior, "穿装备的人");
+            HeroInfo hero = NewHero("穿装备的人", HeroType.Warrior);
             EquipInfo helmet = EquipManager.Instance.CreateEquip(1, EquipColor.Gold, false, EquipPos.Helmet);
             hero.AddNewEquipToBag(helmet);
             int power = hero.TotalPower;
@@ -65,7 +65,7 @@ namespace IxdeZo.Tests.HeroBuild
         [Fact]
         public void J21_NewEquipmentTakesTheClosestLevelItsColourAndTheHerosClass()
         {
-            HeroInfo hero = NewHero(HeroType.Mage, "看装备的人");
+            HeroInfo hero = NewHero("看装备的人", HeroType.Mage);
             for (int i = 0; i < 20; i++)
             {
                 EquipInfo own = EquipManager.Instance.CreateEquipMatchCurHero(7, EquipColor.Gold);
@@ -87,7 +87,7 @@ namespace IxdeZo.Tests.HeroBuild
         [Fact]
         public void J21_EquipmentToMakeFollowsItsRecipeAndTheStage()
         {
-            NewHero(HeroType.Archer, "做装备的人");
+            NewHero("做装备的人", HeroType.Archer);
             MakeEquipDataInfo recipe = EquipManager.Instance.MakeEquipInfoList.Find(r => r.ID == 502);
             MakeEquipInfo make = EquipManager.Instance.CreateEquipToMake(502);
             Assert.Equal(502, make.EquipToMake.ID);
@@ -104,7 +104,7 @@ namespace IxdeZo.Tests.HeroBuild
         [Fact]
         public void J22_RefineLevelsUpToTheRankCapThenRanksUpWithStones()
         {
-            HeroInfo hero = NewHero(HeroType.Knight, "精炼的人");
+            HeroInfo hero = NewHero("精炼的人", HeroType.Knight);
             Wear(hero, EquipManager.Instance.CreateEquip(1, EquipColor.Green, false, EquipPos.Weapon));
             hero.AddExp(20000);
             hero.Gold = 100000f;
@@ -140,7 +140,7 @@ namespace IxdeZo.Tests.HeroBuild
         [Fact]
         public void J23_JewelSocketedMergedAndOpenedFromABox()
         {
-            HeroInfo hero = NewHero(HeroType.Warrior, "镶宝石的人");
+            HeroInfo hero = NewHero("镶宝石的人", HeroType.Warrior);
             Wear(hero, EquipManager.Instance.CreateEquip(1, EquipColor.Blue, false, EquipPos.Helmet));
             JewelManager jewels = JewelManager.Instance;
             JewelBaseInfo strength1 = jewels.AllJewelList[1];
@@ -166,7 +166,7 @@ namespace IxdeZo.Tests.HeroBuild
         [Fact]
         public void J24_GeniusUnlockedAndLevelledWithShards()
         {
-            HeroInfo hero = NewHero(HeroType.Archer, "天赋的人");
+            HeroInfo hero = NewHero("天赋的人", HeroType.Archer);
             hero.GainNewGenius(GeniusManager.Instance.GetGeniusInfoById(1).GetCopy());
             hero.GainGeniusFrag(1, 50);
             GeniusInfo genius = hero.GeniusList.Find(g => g.Id == 1);
@@ -189,7 +189,7 @@ namespace IxdeZo.Tests.HeroBuild
         [Fact]
         public void J25_SkillLevelledSelectedAndResetByItem18()
         {
-            HeroInfo hero = NewHero(HeroType.Warrior, "技能的人");
+            HeroInfo hero = NewHero("技能的人", HeroType.Warrior);
             hero.AddExp(5000);
             hero.CurrentHonour = 100;
             SkillInfo skill = hero.SkillList.Find(s => s.Id == 1);
@@ -216,7 +216,7 @@ namespace IxdeZo.Tests.HeroBuild
         [Fact]
         public void J26_FashionWornChangesTheModelsPieces()
         {
-            HeroInfo hero = NewHero(HeroType.Warrior, "时装的人");
+            HeroInfo hero = NewHero("时装的人", HeroType.Warrior);
             FashionInfo helmet = FashionManager.Instance.GetFashionCopy(1);
             hero.AddNewFashionToBag(helmet);
             Assert.Equal(0, FashionManager.Instance.GetFashionCptData(hero).helmetID);
@@ -235,8 +235,8 @@ namespace IxdeZo.Tests.HeroBuild
         [Fact]
         public void J27_ItemChosenFromABoxInTheChoosePopup()
         {
-            HeroInfo hero = NewHero(HeroType.Archer, "开宝箱的人");
-            ItemInfo box = ItemManager.Instance.AllItemDic[31];
+            HeroInfo hero = NewHero("开宝箱的人", HeroType.Archer);
+            ItemInfo box = ItemManager.Instance.AllItemDic[29];
             hero.AddNewItem(box, 2);
             float gold = hero.Gold;
             RewardHelper.ShowChooseReward(box);
@@ -255,13 +255,13 @@ namespace IxdeZo.Tests.HeroBuild
             Assert.Equal(gold + 1000, (float)hero.Gold);
             Assert.Equal(1, hero.ItemInfoList[box]);
             Until(() => ServerCopy("heroItemData").ContainsKey("ItemData"));
-            Assert.Equal(1, (int)JsonMapper.ToObject((string)ServerCopy("heroItemData")["ItemData"])["31"]);
+            Assert.Equal(1, (int)JsonMapper.ToObject((string)ServerCopy("heroItemData")["ItemData"])["29"]);
         }
 
         [Fact]
         public void J27_ItemSoldFromTheSellPopup()
         {
-            HeroInfo hero = NewHero(HeroType.Mage, "卖道具的人");
+            HeroInfo hero = NewHero("卖道具的人", HeroType.Mage);
             ItemInfo stone = ItemManager.Instance.AllItemDic[2];
             hero.AddNewItem(stone, 3);
             MMUIManager.Instance.OpenWindow("SellItemPopup", MMUIHelper.Hash("ItemInfo", stone));
@@ -276,7 +276,7 @@ namespace IxdeZo.Tests.HeroBuild
         [Fact]
         public void J28_ExpGivesLevelsAndPointsAndItem17TakesThePointsBack()
         {
-            HeroInfo hero = NewHero(HeroType.Warrior, "加点的人");
+            HeroInfo hero = NewHero("加点的人", HeroType.Warrior);
             hero.AddExp(250);
             Assert.Equal(2, (int)hero.CurLevel);
             Assert.Equal(150f, (float)hero.CurExp);
@@ -302,7 +302,7 @@ namespace IxdeZo.Tests.HeroBuild
         [Fact]
         public void ArtifactOfADungeonCanActivateOnceItsLevelsArePassed()
         {
-            HeroInfo hero = NewHero(HeroType.Knight, "神器的人");
+            HeroInfo hero = NewHero("神器的人", HeroType.Knight);
             hero.UnlockArtifact(1);
             hero.UnlockArtifact(1);
             ArtifactInfo artifact = Assert.Single(hero.ArtifactList);

@@ -31,10 +31,10 @@ namespace IxdeZo.Tests.Modes
         [Fact]
         public void J17_AnotherPlayersGhostWandersInAndBeatingItRaisesTheScore()
         {
-            ModesGame.NewHero(HeroType.Knight, "入侵者");
+            HeroGame.NewHero("入侵者", HeroType.Knight);
             OtherPlayer target = Veteran("被入侵者");
             // A returning player's session, which opens on the fight window.
-            HeroInfo me = ModesGame.Restart();
+            HeroInfo me = HeroGame.Restart();
             AccountGame.Until(() => StageShell.Instance.IsStart);
             Assert.True(MMUIManager.Instance.IsWindowOpen("FightWindow"));
 
@@ -67,7 +67,7 @@ namespace IxdeZo.Tests.Modes
         [Fact]
         public void OnlyAHeroPastStageTenDefendsAndALostDefenceNeverTakesTheScoreBelowZero()
         {
-            HeroInfo me = ModesGame.NewHero(HeroType.Mage, "守家者");
+            HeroInfo me = HeroGame.NewHero("守家者", HeroType.Mage);
             AccountGame.Until(() => StageShell.Instance.IsStart);
             OtherPlayer raider = Veteran("强盗");
             JsonData raid = new JsonData();

@@ -14,13 +14,13 @@ namespace IxdeZo.Tests.Modes
         [Fact]
         public void J20_TwoHoursAwayPayTheStagesGoldAndTheHourlyGiftOpensAnHourAfterTheLast()
         {
-            HeroInfo hero = ModesGame.NewHero(HeroType.Mage, "离线者");
+            HeroInfo hero = HeroGame.NewHero("离线者", HeroType.Mage);
             AccountGame.Until(() => StageShell.Instance.IsStart);
             float gold = hero.Gold;
             string uuid = hero.HeroUUID;
 
             // The server last saw the hero two hours ago.
-            hero = ModesGame.Restart(() => ModesGame.Record(uuid)["lastTime"] = DateTimeOffset.Now.ToUnixTimeSeconds() - 7200);
+            hero = HeroGame.Restart(() => HeroGame.Record(uuid)["lastTime"] = DateTimeOffset.Now.ToUnixTimeSeconds() - 7200);
             OfflineBonusInfo bonus = OfflineBonusManager.Instance.CachedOfflineBonus;
             Assert.Equal(2, bonus.hour);
             // Stage 1 pays 20 gold a minute.
@@ -39,7 +39,7 @@ namespace IxdeZo.Tests.Modes
             Assert.Equal(1, gifts.TodayGetTimes);
             Assert.Equal(gold + 1000, (float)hero.Gold);
             AccountGame.Until(() => MMUIManager.Instance.IsWindowOpen("CommonRewardPopup"));
-            OffLineRewardSaveData saved = JsonHelper.Deserialize<OffLineRewardSaveData>((string)ModesGame.ServerCopy("offlineRewardData")["OfflineRewardData"]);
+            OffLineRewardSaveData saved = JsonHelper.Deserialize<OffLineRewardSaveData>((string)HeroGame.ServerCopy("offlineRewardData")["OfflineRewardData"]);
             Assert.Equal(1, saved.TodayGetTimes);
             Assert.False(gifts.IsRewardAvailable);
         }

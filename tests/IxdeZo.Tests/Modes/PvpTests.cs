@@ -15,11 +15,11 @@ namespace IxdeZo.Tests.Modes
         [Fact]
         public void J18_BeatingABetterRankedOpponentTakesItsRank()
         {
-            HeroInfo me = ModesGame.NewHero(HeroType.Warrior, "挑战者");
+            HeroInfo me = HeroGame.NewHero("挑战者", HeroType.Warrior);
             OtherPlayer rival = new OtherPlayer("守擂者");
-            ModesGame.Record(rival.HeroUUID)["pvpRank"] = 1;
-            ModesGame.Record(me.HeroUUID)["pvpRank"] = 2;
-            ModesGame.Record(me.HeroUUID)["topPvpRank"] = 2;
+            HeroGame.Record(rival.HeroUUID)["pvpRank"] = 1;
+            HeroGame.Record(me.HeroUUID)["pvpRank"] = 2;
+            HeroGame.Record(me.HeroUUID)["topPvpRank"] = 2;
 
             PvpManager.Instance.EnterPvp();
             AccountGame.Until(() => MMUIManager.Instance.IsWindowOpen("PvpWindow"));
@@ -35,7 +35,7 @@ namespace IxdeZo.Tests.Modes
             PvpManager.Instance.EndPvp(PvpManager.Instance.CurrentOpponent, true);
             AccountGame.Until(() => MMUIManager.Instance.IsWindowOpen("TopPvpRankPopup"));
             Assert.Equal(1, (int)me.CurrentPvpRank);
-            Assert.Equal(2, (int)ModesGame.Record(rival.HeroUUID)["pvpRank"]);
+            Assert.Equal(2, (int)HeroGame.Record(rival.HeroUUID)["pvpRank"]);
 
             PvpManager.Instance.GetPvpRecord();
             AccountGame.Until(() => MMUIManager.Instance.IsWindowOpen("PvpRecordPopup"));
@@ -47,7 +47,7 @@ namespace IxdeZo.Tests.Modes
         [Fact]
         public void ALostChallengeKeepsTheRanksAndNoAttemptLeftIsRefused()
         {
-            HeroInfo me = ModesGame.NewHero(HeroType.Archer, "擂主");
+            HeroInfo me = HeroGame.NewHero("擂主", HeroType.Archer);
             OtherPlayer rival = new OtherPlayer("挑战者");
             PvpManager.Instance.EnterPvp();
             AccountGame.Until(() => MMUIManager.Instance.IsWindowOpen("PvpWindow"));
@@ -61,9 +61,9 @@ namespace IxdeZo.Tests.Modes
             AccountGame.Until(() => MMUIManager.Instance.IsWindowOpen("PvpResultPopup"));
             Assert.False(MMUIManager.Instance.IsWindowOpen("TopPvpRankPopup"));
             Assert.Equal(attempts - 1, (int)DailyDataManager.Instance.LeftPvpRushTime);
-            Assert.Equal(1, (int)ModesGame.Record(me.HeroUUID)["pvpRank"]);
-            Assert.Equal(2, (int)ModesGame.Record(rival.HeroUUID)["pvpRank"]);
-            JsonData rivalRecord = ModesGame.Record(rival.HeroUUID)["pvpRecords"][0];
+            Assert.Equal(1, (int)HeroGame.Record(me.HeroUUID)["pvpRank"]);
+            Assert.Equal(2, (int)HeroGame.Record(rival.HeroUUID)["pvpRank"]);
+            JsonData rivalRecord = HeroGame.Record(rival.HeroUUID)["pvpRecords"][0];
             Assert.True((bool)rivalRecord["IsWin"]);
             Assert.Equal("擂主", (string)rivalRecord["Name"]);
 

@@ -32,7 +32,7 @@ namespace IxdeZo.Tests.Modes
         [Fact]
         public void J16_ARealmClearedWithATeammatePaysEachLayerAndLeavesAnEggAndAFlipCard()
         {
-            HeroInfo me = ModesGame.NewHero(HeroType.Archer, "秘境客");
+            HeroInfo me = HeroGame.NewHero("秘境客", HeroType.Archer);
             OtherPlayer mate = Teammate("好队友", 1200);
             SecretStageManager secrets = SecretStageManager.Instance;
 
@@ -63,7 +63,7 @@ namespace IxdeZo.Tests.Modes
             Assert.Single(MagicCardManager.Instance.CurrentMagicCardList);
             AccountGame.Until(() => MMUIManager.Instance.IsWindowOpen("PetEggPopup"));
 
-            JsonData saved = ModesGame.ServerCopy("teamSecretData");
+            JsonData saved = HeroGame.ServerCopy("teamSecretData");
             SecretSaveData realmSave = JsonHelper.JsonToClasses<SecretSaveData>((string)saved["AllTeamSecretData"]).Find(t => t.ID == 1);
             Assert.True(realmSave.HasAllPass);
             Assert.Equal(mate.HeroUUID, JsonHelper.Deserialize<SecretStageSaveData>((string)saved["TeamSecretData"]).TeammateUUID);
@@ -76,7 +76,7 @@ namespace IxdeZo.Tests.Modes
         [Fact]
         public void OneRealmADayAndTheNextDayKeepsTheFirstClearAndStartsAFewLayersLower()
         {
-            ModesGame.NewHero(HeroType.Warrior, "秘境老手");
+            HeroGame.NewHero("秘境老手", HeroType.Warrior);
             OtherPlayer mate = Teammate("老队友", 800);
             SecretStageManager secrets = SecretStageManager.Instance;
             secrets.SelectTeamMate(new FriendInfo(mate.HeroUUID, mate.Name, HeroType.Mage, 0, 1, DateTime.Now, 0, 0, 0));
@@ -108,7 +108,7 @@ namespace IxdeZo.Tests.Modes
             Assert.Equal(3, forest.CurrentBossID);
 
             // Without the local save the realms come back from the server's copy.
-            ModesGame.Restart(withoutLocalSave: true);
+            HeroGame.Restart(withoutLocalSave: true);
             secrets = SecretStageManager.Instance;
             Assert.True(secrets.AllSecretInfoList.Find(t => t.ID == 1).HasAllPass);
             Assert.False(secrets.AllSecretInfoList.Find(t => t.ID == 2).HasAllPass);

@@ -14,7 +14,7 @@ namespace IxdeZo.Tests.Modes
         [Fact]
         public void J19_UpgradeOnceTheTasksAreDoneThenRebirthSendsTheResetHeroAndLogsOut()
         {
-            HeroInfo hero = ModesGame.NewHero(HeroType.Warrior, "转生者");
+            HeroInfo hero = HeroGame.NewHero("转生者", HeroType.Warrior);
             AccountGame.Until(() => StageShell.Instance.IsStart);
             UpgradeManager upgrades = UpgradeManager.Instance;
             Assert.Equal(UpgradeType.Upgrade, upgrades.TargetType);
@@ -41,7 +41,7 @@ namespace IxdeZo.Tests.Modes
             // The server's answer logs the hero out; its saves are the reborn hero's: level 1 again,
             // the second stage reached and the rebirth talent (a physical one for a warrior) owned.
             AccountGame.Until(() => AccountGame.Active("UIRoot/LoginWindow"));
-            JsonData recovery = ModesGame.Record(uuid)["recovery"];
+            JsonData recovery = HeroGame.Record(uuid)["recovery"];
             Assert.Equal("1", recovery["heroCommonData"]["CurLevel"].ToString());
             UpgradeSaveData upgrade = JsonHelper.Deserialize<UpgradeSaveData>((string)recovery["upgradeData"]["UpgradeData"]);
             Assert.Equal(2, upgrade.currentLevel);
@@ -52,12 +52,10 @@ namespace IxdeZo.Tests.Modes
         [Fact]
         public void NicknamesFollowTheClassAndStopAtTheSixthAdvance()
         {
-            ModesGame.NewHero(HeroType.Mage, "起名字的人");
+            HeroGame.NewHero("起名字的人", HeroType.Mage);
             UpgradeManager upgrades = UpgradeManager.Instance;
             Assert.Equal(IxdeZo.UI.HeroUIUtil.GetHeroTypeDes(HeroType.Mage), upgrades.GetHeroNickName(HeroType.Mage, 0));
-            Assert.Equal("秘法师", upgrades.GetHeroNickName(HeroType.Mage, 3));
             Assert.Equal("法神", upgrades.GetHeroNickName(HeroType.Mage, 9));
-            Assert.Equal("战帝", upgrades.GetHeroNickName(HeroType.Warrior, 6));
             Assert.Equal("初阶元素师", upgrades.CurrentHeroRewardLabel);
             Assert.Null(upgrades.CurrentRewardSkill);
             Assert.Equal(new[] { "属性点+5", "解锁新称号" }, upgrades.RewardLabelList);

@@ -19,13 +19,13 @@ namespace IxdeZo.Tests.Pets
     {
         static List<PetSaveData> ServerPets(string field)
         {
-            return JsonHelper.JsonToClasses<PetSaveData>((string)ModesGame.ServerCopy("petData")[field]);
+            return JsonHelper.JsonToClasses<PetSaveData>((string)HeroGame.ServerCopy("petData")[field]);
         }
 
         [Fact]
         public void J29_APetMadeFromShardsIsDeployedRaisedAndRecalled()
         {
-            HeroInfo hero = ModesGame.NewHero(HeroType.Warrior, "驯兽师");
+            HeroInfo hero = HeroGame.NewHero("驯兽师", HeroType.Warrior);
             AccountGame.Until(() => StageShell.Instance.IsStart);
             PetManager pets = PetManager.Instance;
             PetInfo wolf = pets.AllPetList[1];
@@ -80,7 +80,7 @@ namespace IxdeZo.Tests.Pets
         [Fact]
         public void J30_DrawsEggsAndGiftsGivePetsOrShardsAndPetCoins()
         {
-            ModesGame.NewHero(HeroType.Mage, "抽宠物的人");
+            HeroGame.NewHero("抽宠物的人", HeroType.Mage);
             PetDrawingManager draws = PetDrawingManager.Instance;
 
             // A new hero starts with one egg, holding one of the two first pets.
@@ -104,14 +104,14 @@ namespace IxdeZo.Tests.Pets
             draws.UsePetGift();
             Assert.Equal(shards + gift.Value, (int)PetManager.Instance.GetPetFragNum(gift.pet.PetID));
 
-            Assert.Equal("[]", (string)ModesGame.ServerCopy("petData")["PetGiftData"]);
-            Assert.Equal(8, JsonHelper.JsonToClasses<PetDrawingSaveData>((string)ModesGame.ServerCopy("petData")["PetDrawingData"]).Count);
+            Assert.Equal("[]", (string)HeroGame.ServerCopy("petData")["PetGiftData"]);
+            Assert.Equal(8, JsonHelper.JsonToClasses<PetDrawingSaveData>((string)HeroGame.ServerCopy("petData")["PetDrawingData"]).Count);
         }
 
         [Fact]
         public void TooFewShardsMakeNoPetAFullSlotIsTakenOverAndAWashReturnsHalfTheRefines()
         {
-            ModesGame.NewHero(HeroType.Knight, "养宠物的人");
+            HeroGame.NewHero("养宠物的人", HeroType.Knight);
             AccountGame.Until(() => StageShell.Instance.IsStart);
             PetManager pets = PetManager.Instance;
             PetInfo wolf = pets.AllPetList[1];
@@ -153,7 +153,7 @@ namespace IxdeZo.Tests.Pets
         [Fact]
         public void PetSourceRowsNameTheSourcesAndGoThereOnceUnlocked()
         {
-            ModesGame.NewHero(HeroType.Archer, "找宠物的人");
+            HeroGame.NewHero("找宠物的人", HeroType.Archer);
             AccountGame.Until(() => StageShell.Instance.IsStart);
             const string Rows = "UIRoot/SourceTipsPopup/Bg/tipsPanel/";
             MMUIManager.Instance.OpenWindow("SourceTipsPopup", MMUIHelper.Hash("ItemInfo", ItemManager.Instance.GetItemInfoByID(22)));

@@ -15,25 +15,25 @@ namespace IxdeZo.Tests.Services
         [Fact]
         public void J56_ANewMailLightsTheMailRedDotUntilItIsClaimed()
         {
-            HeroInfo hero = SocialGame.NewHero("红点");
+            HeroInfo hero = HeroGame.NewHero("红点");
             List<string> events = new List<string>();
             NewLogicManager.Instance.NewLogicEvent += events.Add;
             JsonData rewards = JsonMapper.ToObject("[{\"Type\":\"Gold\",\"Value\":10}]");
             int id = SocialGame.Server.AddMail(hero.HeroUUID, "新邮件", "内容", "系统", "Normal", rewards);
-            SocialGame.Until(() => events.Contains("NewMail"));
+            AccountGame.Until(() => events.Contains("NewMail"));
 
             MailBoxManager.Instance.AskForServerData();
-            SocialGame.Until(() => MailBoxManager.Instance.GetMailDataByID(id) != null);
+            AccountGame.Until(() => MailBoxManager.Instance.GetMailDataByID(id) != null);
             Assert.True(NewLogicManager.Instance.hasNewMail);
             MailBoxManager.Instance.TryReceiveAMail(MailBoxManager.Instance.GetMailDataByID(id));
-            SocialGame.Until(() => MailBoxManager.Instance.GetMailDataByID(id).IsReceived);
+            AccountGame.Until(() => MailBoxManager.Instance.GetMailDataByID(id).IsReceived);
             Assert.False(NewLogicManager.Instance.hasNewMail);
         }
 
         [Fact]
         public void J56_ThreeJewelBagsOfAnyKindLightTheJewelBagRedDot()
         {
-            HeroInfo hero = SocialGame.NewHero("宝石控");
+            HeroInfo hero = HeroGame.NewHero("宝石控");
             hero.AddNewItem(ItemManager.Instance.AllItemDic[(int)EquipSpecialItemId.SmallJewelBag], 1);
             hero.AddNewItem(ItemManager.Instance.AllItemDic[(int)EquipSpecialItemId.MysteryJewelBagRed], 1);
             Assert.False(NewLogicManager.Instance.HasAvailableJewelBag);
@@ -44,7 +44,7 @@ namespace IxdeZo.Tests.Services
         [Fact]
         public void J57_SettingsApplyAtOnceAndComeBackForTheHero()
         {
-            SocialGame.NewHero("调音师");
+            HeroGame.NewHero("调音师");
             GameSetting.Instance.BgmVolumn = 0.3f;
             GameSetting.Instance.AudioVolumn = 0.5f;
             GameSetting.Instance.SetDropSetting(EquipColor.Blue, true);
@@ -62,12 +62,12 @@ namespace IxdeZo.Tests.Services
         [Fact]
         public void J58_TheChannelsLogoutFadesTheScreenAndReturnsToTheLogin()
         {
-            SocialGame.NewHero("要下线");
+            HeroGame.NewHero("要下线");
             MMSDKBrige.SDKUserName = "channel-user";
             MMSDKBrige.Instance.gameObject.SendMessage("Logout");
             Assert.Equal(string.Empty, MMSDKBrige.SDKUserName);
             Assert.True(AccountGame.Active("UIRoot/AlphaMaskTransition"));
-            SocialGame.Until(() => AccountGame.Active("UIRoot/LoginWindow"));
+            AccountGame.Until(() => AccountGame.Active("UIRoot/LoginWindow"));
             Player.Wait(1f);
             Assert.Null(Player.Find("UIRoot/AlphaMaskTransition"));
         }
@@ -75,10 +75,10 @@ namespace IxdeZo.Tests.Services
         [Fact]
         public void J59_ADiamondSpendIsLoggedOnTheServer()
         {
-            HeroInfo hero = SocialGame.NewHero("花钱的人");
+            HeroInfo hero = HeroGame.NewHero("花钱的人");
             hero.Diamond = 100;
             Assert.True(RewardHelper.IsCostAvailable(UsedItemType.Diamond, 30, "测试消费"));
-            SocialGame.Until(() => SocialGame.MyRecord.ContainsKey("behaviors"));
+            AccountGame.Until(() => SocialGame.MyRecord.ContainsKey("behaviors"));
             JsonData entry = SocialGame.MyRecord["behaviors"].Cast<JsonData>().Last();
             Assert.Equal("测试消费", (string)entry["title"]);
             Assert.Equal("测试消费30", (string)entry["detail"]);
@@ -87,7 +87,7 @@ namespace IxdeZo.Tests.Services
         [Fact]
         public void J60_CountedActionsAreSavedAndTheBestStageNeverDrops()
         {
-            HeroInfo hero = SocialGame.NewHero("统计员");
+            HeroInfo hero = HeroGame.NewHero("统计员");
             MessageManager.Instance.CastEvent("Data", null, 3, "Melt_EquipNum");
             MessageManager.Instance.CastEvent("Stage", "FastFight");
             Assert.Equal(3, (int)GameStatisticsData.Instance.MeltEquipNum);
@@ -98,7 +98,7 @@ namespace IxdeZo.Tests.Services
             hero.CurMaxStage = 2;
             MessageManager.Instance.CastEvent("Data", "SetCurMaxStage");
             Assert.Equal(6, (int)GameStatisticsData.Instance.MaxStage);
-            SocialGame.Until(() => SocialGame.MyRecord["recovery"]["gameStatisticData"]["GameStatisticData"].ToString().Contains("\"MaxStage\":6"));
+            AccountGame.Until(() => SocialGame.MyRecord["recovery"]["gameStatisticData"]["GameStatisticData"].ToString().Contains("\"MaxStage\":6"));
         }
     }
 }

@@ -1,4 +1,5 @@
 using IxdeZo.Data;
+using IxdeZo.Tests.Account;
 using LitJson;
 using Xunit;
 
@@ -24,20 +25,20 @@ namespace IxdeZo.Tests.Social
         [Fact]
         public void J52_AMessageReachesEveryoneInTheRoomAndARedPacketIsSharedOutOnce()
         {
-            HeroInfo hero = SocialGame.NewHero("话痨");
+            HeroInfo hero = HeroGame.NewHero("话痨");
             Chat.EnterAInitRoom();
-            SocialGame.Until(() => Chat.isInChatRoom);
+            AccountGame.Until(() => Chat.isInChatRoom);
             int room = Chat.CurrentRoomData.ID;
             OtherPlayer other = OtherInRoom("听众", room);
 
             Chat.SendAChatMessage(new ChatLineData { Content = "大家好#01" });
-            SocialGame.Until(() => Chat.CurrentChatLineDataList.Exists(l => l.Content == "大家好#01"));
+            AccountGame.Until(() => Chat.CurrentChatLineDataList.Exists(l => l.Content == "大家好#01"));
             Assert.Equal("大家好#01", (string)other.Last("newChatLine")["content"]);
             Assert.Equal(1, Chat.CountEmotion("大家好#01"));
 
             hero.Diamond = 500;
             Chat.SendRedPack("恭喜发财", room, 1, RedPackTypeEnum.normal);
-            SocialGame.Until(() => (int)hero.Diamond == 400);
+            AccountGame.Until(() => (int)hero.Diamond == 400);
             JsonData packLine = other.Last("newChatLine");
             Assert.Equal("redpack", (string)packLine["lineType"]);
             JsonData open = new JsonData();
@@ -46,12 +47,12 @@ namespace IxdeZo.Tests.Social
 
             ChatLineData line = Chat.CurrentChatLineDataList.Find(l => l.chatLineType == ChatLineTypeEnum.redpack);
             Chat.OpenRedPack(line.RedPackID);
-            SocialGame.Until(() => Chat.waitingPack != null);
+            AccountGame.Until(() => Chat.waitingPack != null);
             Assert.Equal(420, (int)hero.Diamond);
             Assert.Equal(2, Chat.waitingPack.curAttenderCount);
             Chat.waitingPack = null;
             Chat.OpenRedPack(line.RedPackID);
-            SocialGame.Until(() => Chat.waitingPack != null);
+            AccountGame.Until(() => Chat.waitingPack != null);
             Assert.False(Chat.waitingPack.isDiamondGet);
             Assert.Equal(420, (int)hero.Diamond);
         }
@@ -59,9 +60,9 @@ namespace IxdeZo.Tests.Social
         [Fact]
         public void J52_ARedPacketBeyondTheHerosDiamondsIsNotSent()
         {
-            HeroInfo hero = SocialGame.NewHero("穷光蛋");
+            HeroInfo hero = HeroGame.NewHero("穷光蛋");
             Chat.EnterAInitRoom();
-            SocialGame.Until(() => Chat.isInChatRoom);
+            AccountGame.Until(() => Chat.isInChatRoom);
             OtherPlayer other = OtherInRoom("旁观者", Chat.CurrentRoomData.ID);
             hero.Diamond = 299;
             Chat.SendRedPack("大红包", Chat.CurrentRoomData.ID, 2, RedPackTypeEnum.lucky);
@@ -73,19 +74,19 @@ namespace IxdeZo.Tests.Social
         [Fact]
         public void J52_GuildChatIsOnlyForTheGuildsMembers()
         {
-            HeroInfo hero = SocialGame.NewHero("公会话痨");
+            HeroInfo hero = HeroGame.NewHero("公会话痨");
             Chat.EnterGuildRoom();
             UnityEngine.Player.RunFrames(5);
             Assert.False(Chat.isInGuildRoom);
 
             hero.Diamond = 1000;
             GuildDataManager.Instance.AskToCreateGuild("聊天公会", 1, TermsOfEntry.Free, 0, "");
-            SocialGame.Until(() => GuildDataManager.Instance.MyCurrentGuildStatus.IsInGuild);
+            AccountGame.Until(() => GuildDataManager.Instance.MyCurrentGuildStatus.IsInGuild);
             OtherPlayer outsider = new OtherPlayer("外人");
             Chat.EnterGuildRoom();
-            SocialGame.Until(() => Chat.isInGuildRoom);
+            AccountGame.Until(() => Chat.isInGuildRoom);
             Chat.SendAChatMessage(new ChatLineData { Content = "只给会员", isGuildMsg = true });
-            SocialGame.Until(() => Chat.CurrentGuildChatLineDataList.Exists(l => l.Content == "只给会员"));
+            AccountGame.Until(() => Chat.CurrentGuildChatLineDataList.Exists(l => l.Content == "只给会员"));
             Assert.Null(outsider.Last("newChatLine"));
         }
     }

@@ -1,4 +1,5 @@
 using IxdeZo.Data;
+using IxdeZo.Tests.Account;
 using LitJson;
 using Xunit;
 
@@ -10,15 +11,15 @@ namespace IxdeZo.Tests.Social
         [Fact]
         public void J49_AFoundPlayerBecomesAFriendSendsACoinAndShowsItsInfo()
         {
-            HeroInfo hero = SocialGame.NewHero("交友者");
+            HeroInfo hero = HeroGame.NewHero("交友者");
             OtherPlayer other = new OtherPlayer("路人乙");
             FriendsManager friends = FriendsManager.Instance;
 
             friends.SearchFriend(other.Name);
-            SocialGame.Until(() => friends.SearchedFriend != null);
+            AccountGame.Until(() => friends.SearchedFriend != null);
             Assert.Equal(other.HeroUUID, friends.SearchedFriend.UUID);
             friends.SendFriendRequest(friends.SearchedFriend);
-            SocialGame.Until(() => friends.SearchedFriend == null);
+            AccountGame.Until(() => friends.SearchedFriend == null);
             JsonData request = other.Last("newFriendRequest");
             Assert.Equal(hero.HeroUUID, (string)request["HeroUUID"]);
 
@@ -26,18 +27,18 @@ namespace IxdeZo.Tests.Social
             accept["targetUUID"] = hero.HeroUUID;
             accept["friendRequestId"] = request["RequestId"];
             Assert.True((bool)other.AskAsMe("addFriend", accept)["isSuccess"]);
-            SocialGame.Until(() => friends.FriendsList.Exists(f => f.UUID == other.HeroUUID));
+            AccountGame.Until(() => friends.FriendsList.Exists(f => f.UUID == other.HeroUUID));
 
             JsonData coin = new JsonData();
             coin["HeroUUID"] = hero.HeroUUID;
             Assert.True((bool)other.AskAsMe("sendFriendCoin", coin)["isSuccess"]);
             int coins = hero.FriendCoin;
             friends.ReceiveFriendCoin(friends.FriendsList.Find(f => f.UUID == other.HeroUUID));
-            SocialGame.Until(() => (int)hero.FriendCoin > coins);
+            AccountGame.Until(() => (int)hero.FriendCoin > coins);
             Assert.Equal(coins + CommonData.Instance.SendFriendCoinNumOnce, (int)hero.FriendCoin);
 
             friends.ShowSimpleInfo(other.HeroUUID);
-            SocialGame.Until(() => Account.AccountGame.Active("UIRoot/CommonHeroInfoPopup"));
+            AccountGame.Until(() => Account.AccountGame.Active("UIRoot/CommonHeroInfoPopup"));
             Assert.Equal(other.Name, Account.AccountGame.Text("UIRoot/CommonHeroInfoPopup/label_name"));
         }
     }

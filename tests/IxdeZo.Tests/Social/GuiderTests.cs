@@ -1,5 +1,6 @@
 using FensaVel.Guider;
 using IxdeZo.Data;
+using IxdeZo.Tests.Account;
 using LitJson;
 using Xunit;
 
@@ -21,7 +22,7 @@ namespace IxdeZo.Tests.Social
         [Fact]
         public void J54_TheFirstClearedStageEndsTheWelcomeGuideAndUnlocksModulesKeptByTheServer()
         {
-            HeroInfo hero = SocialGame.NewHero("新手");
+            HeroInfo hero = HeroGame.NewHero("新手");
             Assert.False(WelcomeFinished);
             Assert.DoesNotContain(ModuleEnum.Attribute, Guider.UnlockedModuleList);
 
@@ -31,7 +32,7 @@ namespace IxdeZo.Tests.Social
             Assert.True(WelcomeFinished);
             Assert.Contains(ModuleEnum.Genius, Guider.UnlockedModuleList);
             Assert.DoesNotContain(ModuleEnum.Refine, Guider.UnlockedModuleList);
-            SocialGame.Until(() => SocialGame.MyRecord["recovery"].ContainsKey("guiderData")
+            AccountGame.Until(() => SocialGame.MyRecord["recovery"].ContainsKey("guiderData")
                 && SocialGame.MyRecord["recovery"]["guiderData"]["GuiderData"].ToString().Contains("true"));
 
             // A hero whose local save is lost gets the guide back from the server's copy.

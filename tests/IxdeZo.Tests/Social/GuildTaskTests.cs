@@ -1,5 +1,6 @@
 using System.Linq;
 using IxdeZo.Data;
+using IxdeZo.Tests.Account;
 using Xunit;
 
 namespace IxdeZo.Tests.Social
@@ -37,7 +38,7 @@ namespace IxdeZo.Tests.Social
         [Fact]
         public void J51_KillingMonstersCompletesATaskWhoseRewardIsPaidAndWhoseSlotIsRedrawn()
         {
-            HeroInfo hero = SocialGame.NewHero("任务达人");
+            HeroInfo hero = HeroGame.NewHero("任务达人");
             Assert.Equal(3, Tasks.CurrentGuildTaskDic.Count);
             SetSlots(1, 4, 6);
             GuildTaskInfo task = Tasks.CurrentGuildTaskDic[1];
@@ -55,13 +56,13 @@ namespace IxdeZo.Tests.Social
             Assert.Contains(task, Tasks.FinishedGuildTaskList);
             Assert.NotEqual(1, Tasks.CurrentGuildTaskDic[1].ID);
             Assert.DoesNotContain(Tasks.CurrentGuildTaskDic.Values, t => t.ID == 1);
-            SocialGame.Until(() => SocialGame.MyRecord["recovery"]["guildTaskListData"]["FinishData"].ToString().Contains("\"ID\":1"));
+            AccountGame.Until(() => SocialGame.MyRecord["recovery"]["guildTaskListData"]["FinishData"].ToString().Contains("\"ID\":1"));
         }
 
         [Fact]
         public void J51_OnlyFiveTasksAreFinishedADay()
         {
-            SocialGame.NewHero("勤劳会员");
+            HeroGame.NewHero("勤劳会员");
             for (int i = 0; i < 5; i++)
             {
                 Tasks.FinishTask(Tasks.CurrentGuildTaskDic[1]);
@@ -75,17 +76,17 @@ namespace IxdeZo.Tests.Social
         [Fact]
         public void J51_ADonationCountsOnlyForTheTaskOfItsTier()
         {
-            HeroInfo hero = SocialGame.NewHero("捐献会员");
+            HeroInfo hero = HeroGame.NewHero("捐献会员");
             hero.Diamond = 2000;
             GuildDataManager.Instance.AskToCreateGuild("任务公会", 1, TermsOfEntry.Free, 0, "");
-            SocialGame.Until(() => GuildDataManager.Instance.MyCurrentGuildStatus.IsInGuild);
+            AccountGame.Until(() => GuildDataManager.Instance.MyCurrentGuildStatus.IsInGuild);
             SetSlots(9, 8, 1);
             GuildTaskInfo gem = Tasks.CurrentGuildTaskDic[1];
             GuildTaskInfo copper = Tasks.CurrentGuildTaskDic[2];
 
             GuildDataManager.Instance.donatingInfo = LocalData.Instance.GuildCommonSettingList.Find(s => s.ValueDescribe == "Donate2");
             GuildDataManager.Instance.GuildDonate(2, 50, 500);
-            SocialGame.Until(() => GuildDataManager.Instance.MyCurrentGuildStatus.DonateInfo.MyDonateLevelToday == 2);
+            AccountGame.Until(() => GuildDataManager.Instance.MyCurrentGuildStatus.DonateInfo.MyDonateLevelToday == 2);
             Tasks.RefreshData();
             Assert.True(gem.IsCompleted);
             Assert.False(copper.IsCompleted);

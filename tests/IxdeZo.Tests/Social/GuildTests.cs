@@ -1,4 +1,5 @@
 using IxdeZo.Data;
+using IxdeZo.Tests.Account;
 using LitJson;
 using Xunit;
 
@@ -19,10 +20,10 @@ namespace IxdeZo.Tests.Social
 
         static HeroInfo HeroInANewGuild(string heroName, string guildName)
         {
-            HeroInfo hero = SocialGame.NewHero(heroName);
+            HeroInfo hero = HeroGame.NewHero(heroName);
             hero.Diamond = 2000;
             Guild.AskToCreateGuild(guildName, 3, TermsOfEntry.Free, 0, "欢迎加入");
-            SocialGame.Until(() => Guild.MyCurrentGuildStatus.IsInGuild);
+            AccountGame.Until(() => Guild.MyCurrentGuildStatus.IsInGuild);
             return hero;
         }
 
@@ -45,24 +46,24 @@ namespace IxdeZo.Tests.Social
             join["targetGuildID"] = guildId.ToString();
             Assert.True((bool)other.AskAsMe("joinAGuild", join)["isSuccess"]);
             Guild.GetGuildMainData();
-            SocialGame.Until(() => Guild.MyCurrentGuildStatus.GuildMemberList.Count == 2);
+            AccountGame.Until(() => Guild.MyCurrentGuildStatus.GuildMemberList.Count == 2);
 
             int guildGold = Guild.MyGuildGoldNumber;
             int diamond = hero.Diamond;
             Donate("Donate2");
-            SocialGame.Until(() => Guild.MyGuildGoldNumber == guildGold + 50);
+            AccountGame.Until(() => Guild.MyGuildGoldNumber == guildGold + 50);
             Assert.Equal(diamond - 50, (int)hero.Diamond);
-            SocialGame.Until(() => Guild.MyCurrentGuildStatus.DonateInfo.MyDonateLevelToday == 2);
+            AccountGame.Until(() => Guild.MyCurrentGuildStatus.DonateInfo.MyDonateLevelToday == 2);
             Assert.Equal(0, Guild.MyCurrentGuildStatus.DonateInfo.RemainChance);
 
             GuildTechItemData tech = Guild.MyCurrentGuildStatus.TechInfo.HPTechDataList[0];
             Guild.LearningTech = tech;
             Guild.LearnNewGuildTech(tech.techLevel, tech.bonusType.ToString());
-            SocialGame.Until(() => tech.isPurchased);
+            AccountGame.Until(() => tech.isPurchased);
             Assert.Equal(0.01f, Guild.MyCurrentGuildStatus.TechInfo.HPbonusValue, 3);
             Assert.Equal(0f, Guild.MyCurrentGuildStatus.TechInfo.DMGbonusValue);
             Assert.Equal(1, (int)SocialGame.MyRecord["techHP"]);
-            SocialGame.Until(() => SocialGame.MyRecord.ContainsKey("hpBonus") && SocialGame.MyRecord["hpBonus"].ToString() == "0.01");
+            AccountGame.Until(() => SocialGame.MyRecord.ContainsKey("hpBonus") && SocialGame.MyRecord["hpBonus"].ToString() == "0.01");
         }
 
         [Fact]
@@ -70,11 +71,11 @@ namespace IxdeZo.Tests.Social
         {
             HeroInfo hero = HeroInANewGuild("捐献者", "捐献公会");
             Donate("Donate3");
-            SocialGame.Until(() => Guild.donatingInfo == null);
+            AccountGame.Until(() => Guild.donatingInfo == null);
             int diamond = hero.Diamond;
             int guildGold = Guild.MyGuildGoldNumber;
             Donate("Donate2");
-            SocialGame.Until(() => Guild.donatingInfo == null);
+            AccountGame.Until(() => Guild.donatingInfo == null);
             Assert.Equal(diamond, (int)hero.Diamond);
             Assert.Equal(guildGold, Guild.MyGuildGoldNumber);
         }
@@ -94,17 +95,17 @@ namespace IxdeZo.Tests.Social
         [Fact]
         public void J50_APowerLimitKeepsWeakHeroesOutAndALeaderCannotLeaveItsMembers()
         {
-            HeroInfo hero = SocialGame.NewHero("高门槛会长");
+            HeroInfo hero = HeroGame.NewHero("高门槛会长");
             hero.Diamond = 1000;
             Guild.AskToCreateGuild("精英公会", 2, TermsOfEntry.PowerNeeded, 1000000, "战力百万");
-            SocialGame.Until(() => Guild.MyCurrentGuildStatus.IsInGuild);
+            AccountGame.Until(() => Guild.MyCurrentGuildStatus.IsInGuild);
             JsonData join = new JsonData();
             join["targetGuildID"] = Guild.MyCurrentGuildStatus.BasicGuildData.GuildID.ToString();
             OtherPlayer weak = new OtherPlayer("弱者");
             Assert.False((bool)weak.AskAsMe("joinAGuild", join)["isSuccess"]);
 
             Guild.ChangeGuildSetting(2, TermsOfEntry.Free, 0, "都来吧");
-            SocialGame.Until(() => Guild.MyCurrentGuildStatus.BasicGuildData.EntryTerm == TermsOfEntry.Free);
+            AccountGame.Until(() => Guild.MyCurrentGuildStatus.BasicGuildData.EntryTerm == TermsOfEntry.Free);
             Assert.True((bool)weak.AskAsMe("joinAGuild", join)["isSuccess"]);
 
             Guild.ExitGuild();
@@ -112,9 +113,9 @@ namespace IxdeZo.Tests.Social
             Assert.True(Guild.MyCurrentGuildStatus.IsInGuild);
 
             Guild.KickMember(weak.HeroUUID);
-            SocialGame.Until(() => weak.Last("kickedFromGuild") != null);
+            AccountGame.Until(() => weak.Last("kickedFromGuild") != null);
             Guild.ExitGuild();
-            SocialGame.Until(() => !Guild.MyCurrentGuildStatus.IsInGuild);
+            AccountGame.Until(() => !Guild.MyCurrentGuildStatus.IsInGuild);
             // Too soon after leaving to found another guild: nothing is charged.
             int diamond = hero.Diamond;
             Guild.AskToCreateGuild("又一个公会", 1, TermsOfEntry.Free, 0, "");
@@ -122,23 +123,24 @@ namespace IxdeZo.Tests.Social
             Assert.False(Guild.MyCurrentGuildStatus.IsInGuild);
             Assert.Equal(diamond, (int)hero.Diamond);
         }
-            [Fact]
+
+        [Fact]
         public void J50_AGuildBossFightUsesAChanceAndItsDamageHurtsTheBossAndPaysTheAttendReward()
         {
             HeroInANewGuild("屠龙者", "屠龙公会");
             Guild.GetGuildBossData();
-            SocialGame.Until(() => Guild.MyCurrentGuildStatus.BossInfo.GuildBossDataList.Count == 3);
+            AccountGame.Until(() => Guild.MyCurrentGuildStatus.BossInfo.GuildBossDataList.Count == 3);
             Assert.True(Guild.MyCurrentGuildStatus.BossInfo.IsGuildBossFightAvailable);
 
             Guild.CurSelectGuildBoss = Guild.AllGuildBossInfoList[0];
             Guild.StartGuildBossFight(1);
-            SocialGame.Until(() => (int)SocialGame.MyRecord["bossChances"] == 2);
+            AccountGame.Until(() => (int)SocialGame.MyRecord["bossChances"] == 2);
             int guildGold = Guild.MyGuildGoldNumber;
             Guild.FightDamageCount = 20000;
             Guild.EndGuildBossFight();
             Assert.Equal(guildGold + 30, Guild.MyGuildGoldNumber);
             Guild.GetGuildBossData();
-            SocialGame.Until(() => Guild.MyCurrentGuildStatus.BossInfo.TotalDamage == 20000);
+            AccountGame.Until(() => Guild.MyCurrentGuildStatus.BossInfo.TotalDamage == 20000);
             GuildBossSimpleData boss = Guild.MyCurrentGuildStatus.BossInfo.GuildBossDataList[0];
             Assert.Equal(80000f, boss.HPRemain);
             Assert.False(boss.IsDefeated);

@@ -1,5 +1,6 @@
 using System.Linq;
 using IxdeZo.Data;
+using IxdeZo.Tests.Account;
 using LitJson;
 using Xunit;
 
@@ -21,21 +22,21 @@ namespace IxdeZo.Tests.Social
         static MailData Fetch(int mailId)
         {
             MailBoxManager.Instance.AskForServerData();
-            SocialGame.Until(() => MailBoxManager.Instance.GetMailDataByID(mailId) != null);
+            AccountGame.Until(() => MailBoxManager.Instance.GetMailDataByID(mailId) != null);
             return MailBoxManager.Instance.GetMailDataByID(mailId);
         }
 
         [Fact]
         public void J48_AMailIsAnnouncedClaimedOnceAndAllOthersButPurchasesTogether()
         {
-            HeroInfo hero = SocialGame.NewHero("收信人");
+            HeroInfo hero = HeroGame.NewHero("收信人");
             int id = SocialGame.Server.AddMail(hero.HeroUUID, "补偿", "维护补偿", "系统", "Normal", Rewards("Gold", 1000));
-            SocialGame.Until(() => MailBoxManager.Instance.IsNewMailInBox);
+            AccountGame.Until(() => MailBoxManager.Instance.IsNewMailInBox);
 
             MailData mail = Fetch(id);
             float gold = hero.Gold;
             MailBoxManager.Instance.TryReceiveAMail(mail);
-            SocialGame.Until(() => mail.IsReceived);
+            AccountGame.Until(() => mail.IsReceived);
             Assert.Equal(gold + 1000, (float)hero.Gold);
             // A second claim of the same mail is refused by the server and grants nothing.
             MailBoxManager.Instance.TryReceiveAMail(mail);
@@ -48,7 +49,7 @@ namespace IxdeZo.Tests.Social
             Fetch(gift);
             int diamond = hero.Diamond;
             MailBoxManager.Instance.TryReceiveAllMails();
-            SocialGame.Until(() => MailBoxManager.Instance.GetMailDataByID(gift).IsReceived);
+            AccountGame.Until(() => MailBoxManager.Instance.GetMailDataByID(gift).IsReceived);
             Assert.Equal(gold + 1500, (float)hero.Gold);
             Assert.Equal(diamond, (int)hero.Diamond);
             Assert.False(MailBoxManager.Instance.GetMailDataByID(purchase).IsReceived);

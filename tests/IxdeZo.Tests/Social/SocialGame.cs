@@ -7,22 +7,9 @@ using IxdeZo.Tests.Account;
 
 namespace IxdeZo.Tests.Social
 {
-    /// <summary>A fresh program run with a new hero, created through the hero window.</summary>
+    /// <summary>The game server and the played hero's record on it.</summary>
     static class SocialGame
     {
-        const string Create = "UIRoot/CreateHeroWindow/createPanel/";
-
-        public static HeroInfo NewHero(string name, HeroType type = HeroType.Warrior)
-        {
-            AccountGame.Start(AccountGame.NewFolder());
-            AccountGame.Login();
-            AccountGame.Tap(Create + "btn_" + type);
-            UnityEngine.Player.Type(Create + "inputName", name);
-            AccountGame.Tap(Create + "btn_create");
-            AccountGame.Until(() => User.Me.CurHero != null && User.Me.CurHero.UserHeroName == name);
-            return User.Me.CurHero;
-        }
-
         public static GameWorld Server
         {
             get { return AccountGame.World; }
@@ -32,12 +19,6 @@ namespace IxdeZo.Tests.Social
         public static JsonData MyRecord
         {
             get { return Server.Heroes[User.Me.CurHero.HeroUUID]; }
-        }
-
-        /// <summary>Runs frames until the condition holds.</summary>
-        public static void Until(Func<bool> condition)
-        {
-            AccountGame.Until(condition);
         }
     }
 

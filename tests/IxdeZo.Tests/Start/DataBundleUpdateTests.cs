@@ -4,6 +4,7 @@ using System.IO.Compression;
 using System.Security.Cryptography;
 using IxdeZo.AB;
 using IxdeZo.Data;
+using IxdeZo.Tests.Account;
 using UnityEngine;
 using Xunit;
 
@@ -25,7 +26,7 @@ namespace IxdeZo.Tests.GameStart
             try
             {
                 // A newer bundle on the host: its content differs, and so does the manifest hash.
-                string newer = StartSession.NewTempFolder();
+                string newer = AccountGame.NewFolder();
                 File.Copy(Path.Combine(shipped, "localdata"), Path.Combine(newer, "localdata"));
                 using (ZipArchive zip = ZipFile.Open(Path.Combine(newer, "localdata"), ZipArchiveMode.Update))
                 {
@@ -54,7 +55,7 @@ namespace IxdeZo.Tests.GameStart
                 Assert.Equal("NoUpdate", states[states.Count - 1]);
 
                 // A host with nothing: four retries, then the warning; its retry checks again.
-                Player.BundleFolder = StartSession.NewTempFolder();
+                Player.BundleFolder = AccountGame.NewFolder();
                 Singleton<AssetBundleManager>.Instance.UpdateAssetBundle();
                 Player.Wait(1);
                 Assert.NotNull(Player.Find("UIRoot/NetworkWarning/btn_retry"));

@@ -3,6 +3,7 @@ using IxdeZo.Data;
 using UnityEngine;
 using Xunit;
 using static IxdeZo.Tests.Account.AccountGame;
+using static IxdeZo.Tests.HeroGame;
 using static IxdeZo.Tests.Stores.ShopGame;
 
 namespace IxdeZo.Tests.Stores
@@ -13,7 +14,7 @@ namespace IxdeZo.Tests.Stores
         [Fact]
         public void J37_DiamondsArriveOnlyForAPaidOrder()
         {
-            string uuid = NewHero("充值的人");
+            string uuid = NewHero("充值的人").HeroUUID;
             int diamonds = User.Me.CurHero.Diamond;
 
             // The SDK's success message without the channel's payment notice grants nothing.
@@ -83,7 +84,7 @@ namespace IxdeZo.Tests.Stores
             Assert.Equal(diamonds + 220, (int)User.Me.CurHero.Diamond);
             PrivilegeManager.Instance.ReceiveReward(2);
             Assert.Equal(diamonds + 220, (int)User.Me.CurHero.Diamond);
-            Assert.Contains("true", ServerSave("privilegeRewardData")["PrivilegeRewardData"].ToString());
+            Assert.Contains("true", ServerCopy("privilegeRewardData")["PrivilegeRewardData"].ToString());
         }
     }
 }

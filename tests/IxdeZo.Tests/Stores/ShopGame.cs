@@ -6,26 +6,9 @@ using static IxdeZo.Tests.Account.AccountGame;
 
 namespace IxdeZo.Tests.Stores
 {
-    /// <summary>
-    /// A fresh run with a new hero in play (created through the hero window), and the server's
-    /// messages as the game receives them.
-    /// </summary>
+    /// <summary>The server's messages as the game receives them, and real-money purchases.</summary>
     static class ShopGame
     {
-        const string Create = "UIRoot/CreateHeroWindow/createPanel/";
-
-        /// <summary>Starts a new run, logs in and creates a hero; returns its uuid.</summary>
-        public static string NewHero(string name)
-        {
-            Account.AccountGame.Start(NewFolder());
-            Login();
-            Player.Type(Create + "inputName", name);
-            Tap(Create + "btn_create");
-            Until(() => User.Me.CurHero != null && User.Me.CurHero.UserHeroName == name);
-            Player.RunFrames(5);
-            return User.Me.CurHero.HeroUUID;
-        }
-
         /// <summary>Runs frames until the server's answer of that name has reached the game; returns it.</summary>
         public static JsonData Reply(string eventName, Action send)
         {
@@ -86,13 +69,6 @@ namespace IxdeZo.Tests.Stores
                 bridge.gameObject.SendMessage("PurchaseResult", "{\"ProductID\":\"" + productId + "\"}");
             }
             return order.orderID;
-        }
-
-        /// <summary>The hero's section of the server's save copy.</summary>
-        public static JsonData ServerSave(string section)
-        {
-            JsonData recovery = World.Heroes[User.Me.CurHero.HeroUUID]["recovery"];
-            return recovery.ContainsKey(section) ? recovery[section] : null;
         }
     }
 }

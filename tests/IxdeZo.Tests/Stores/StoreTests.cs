@@ -4,6 +4,7 @@ using LitJson;
 using UnityEngine;
 using Xunit;
 using static IxdeZo.Tests.Account.AccountGame;
+using static IxdeZo.Tests.HeroGame;
 using static IxdeZo.Tests.Stores.ShopGame;
 
 namespace IxdeZo.Tests.Stores
@@ -14,7 +15,7 @@ namespace IxdeZo.Tests.Stores
         [Fact]
         public void J31_MysteryStoreSellsItsGoodsOnceAndRefreshesOnThePush()
         {
-            string uuid = NewHero("神秘商人");
+            string uuid = NewHero("神秘商人").HeroUUID;
             StoreManager store = StoreManager.Instance;
             Assert.Equal(6, store.AllStoreItemInfo.Count);
             User.Me.CurHero.Diamond = 100000;
@@ -24,7 +25,7 @@ namespace IxdeZo.Tests.Stores
             Assert.True(RewardHelper.IsCostAvailable(item.ThisUsedItemType, item.Price));
             store.PurchaseItem(item);
             Assert.True(item.IsSoldOut);
-            Assert.Contains("\"IsSoldOut\":true", ServerSave("commonStoreData")["StoreItemData"].ToString());
+            Assert.Contains("\"IsSoldOut\":true", ServerCopy("commonStoreData")["StoreItemData"].ToString());
 
             World.Push(uuid, "needRefreshStore", JsonMapper.ToObject("{}"));
             Until(() => !store.AllStoreItemInfo.Values.Any(i => i.IsSoldOut));
@@ -53,11 +54,13 @@ namespace IxdeZo.Tests.Stores
 
             User.Me.CurHero.Diamond = 10000;
             LotteryHelper.StartLottery(button);
-            Assert.Equal(10000 - price, (int)User.Me.CurHero.Diamond);
-            Assert.Single(GeniusStoreManager.Instance.CurrentRewardList);
+            // The draw itself may pay diamonds.
+            CommonRewardData reward = Assert.Single(GeniusStoreManager.Instance.CurrentRewardList);
+            int won = reward.RewardType == CommonRewardType.Diamond ? reward.Value : 0;
+            Assert.Equal(10000 - price + won, (int)User.Me.CurHero.Diamond);
             Assert.Equal(1, (int)GeniusStoreManager.Instance.GoldOnceTimes);
             Until(() => Active("UIRoot/DrawingRewardPopup"));
-            Assert.Contains("\"goldOnceTimes\":1", ServerSave("geniusStoreData")["GeniusStoreData"].ToString());
+            Assert.Contains("\"goldOnceTimes\":1", ServerCopy("geniusStoreData")["GeniusStoreData"].ToString());
         }
 
         [Fact]
@@ -81,7 +84,7 @@ namespace IxdeZo.Tests.Stores
             GuildStoreManager.Instance.PurchaseItem(item);
             Assert.Equal(item.Price * 2, GuildDataManager.Instance.MyGuildGoldNumber);
             Assert.True(item.IsSoldOut);
-            Assert.NotNull(ServerSave("guildStoreData"));
+            Assert.NotNull(ServerCopy("guildStoreData"));
         }
 
         [Fact]

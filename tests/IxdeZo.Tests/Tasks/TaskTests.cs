@@ -4,6 +4,7 @@ using LitJson;
 using UnityEngine;
 using Xunit;
 using static IxdeZo.Tests.Account.AccountGame;
+using static IxdeZo.Tests.HeroGame;
 using static IxdeZo.Tests.Stores.ShopGame;
 
 namespace IxdeZo.Tests.Tasks
@@ -31,7 +32,7 @@ namespace IxdeZo.Tests.Tasks
             Cast("FastFightNum", 7);
             Assert.True(fight.IsCompleted);
             Assert.Equal(1, fight.CurrentValue);
-            Assert.Contains("\"CurerntValue\":1", ServerSave("taskData")["Daily"].ToString());
+            Assert.Contains("\"CurerntValue\":1", ServerCopy("taskData")["Daily"].ToString());
 
             tasks.ReceiveTaskForServer(fight);
             Assert.Equal(diamonds + 20, (int)User.Me.CurHero.Diamond);
@@ -53,7 +54,7 @@ namespace IxdeZo.Tests.Tasks
         [Fact]
         public void J40_ANewDayResetsDailyTasksAndLivenessButNotAchievements()
         {
-            string uuid = NewHero("新的一天");
+            string uuid = NewHero("新的一天").HeroUUID;
             EDTaskManager tasks = EDTaskManager.Instance;
             Cast("FastFightNum", 1);
             tasks.ReceiveTaskForServer(tasks.CurrentDailyTaskList.Find(t => t.ID == 1));
@@ -102,7 +103,7 @@ namespace IxdeZo.Tests.Tasks
             Assert.Equal(20, level.TargetValue);
             Assert.False(level.IsCompleted);
 
-            tasks.LoadServerSaveData(JsonMapper.ToObject("{\"taskData\":" + GameWorld.ToJson(ServerSave("taskData")) + "}"));
+            tasks.LoadServerSaveData(JsonMapper.ToObject("{\"taskData\":" + GameWorld.ToJson(ServerCopy("taskData")) + "}"));
             Assert.Equal(1, level.Stage);
             Assert.Equal(12, level.CurrentValue);
         }
@@ -117,7 +118,7 @@ namespace IxdeZo.Tests.Tasks
             Assert.Equal(gold + 5000, (float)User.Me.CurHero.Gold);
             signUp.GetASignUpPrize();
             Assert.Equal(gold + 5000, (float)User.Me.CurHero.Gold);
-            Assert.Contains("\"CurrentSignUpPositionID\":1", ServerSave("signUpSaveData")["SignUpSaveData"].ToString());
+            Assert.Contains("\"CurrentSignUpPositionID\":1", ServerCopy("signUpSaveData")["SignUpSaveData"].ToString());
 
             int diamonds = User.Me.CurHero.Diamond;
             signUp.GetATotalSignUpPrize();
@@ -130,7 +131,7 @@ namespace IxdeZo.Tests.Tasks
         [Fact]
         public void J42_SevenDayLoginOnANewDayAndAGiftCodeOnce()
         {
-            string uuid = NewHero("七日登录");
+            string uuid = NewHero("七日登录").HeroUUID;
             EDActivityManager activities = EDActivityManager.Instance;
             Assert.True(activities.AllActivityDic["btn_geniusTence"].IsInTime);
             Assert.Equal(0.8f, activities.GeniusDiscount);
@@ -148,7 +149,7 @@ namespace IxdeZo.Tests.Tasks
             Assert.Equal(diamonds, (int)User.Me.CurHero.Diamond);
             activities.GetReward(activities.SevenDayLogInActivityDic[1]);
             Assert.Equal(diamonds + 50, (int)User.Me.CurHero.Diamond);
-            Assert.NotNull(ServerSave("activityData"));
+            Assert.NotNull(ServerCopy("activityData"));
         }
 
         [Fact]
@@ -166,7 +167,7 @@ namespace IxdeZo.Tests.Tasks
             happy.ReceiveTask(first);
             Assert.Equal(diamonds + 20, (int)User.Me.CurHero.Diamond);
             Assert.Equal(1, happy.TaskReceiveNum);
-            Assert.Contains("true", ServerSave("happySevenData")["HappySevenData"].ToString());
+            Assert.Contains("true", ServerCopy("happySevenData")["HappySevenData"].ToString());
 
             happy.GetAllReward();
             Assert.False(happy.IsSevenDayClose);
@@ -192,7 +193,7 @@ namespace IxdeZo.Tests.Tasks
             vipDeal.FinishTask();
             Assert.Equal(diamonds + 10, (int)User.Me.CurHero.Diamond);
             Assert.Equal(gold + 100000, (float)User.Me.CurHero.Gold);
-            Assert.NotNull(ServerSave("purchaseSevenDaily"));
+            Assert.NotNull(ServerCopy("purchaseSevenDaily"));
         }
 
         [Fact]
@@ -215,7 +216,7 @@ namespace IxdeZo.Tests.Tasks
             int diamonds = User.Me.CurHero.Diamond;
             EDActivityManager.Instance.GetReward(first);
             Assert.Equal(diamonds + 200, (int)User.Me.CurHero.Diamond);
-            Assert.NotNull(ServerSave("developFund"));
+            Assert.NotNull(ServerCopy("developFund"));
         }
 
         [Fact]
@@ -227,7 +228,7 @@ namespace IxdeZo.Tests.Tasks
             PlateRewardInfo reward = plate.GetPlateReward();
             Assert.Equal(1, plate.TurnPlateTimes);
             Assert.Contains(plate.AllRewardInfo, slot => slot.Id == reward.Id);
-            Assert.Contains("\"TurnPlateTimes\":1", ServerSave("plateData")["plateReward"].ToString());
+            Assert.Contains("\"TurnPlateTimes\":1", ServerCopy("plateData")["plateReward"].ToString());
         }
 
         [Fact]
@@ -249,7 +250,7 @@ namespace IxdeZo.Tests.Tasks
             ranks.RefreshPowerFight();
             ranks.GetChestReward(chest);
             Assert.Equal(diamonds + 50, (int)User.Me.CurHero.Diamond);
-            Assert.Contains("true", ServerSave("powerRankReward")["PowerRankReward"].ToString());
+            Assert.Contains("true", ServerCopy("powerRankReward")["PowerRankReward"].ToString());
         }
     }
 }

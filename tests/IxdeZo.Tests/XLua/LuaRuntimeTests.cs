@@ -54,6 +54,11 @@ namespace IxdeZo.Tests.LuaRuntime
                 local secret = CS.IxdeZo.Data.SecretStageManager.Instance
                 secret.CurrentMonsterWaves, secret.IsResetAvailable, secret.ShowJumpToReward = saved[1], saved[2], saved[3]");
 
+            // A params method through reflection: the trailing arguments make the array.
+            Env.DoString("CS.IxdeZo.Data.MessageHelper.ShowShortMessage('第一行', '第二行')");
+            Assert.Contains("\"第二行\"", Player.Show("UIRoot/ShortPopUpWindow"));
+            Player.Wait(1.5f);
+
             LuaException e = Assert.Throws<LuaException>(() => Env.DoString(
                 "CS.IxdeZo.Data.StageStateManager.Instance:StageStateEvent('*', function() end)"));
             Assert.Contains("invalid arguments to IxdeZo.Data.StageStateManager.StageStateEvent", e.Message);
@@ -65,58 +70,40 @@ namespace IxdeZo.Tests.LuaRuntime
         [Fact]
         public void LuaWindowTakesItsHandlersFromTheTableNamedByUIKeyName()
         {
+            // NormalMessagePopup: a shipped Lua window (view + module). It is opened once so that its
+            // object holds delegates of the module as loaded; the reload must clear them.
+            MMUIManager ui = Singleton<MMUIManager>.Instance;
+            ui.OpenWindow("NormalMessagePopup", MMUIHelper.Hash("content", "first"));
+            ui.CloseWindow("NormalMessagePopup");
+            Env.DoString("NormalMessagePopup.beforeReload = true");
+            LuaBehavManager.Instance.ReloadLuaScripts();
+            Assert.False(Env.Global.GetInPath<bool>("NormalMessagePopup.beforeReload"));
+
+            // The reloaded table, given the handlers the shipped module leaves out.
             Env.DoString(@"
                 calls = {}
-                LuaTestWindow = {
-                    OnInit = function() table.insert(calls, 'init') end,
-                    OnOpen = function(hash, info) table.insert(calls, 'open ' .. hash:TryGetValue('who')) end,
-                    OnUpdate = function() updates = (updates or 0) + 1 end,
-                    OnClose = function() table.insert(calls, 'close') end,
-                    OnDestroy = function() table.insert(calls, 'destroy') end,
-                }
-                mainReloadAll = ReloadAll
-                function ReloadAll() reloaded = true end");
-
-            UILuaBehavior window = NewLuaWindow("LuaTestWindow");
-            window.OnWindowOpen(new Hashtable { { "who", "lua" } }, null);
+                local shippedOpen = NormalMessagePopup.OnOpen
+                NormalMessagePopup.OnInit = function() table.insert(calls, 'init') end
+                NormalMessagePopup.OnOpen = function(hash, info) shippedOpen(hash, info) table.insert(calls, 'open ' .. info.WindowKeyName) end
+                NormalMessagePopup.OnUpdate = function() updates = (updates or 0) + 1 end
+                NormalMessagePopup.OnClose = function() table.insert(calls, 'close') end
+                NormalMessagePopup.OnDestroy = function() table.insert(calls, 'destroy') end");
+            ui.OpenWindow("NormalMessagePopup", MMUIHelper.Hash("content", "from lua"));
             Player.RunFrames(3);
-            window.OnWindowClose(new Hashtable());
-            UnityEngine.Object.Destroy(window.gameObject);
+            Assert.Equal("from lua", Player.Find("UIRoot/NormalMessagePopup/label_content").GetComponent<UILabel>().text);
+            ui.CloseWindow("NormalMessagePopup");
+            UnityEngine.Object.Destroy(ui.GetWindow("NormalMessagePopup").WindowObject);
             Player.RunFrames(1);
-
-            Assert.Equal("init,open lua,close,destroy", (string)Env.DoString("return table.concat(calls, ',')")[0]);
+            Assert.Equal("init,open NormalMessagePopup,close,destroy", (string)Env.DoString("return table.concat(calls, ',')")[0]);
             Assert.True(Env.Global.Get<int>("updates") >= 3);
 
-            // A window without a Lua table runs with no handlers.
-            UILuaBehavior bare = NewLuaWindow("NoSuchLuaWindow");
-            bare.OnWindowOpen(new Hashtable(), null);
+            // A Lua window whose module the bundle does not hold runs without handlers.
+            ui.OpenWindow("MagicCardPopup");
             Player.RunFrames(1);
-            bare.OnWindowClose(new Hashtable());
-
-            // Reload: delegates cleared (fetched again with OnInit before the next open), ReloadAll called.
-            // This window is not in MMUIManager's window table, so it is cleared as ClearAllLuaDelegate
-            // clears the Lua windows it holds.
-            UILuaBehavior again = NewLuaWindow("LuaTestWindow");
-            Env.DoString("calls = {}");
-            again.ClearLuaDelegate();
+            Assert.True(ui.IsWindowOpen("MagicCardPopup"));
+            ui.CloseWindow("MagicCardPopup");
+            Assert.False(ui.IsWindowOpen("MagicCardPopup"));
             LuaBehavManager.Instance.ReloadLuaScripts();
-            Assert.True(Env.Global.Get<bool>("reloaded"));
-            again.OnWindowOpen(new Hashtable { { "who", "again" } }, null);
-            Assert.Equal("init,open again", (string)Env.DoString("return table.concat(calls, ',')")[0]);
-            UnityEngine.Object.Destroy(bare.gameObject);
-            UnityEngine.Object.Destroy(again.gameObject);
-            Env.DoString("ReloadAll = mainReloadAll LuaTestWindow = nil");
-        }
-
-        /// <summary>What instantiating a Lua window prefab does: UIKeyName is set before Awake.</summary>
-        static UILuaBehavior NewLuaWindow(string key)
-        {
-            GameObject go = new GameObject(key);
-            go.SetActive(false);
-            UILuaBehavior window = go.AddComponent<UILuaBehavior>();
-            window.UIKeyName = key;
-            go.SetActive(true);
-            return window;
         }
 
         [Fact]
