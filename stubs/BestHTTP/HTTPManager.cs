@@ -21,18 +21,11 @@ namespace BestHTTP
             SetHandler("bundles.example", ServeBundle);
         }
 
-        /// <summary>Maps a host to a local handler (null removes it). The handler returns the response,
-        /// or null for a failed connection.</summary>
+        /// <summary>Maps a host to a local handler. The handler returns the response, or null for a
+        /// failed connection.</summary>
         public static void SetHandler(string host, Func<HTTPRequest, HTTPResponse> handler)
         {
-            if (handler == null)
-            {
-                handlers.Remove(host);
-            }
-            else
-            {
-                handlers[host] = handler;
-            }
+            handlers[host] = handler;
         }
 
         internal static void SendRequest(HTTPRequest request)

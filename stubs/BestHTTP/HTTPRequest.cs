@@ -10,11 +10,7 @@ namespace BestHTTP
     public enum HTTPMethods
     {
         Get,
-        Head,
-        Post,
-        Put,
-        Delete,
-        Patch
+        Post
     }
 
     public delegate void OnRequestFinishedDelegate(HTTPRequest originalRequest, HTTPResponse response);
@@ -31,8 +27,6 @@ namespace BestHTTP
         {
             Uri = uri;
             MethodType = methodType;
-            Timeout = TimeSpan.FromSeconds(60);
-            ConnectTimeout = TimeSpan.FromSeconds(20);
             Fields = new Dictionary<string, string>();
         }
 

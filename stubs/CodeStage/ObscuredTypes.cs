@@ -125,11 +125,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
             return Decrypt().ToString();
         }
 
-        public string ToString(string format)
-        {
-            return Decrypt().ToString(format);
-        }
-
         public string ToString(string format, IFormatProvider provider)
         {
             return Decrypt().ToString(format, provider);

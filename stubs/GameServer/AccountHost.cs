@@ -62,7 +62,6 @@ namespace GameServer
                 list[i]["DisState"] = state;
             }
             JsonData reply = new JsonData();
-            reply["isSuccess"] = true;
             reply["districts"] = list;
             return reply;
         }

@@ -1,6 +1,6 @@
 // Stand-in for the game server's account part: login (with its version, maintenance and ban
-// refusals), hero creation, hero selection (with the recovery copy), reconnect/refresh, logout,
-// renaming, account verification and the behaviour log.
+// refusals), hero creation, hero selection (with the recovery copy), reconnect (answered with a
+// "refresh"), logout, renaming, account verification, the announcement and the behaviour log.
 using System;
 using System.Collections.Generic;
 using LitJson;
@@ -30,13 +30,6 @@ namespace GameServer
                 }
             }
             return null;
-        }
-
-        static JsonData Refused(int errorCode)
-        {
-            JsonData reply = Result(false);
-            reply["errorCode"] = errorCode;
-            return reply;
         }
 
         [Request("login")]
@@ -72,7 +65,7 @@ namespace GameServer
             JsonData reply = Result(true);
             reply["userId"] = session.UserId;
             reply["isRegister"] = isRegister;
-            JsonData heroList = JsonMapper.ToObject("[]");
+            JsonData heroList = NewArray();
             foreach (KeyValuePair<string, JsonData> hero in Heroes)
             {
                 if ((string)hero.Value["userId"] == session.UserId)
@@ -87,9 +80,8 @@ namespace GameServer
         /// <summary>The row of the hero list at login, read from the hero's latest saves.</summary>
         JsonData HeroBase(string uuid, JsonData hero)
         {
-            JsonData recovery = hero["recovery"];
-            JsonData common = recovery.ContainsKey("heroCommonData") ? recovery["heroCommonData"] : null;
-            JsonData attri = recovery.ContainsKey("heroTotalAttri") ? recovery["heroTotalAttri"] : null;
+            JsonData common = Section(hero, "heroCommonData");
+            JsonData attri = Section(hero, "heroTotalAttri");
             JsonData row = new JsonData();
             row["HeroUUID"] = uuid;
             row["HeroType"] = hero["HeroType"];
@@ -97,22 +89,18 @@ namespace GameServer
             row["UserHeroName"] = hero["UserHeroName"];
             row["UserHeroLevel"] = Text(common, "CurLevel") ?? "1";
             row["UserHeroPower"] = Text(common, "CurrentPower") ?? "0";
-            foreach (string key in new[] { "Strength", "Agility", "Intelligence", "Spirit", "Stamina", "Luck" })
-            {
-                row[key] = double.Parse(Text(attri, key) ?? "0");
-            }
-            int upgradeLevel = UpgradeLevel(recovery);
+            Attributes(attri, row);
+            int upgradeLevel = UpgradeLevel(hero);
             row["IsUpgrade"] = upgradeLevel >= 1;
             row["IsRevival"] = upgradeLevel >= 2;
-            JsonData fashion = recovery.ContainsKey("heroFashionData") ? recovery["heroFashionData"] : null;
-            row["FSData"] = Text(fashion, "WearFashionData") ?? "[]";
+            row["FSData"] = Text(Section(hero, "heroFashionData"), "WearFashionData") ?? "[]";
             row["BodyId"] = 1;
             return row;
         }
 
-        static int UpgradeLevel(JsonData recovery)
+        static int UpgradeLevel(JsonData hero)
         {
-            string upgrade = recovery.ContainsKey("upgradeData") ? Text(recovery["upgradeData"], "UpgradeData") : null;
+            string upgrade = Text(Section(hero, "upgradeData"), "UpgradeData");
             if (string.IsNullOrEmpty(upgrade))
             {
                 return 0;
@@ -163,15 +151,14 @@ namespace GameServer
             hero["UserHeroName"] = name;
             hero["createdTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             hero["lastTime"] = Now();
-            hero["dailyDay"] = DateTime.Now.ToString("yyyy-MM-dd");
+            hero["dailyDay"] = Today;
             hero["pvpRank"] = Heroes.Count + 1;
             hero["topPvpRank"] = Heroes.Count + 1;
-            hero["recovery"] = JsonMapper.ToObject("{}");
+            hero["recovery"] = NewObject();
             Heroes[uuid] = hero;
             session.HeroUUID = uuid;
-            Save();
 
-            JsonData reply = TimeFields(hero, (long)hero["lastTime"]);
+            JsonData reply = TimeFields(uuid);
             reply["isSuccess"] = true;
             reply["HeroUUID"] = uuid;
             reply["HeroType"] = hero["HeroType"];
@@ -201,10 +188,7 @@ namespace GameServer
             }
             JsonData hero = Heroes[uuid];
             session.HeroUUID = uuid;
-            JsonData reply = TimeFields(hero, long.Parse(hero["lastTime"].ToString()));
-            hero["lastTime"] = Now();
-            Save();
-
+            JsonData reply = TimeFields(uuid);
             bool needAllData = Text(data, "NeedAllData") == "True";
             reply["isSuccess"] = true;
             reply["HeroUUID"] = uuid;
@@ -217,13 +201,6 @@ namespace GameServer
             }
             reply["announcement"] = Copy(Settings["announcement"]);
             return reply;
-        }
-
-        /// <summary>The client's own refresh (e.g. back from the background) is answered in kind.</summary>
-        [Request("refresh")]
-        JsonData Refresh(Session session, JsonData data)
-        {
-            return Resume(session, data);
         }
 
         /// <summary>After a reconnect the client names itself again; the server answers with a "refresh".</summary>
@@ -251,10 +228,7 @@ namespace GameServer
             session.UserName = userName;
             session.UserId = (string)Accounts[userName]["userId"];
             session.HeroUUID = uuid;
-            JsonData hero = Heroes[uuid];
-            JsonData reply = TimeFields(hero, long.Parse(hero["lastTime"].ToString()));
-            hero["lastTime"] = Now();
-            Save();
+            JsonData reply = TimeFields(uuid);
             reply["isSuccess"] = true;
             return reply;
         }
@@ -262,11 +236,8 @@ namespace GameServer
         [Request("logout")]
         JsonData Logout(Session session, JsonData data)
         {
-            if (session.HeroUUID != null)
-            {
-                Heroes[session.HeroUUID]["lastTime"] = Now();
-                Save();
-            }
+            // Keeps the hero's last-seen time, which Handle has just set.
+            Save();
             session.HeroUUID = null;
             session.UserId = null;
             session.UserName = null;
@@ -276,8 +247,8 @@ namespace GameServer
         [Request("changeName")]
         JsonData ChangeName(Session session, JsonData data)
         {
-            string uuid = Text(data, "HeroUUID");
-            if (uuid == null || uuid != session.HeroUUID)
+            string uuid = Asker(session, data, "HeroUUID");
+            if (uuid == null)
             {
                 return Fail("角色未登录");
             }
@@ -289,9 +260,7 @@ namespace GameServer
             }
             Heroes[uuid]["UserHeroName"] = name;
             Save();
-            JsonData reply = Result(true);
-            reply["newName"] = name;
-            return reply;
+            return Success("newName", name);
         }
 
         /// <summary>A U8 login: the token must be the channel's for that channel user, and the user id its.</summary>
@@ -299,28 +268,14 @@ namespace GameServer
         JsonData VerifyAccount(Session session, JsonData data)
         {
             string sdkUserId = Text(data, "sdkUserID");
-            bool valid = AccountHost.IsChannelToken(sdkUserId, Text(data, "token"))
-                         && Text(data, "userID") == AccountHost.ChannelUserId(sdkUserId);
-            JsonData reply = Result(valid);
-            if (valid)
-            {
-                reply["userID"] = Text(data, "userID");
-            }
-            return reply;
-        }
-
-        [Request("verifyQuickSDKAccount")]
-        JsonData VerifyQuickSDKAccount(Session session, JsonData data)
-        {
-            return Result(AccountHost.IsChannelToken(Text(data, "uid"), Text(data, "token")));
+            return Result(AccountHost.IsChannelToken(sdkUserId, Text(data, "token"))
+                          && Text(data, "userID") == AccountHost.ChannelUserId(sdkUserId));
         }
 
         [Request("getAnnouncement")]
         JsonData GetAnnouncement(Session session, JsonData data)
         {
-            JsonData reply = Result(true);
-            reply["announcement"] = Copy(Settings["announcement"]);
-            return reply;
+            return Success("announcement", Copy(Settings["announcement"]));
         }
 
         [Request("userBehavior")]
@@ -331,22 +286,19 @@ namespace GameServer
                 return null;
             }
             JsonData hero = Heroes[session.HeroUUID];
-            if (!hero.ContainsKey("behaviors"))
-            {
-                hero["behaviors"] = JsonMapper.ToObject("[]");
-            }
+            JsonData behaviors = Field(hero, "behaviors", NewArray());
             JsonData entry = new JsonData();
             entry["time"] = Now();
             entry["title"] = Text(data, "title");
             entry["detail"] = Text(data, "detail");
-            hero["behaviors"].Add(entry);
-            if (hero["behaviors"].Count > 200)
+            behaviors.Add(entry);
+            if (behaviors.Count > 200)
             {
                 // Only the newest entries are kept.
-                JsonData kept = JsonMapper.ToObject("[]");
-                for (int i = hero["behaviors"].Count - 200; i < hero["behaviors"].Count; i++)
+                JsonData kept = NewArray();
+                for (int i = behaviors.Count - 200; i < behaviors.Count; i++)
                 {
-                    kept.Add(hero["behaviors"][i]);
+                    kept.Add(behaviors[i]);
                 }
                 hero["behaviors"] = kept;
             }
@@ -356,70 +308,41 @@ namespace GameServer
 
         /// <summary>
         /// The fields every createHero/selectHero/refresh answer carries: server time, the hero's
-        /// last-seen time, whether a new day began since the last answer, and the hero's standing.
+        /// last-seen time (which becomes now), whether a new day began since the last answer, and
+        /// the hero's mails, purchases, cards, friends, arena, invasion and guild standing.
         /// </summary>
-        JsonData TimeFields(JsonData hero, long lastTime)
+        JsonData TimeFields(string uuid)
         {
+            JsonData hero = Heroes[uuid];
             JsonData reply = new JsonData();
             reply["curTime"] = Now().ToString();
-            reply["lastTime"] = lastTime.ToString();
-            string today = DateTime.Now.ToString("yyyy-MM-dd");
-            bool newDay = Text(hero, "dailyDay") != today;
-            hero["dailyDay"] = today;
+            reply["lastTime"] = hero["lastTime"].ToString();
+            hero["lastTime"] = Now();
+            bool newDay = Text(hero, "dailyDay") != Today;
+            hero["dailyDay"] = Today;
             reply["needRefreshCommonData"] = newDay;
             reply["needRefreshSignUp"] = newDay;
             reply["needRefreshStore"] = newDay;
             reply["createdTime"] = hero["createdTime"];
-
-            JsonData recovery = hero["recovery"];
-            JsonData dress = recovery.ContainsKey("dressStoreData") ? recovery["dressStoreData"] : null;
-            reply["DressLastRefreshTime"] = Text(dress, "LastRefreshTime") ?? string.Empty;
-
-            reply["emailData"] = hero.ContainsKey("mails") ? Copy(hero["mails"]) : JsonMapper.ToObject("[]");
-            reply["purchaseData"] = hero.ContainsKey("purchases") ? ToJson(hero["purchases"]) : "[]";
-            JsonData privilege = new JsonData();
-            privilege["UserPrivilege"] = hero.ContainsKey("privilege") ? (int)hero["privilege"] : 0;
-            privilege["UserMoney"] = hero.ContainsKey("money") ? (int)hero["money"] : 0;
-            reply["privilegeInfo"] = privilege;
-            JsonData card = new JsonData();
-            card["isMonthCardUser"] = false;
-            card["isUltraCardUser"] = false;
-            card["hasTodayMonthCardGet"] = false;
-            card["hasTodayUltraCardGet"] = false;
-            card["monthCardPurchaseTime"] = 0;
-            card["ultraCardPurchaseTime"] = 0;
-            card["monthCardEndDate"] = string.Empty;
-            reply["userCardInfo"] = card;
-            reply["isCardOpen"] = true;
-            reply["FriendList"] = JsonMapper.ToObject("[]");
-            reply["FriendRequestList"] = JsonMapper.ToObject("[]");
-            reply["RecomFriendList"] = JsonMapper.ToObject("[]");
+            reply["DressLastRefreshTime"] = Text(Section(hero, "dressStoreData"), "LastRefreshTime") ?? string.Empty;
+            reply["emailData"] = hero.ContainsKey("mails") ? Copy(hero["mails"]) : NewArray();
+            ShopFields(hero, reply);
+            reply["FriendList"] = FriendList(uuid);
+            reply["FriendRequestList"] = FriendRequestList(uuid);
+            reply["RecomFriendList"] = RecommendList(uuid);
             reply["currentPvpRank"] = (int)hero["pvpRank"];
             reply["topPvpRank"] = (int)hero["topPvpRank"];
-            JsonData invade = new JsonData();
-            invade["BonusScore"] = hero.ContainsKey("bonusScore") ? (int)hero["bonusScore"] : 0;
-            invade["WinCount"] = hero.ContainsKey("winCount") ? (int)hero["winCount"] : 0;
-            invade["LoseCount"] = hero.ContainsKey("loseCount") ? (int)hero["loseCount"] : 0;
-            reply["invadeInfo"] = invade;
-            JsonData guild = new JsonData();
-            guild["isInGuild"] = false;
-            guild["iconID"] = 0;
-            guild["guildName"] = string.Empty;
-            guild["HPLevel"] = 0;
-            guild["DMGLevel"] = 0;
-            guild["GuildLevel"] = 0;
-            guild["remainDonateChance"] = (int)Settings["donateTimes"];
-            guild["myDonateLevelToday"] = 0;
-            reply["guildSimpleData"] = guild;
+            reply["invadeInfo"] = InvadeInfo(hero);
+            reply["guildSimpleData"] = GuildSimpleData(uuid);
             reply["FCReceiveTime"] = (int)Settings["friendCoinTimes"];
             reply["FCSendTime"] = (int)Settings["friendCoinTimes"];
+            JsonData calendar = new JsonData();
+            calendar["activityKey"] = ToJson(Settings["activities"]);
+            reply["activityKey"] = calendar;
             JsonData plate = new JsonData();
-            plate["plateReward"] = "[]";
+            plate["plateReward"] = ToJson(Settings["plateRewards"]);
             reply["plateReward"] = plate;
-            // Card state, activity calendar and turntable slots (stores and tasks part).
-            StoreAndTaskFields(hero, reply);
-            // Friend lists and guild state (social part).
-            SocialFields(hero, reply);
+            Save();
             return reply;
         }
     }

@@ -17,25 +17,25 @@ namespace GameServer
 
         static readonly Random random = new Random();
 
-        /// <summary>Guild membership and bonuses of a hero, filled in by the guild part when it knows them.</summary>
-        partial void GuildOf(string heroUUID, JsonData guild);
+        static readonly string[] AttributeNames = { "Strength", "Spirit", "Intelligence", "Agility", "Stamina", "Luck" };
 
-        bool IsSessionHero(Session session, string uuid)
+        /// <summary>The six attributes of a saved section as numbers (0 when not saved), put into target.</summary>
+        static JsonData Attributes(JsonData section, JsonData target)
         {
-            return uuid != null && uuid == session.HeroUUID && Heroes.ContainsKey(uuid);
+            foreach (string key in AttributeNames)
+            {
+                target[key] = double.Parse(Text(section, key) ?? "0");
+            }
+            return target;
         }
 
-        static int Int(JsonData obj, string key, int fallback)
+        /// <summary>The hero's genius lists as saved, put into target.</summary>
+        JsonData Genius(string uuid, JsonData target)
         {
-            string text = Text(obj, key);
-            double value;
-            return text != null && double.TryParse(text, out value) ? (int)value : fallback;
-        }
-
-        static JsonData Section(JsonData hero, string name)
-        {
-            JsonData recovery = hero["recovery"];
-            return recovery.ContainsKey(name) ? recovery[name] : null;
+            JsonData genius = Section(Heroes[uuid], "heroGeniusData");
+            target["GeniusData"] = Text(genius, "GeniusData") ?? "[]";
+            target["GeniusSlotData"] = Text(genius, "GeniusSlotData") ?? "[]";
+            return target;
         }
 
         /// <summary>The summary row of a hero (arena lists, records, teammates).</summary>
@@ -50,7 +50,7 @@ namespace GameServer
             row["CurLevel"] = Int(common, "CurLevel", 1);
             row["Power"] = Int(common, "CurrentPower", 0);
             row["CurMaxStage"] = Int(common, "CurMaxStage", 1);
-            row["UpgradeLevel"] = UpgradeLevel(hero["recovery"]);
+            row["UpgradeLevel"] = UpgradeLevel(hero);
             row["CardType"] = Int(hero, "cardType", 0);
             row["Privilege"] = Int(hero, "privilege", 0);
             row["PvpRank"] = (int)hero["pvpRank"];
@@ -63,21 +63,8 @@ namespace GameServer
         {
             JsonData hero = Heroes[uuid];
             JsonData full = HeroRow(uuid);
-
-            JsonData genius = Section(hero, "heroGeniusData");
-            JsonData geniusData = new JsonData();
-            geniusData["GeniusData"] = Text(genius, "GeniusData") ?? "[]";
-            geniusData["GeniusSlotData"] = Text(genius, "GeniusSlotData") ?? "[]";
-            full["GeniusData"] = geniusData;
-
-            JsonData attri = Section(hero, "heroAttriData");
-            JsonData attriData = new JsonData();
-            foreach (string key in new[] { "Strength", "Spirit", "Intelligence", "Agility", "Stamina", "Luck" })
-            {
-                attriData[key] = double.Parse(Text(attri, key) ?? "0");
-            }
-            full["AttriData"] = attriData;
-
+            full["GeniusData"] = Genius(uuid, new JsonData());
+            full["AttriData"] = Attributes(Section(hero, "heroAttriData"), new JsonData());
             full["EquipData"] = Text(Section(hero, "heroEquipData"), "WearEquipData") ?? "[]";
 
             JsonData skill = Section(hero, "heroSkillData");
@@ -86,23 +73,13 @@ namespace GameServer
             skillData["SkillSlotData"] = Text(skill, "SkillSlotData") ?? "[]";
             full["SkillData"] = skillData;
 
-            full["RefineData"] = Copy(Section(hero, "heroRefineData")) ?? JsonMapper.ToObject("[]");
+            full["RefineData"] = Copy(Section(hero, "heroRefineData")) ?? NewArray();
             full["FashionData"] = Text(Section(hero, "heroFashionData"), "WearFashionData") ?? "[]";
-            full["ArtifactData"] = Copy(Section(hero, "heroArtifactData")) ?? JsonMapper.ToObject("[]");
-            full["HeroDungeonData"] = Copy(Section(hero, "heroDungeonData")) ?? JsonMapper.ToObject("[]");
+            full["ArtifactData"] = Copy(Section(hero, "heroArtifactData")) ?? NewArray();
+            full["HeroDungeonData"] = Copy(Section(hero, "heroDungeonData")) ?? NewArray();
             full["HeroPetSlotData"] = Text(Section(hero, "petData"), "PetSlotData") ?? "[]";
             full["JewelData"] = Text(Section(hero, "heroJewelData"), "EquipedJewelData") ?? "[]";
-
-            JsonData guild = new JsonData();
-            guild["IsInGuild"] = false;
-            guild["GuildIconID"] = 0;
-            guild["GuildLevel"] = 0;
-            guild["GuildName"] = string.Empty;
-            guild["HPbonusValue"] = 0.0;
-            guild["DMGbonusValue"] = 0.0;
-            GuildOf(uuid, guild);
-            full["GuildData"] = guild;
-
+            full["GuildData"] = GuildOf(uuid);
             full["WinCount"] = Int(hero, "winCount", 0);
             full["LoseCount"] = Int(hero, "loseCount", 0);
             return full;
@@ -157,7 +134,7 @@ namespace GameServer
                 candidates.RemoveAt(random.Next(candidates.Count));
             }
             candidates.Sort((a, b) => ((int)Heroes[a]["pvpRank"]).CompareTo((int)Heroes[b]["pvpRank"]));
-            JsonData list = JsonMapper.ToObject("[]");
+            JsonData list = NewArray();
             foreach (string other in candidates)
             {
                 list.Add(HeroRow(other));
@@ -168,8 +145,8 @@ namespace GameServer
         [Request("enterPvp")]
         JsonData EnterPvp(Session session, JsonData data)
         {
-            string uuid = Text(data, "myUUID");
-            if (!IsSessionHero(session, uuid))
+            string uuid = Asker(session, data);
+            if (uuid == null)
             {
                 return Fail("角色未登录");
             }
@@ -190,40 +167,38 @@ namespace GameServer
         [Request("refreshBattleList")]
         JsonData RefreshBattleList(Session session, JsonData data)
         {
-            string uuid = Text(data, "myUUID");
-            if (!IsSessionHero(session, uuid))
-            {
-                return Fail("角色未登录");
-            }
-            JsonData reply = Result(true);
-            reply["battleList"] = BattleList(uuid);
-            return reply;
+            string uuid = Asker(session, data);
+            return uuid == null ? Fail("角色未登录") : Success("battleList", BattleList(uuid));
         }
 
         [Request("chooseOpponent")]
         JsonData ChooseOpponent(Session session, JsonData data)
         {
-            string uuid = Text(data, "myUUID");
-            string opponent = Text(data, "opponentUUID");
-            if (!IsSessionHero(session, uuid))
+            return OtherHero(session, data, "opponentUUID", "opponent", "对手不存在");
+        }
+
+        /// <summary>Another hero's full data, for the connection's hero (the arena opponent, the secret-realm teammate).</summary>
+        JsonData OtherHero(Session session, JsonData data, string otherKey, string replyKey, string missing)
+        {
+            string uuid = Asker(session, data);
+            string other = Text(data, otherKey);
+            if (uuid == null)
             {
                 return Fail("角色未登录");
             }
-            if (opponent == null || opponent == uuid || !Heroes.ContainsKey(opponent))
+            if (other == null || other == uuid || !Heroes.ContainsKey(other))
             {
-                return Fail("对手不存在");
+                return Fail(missing);
             }
-            JsonData reply = Result(true);
-            reply["opponent"] = FullHero(opponent);
-            return reply;
+            return Success(replyKey, FullHero(other));
         }
 
         [Request("endPvp")]
         JsonData EndPvp(Session session, JsonData data)
         {
-            string uuid = Text(data, "myUUID");
+            string uuid = Asker(session, data);
             string opponent = Text(data, "opponentUUID");
-            if (!IsSessionHero(session, uuid) || opponent == null || opponent == uuid || !Heroes.ContainsKey(opponent))
+            if (uuid == null || opponent == null || opponent == uuid || !Heroes.ContainsKey(opponent))
             {
                 return Fail("对手不存在");
             }
@@ -267,17 +242,13 @@ namespace GameServer
         /// <summary>One line of a hero's battle record: who it met, whether it won, the places it moved.</summary>
         void AddRecord(JsonData hero, string opponent, bool isWin, int rankDelta)
         {
-            if (!hero.ContainsKey("pvpRecords"))
-            {
-                hero["pvpRecords"] = JsonMapper.ToObject("[]");
-            }
             JsonData record = HeroRow(opponent);
             record["IsWin"] = isWin;
             record["RankDelta"] = rankDelta;
             record["PvpMeetTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-            JsonData kept = JsonMapper.ToObject("[]");
+            JsonData kept = NewArray();
             kept.Add(record);
-            JsonData records = hero["pvpRecords"];
+            JsonData records = Field(hero, "pvpRecords", NewArray());
             for (int i = 0; i < records.Count && kept.Count < RecordsKept; i++)
             {
                 kept.Add(records[i]);
@@ -288,25 +259,23 @@ namespace GameServer
         [Request("getBattleRecord")]
         JsonData GetBattleRecord(Session session, JsonData data)
         {
-            string uuid = Text(data, "myUUID");
-            if (!IsSessionHero(session, uuid))
+            string uuid = Asker(session, data);
+            if (uuid == null)
             {
                 return Fail("角色未登录");
             }
-            JsonData reply = Result(true);
-            reply["pvpRecord"] = Heroes[uuid].ContainsKey("pvpRecords") ? Copy(Heroes[uuid]["pvpRecords"]) : JsonMapper.ToObject("[]");
-            return reply;
+            return Success("pvpRecord", Heroes[uuid].ContainsKey("pvpRecords") ? Copy(Heroes[uuid]["pvpRecords"]) : NewArray());
         }
 
         [Request("getPvpRank")]
         JsonData GetPvpRank(Session session, JsonData data)
         {
-            string uuid = Text(data, "HeroUUID");
-            if (!IsSessionHero(session, uuid))
+            string uuid = Asker(session, data, "HeroUUID");
+            if (uuid == null)
             {
                 return Fail("角色未登录");
             }
-            JsonData list = JsonMapper.ToObject("[]");
+            JsonData list = NewArray();
             foreach (string other in Ladder())
             {
                 if (list.Count == TopListSize)
@@ -315,8 +284,7 @@ namespace GameServer
                 }
                 list.Add(HeroRow(other));
             }
-            JsonData reply = Result(true);
-            reply["pvpRank"] = list;
+            JsonData reply = Success("pvpRank", list);
             reply["myRank"] = (int)Heroes[uuid]["pvpRank"];
             return reply;
         }
@@ -335,14 +303,8 @@ namespace GameServer
         [Request("getInvadeInfo")]
         JsonData GetInvadeInfo(Session session, JsonData data)
         {
-            string uuid = Text(data, "HeroUUID");
-            if (!IsSessionHero(session, uuid))
-            {
-                return Result(false);
-            }
-            JsonData reply = Result(true);
-            reply["invadeInfo"] = InvadeInfo(Heroes[uuid]);
-            return reply;
+            string uuid = Asker(session, data, "HeroUUID");
+            return uuid == null ? Result(false) : Success("invadeInfo", InvadeInfo(Heroes[uuid]));
         }
 
         /// <summary>
@@ -352,8 +314,8 @@ namespace GameServer
         [Request("getAnInvade")]
         JsonData GetAnInvade(Session session, JsonData data)
         {
-            string uuid = Text(data, "HeroUUID");
-            if (!IsSessionHero(session, uuid))
+            string uuid = Asker(session, data, "HeroUUID");
+            if (uuid == null)
             {
                 return Refused(3);
             }
@@ -369,18 +331,16 @@ namespace GameServer
             {
                 return Refused(2);
             }
-            JsonData reply = Result(true);
-            reply["invader"] = FullHero(targets[random.Next(targets.Count)]);
-            return reply;
+            return Success("invader", FullHero(targets[random.Next(targets.Count)]));
         }
 
         /// <summary>The target, if it is being played, is told who comes ("invaded", the invader's full data).</summary>
         [Request("invadePlayer")]
         JsonData InvadePlayer(Session session, JsonData data)
         {
-            string uuid = Text(data, "HeroUUID");
+            string uuid = Asker(session, data, "HeroUUID");
             string target = Text(data, "TargetUUID");
-            if (IsSessionHero(session, uuid) && target != null && target != uuid && Heroes.ContainsKey(target))
+            if (uuid != null && target != null && target != uuid && Heroes.ContainsKey(target))
             {
                 Push(target, "invaded", FullHero(uuid));
             }
@@ -394,9 +354,9 @@ namespace GameServer
         [Request("invadeResult")]
         JsonData InvadeResult(Session session, JsonData data)
         {
-            string uuid = Text(data, "ActiveUUID");
+            string uuid = Asker(session, data, "ActiveUUID");
             string enemy = Text(data, "PassiveUUID");
-            if (!IsSessionHero(session, uuid) || enemy == null || !Heroes.ContainsKey(enemy))
+            if (uuid == null || enemy == null || !Heroes.ContainsKey(enemy))
             {
                 return Result(false);
             }
@@ -432,19 +392,7 @@ namespace GameServer
         [Request("chooseTeammate")]
         JsonData ChooseTeammate(Session session, JsonData data)
         {
-            string uuid = Text(data, "myUUID");
-            string mate = Text(data, "teammateUUID");
-            if (!IsSessionHero(session, uuid))
-            {
-                return Fail("角色未登录");
-            }
-            if (mate == null || mate == uuid || !Heroes.ContainsKey(mate))
-            {
-                return Fail("该玩家不存在");
-            }
-            JsonData reply = Result(true);
-            reply["teammate"] = FullHero(mate);
-            return reply;
+            return OtherHero(session, data, "teammateUUID", "teammate", "该玩家不存在");
         }
 
         // ---------------------------------------------------------------- rebirth
@@ -454,7 +402,7 @@ namespace GameServer
         {
             { "heroCommonData", new[] { "BagCapacity", "CurMaxStage", "LeftAttribute", "CurLevel", "CurExp", "Gold", "MeltValue",
                 "CurrentHonour", "TotalHonour", "FriendCoin", "Diamond", "CurrentPower", "StageChestData" } },
-            { "heroAttriData", new[] { "Strength", "Spirit", "Intelligence", "Agility", "Stamina", "Luck" } },
+            { "heroAttriData", AttributeNames },
             { "heroEquipData", new[] { "BagEquipData", "WearEquipData", "ForgeEquipData", "ForgeCostData" } },
             { "heroSkillData", new[] { "SkillData", "SkillSlotData" } },
             { "heroItemData", new[] { "ItemData" } },
@@ -468,23 +416,20 @@ namespace GameServer
         [Request("revivalHero")]
         JsonData RevivalHero(Session session, JsonData data)
         {
-            string uuid = Text(data, "HeroUUID");
-            if (!IsSessionHero(session, uuid))
+            string uuid = Asker(session, data, "HeroUUID");
+            if (uuid == null)
             {
                 return Fail("角色未登录");
             }
             JsonData recovery = Heroes[uuid]["recovery"];
             foreach (KeyValuePair<string, string[]> section in RevivalSections)
             {
-                if (!recovery.ContainsKey(section.Key))
-                {
-                    recovery[section.Key] = JsonMapper.ToObject("{}");
-                }
+                JsonData stored = Field(recovery, section.Key, NewObject());
                 foreach (string field in section.Value)
                 {
                     if (data.ContainsKey(field))
                     {
-                        recovery[section.Key][field] = data[field];
+                        stored[field] = data[field];
                     }
                 }
             }

@@ -59,16 +59,13 @@ namespace GameServer
             }
             else
             {
-                if (!recovery.ContainsKey(section))
-                {
-                    recovery[section] = JsonMapper.ToObject("{}");
-                }
+                JsonData stored = Field(recovery, section, NewObject());
                 foreach (KeyValuePair<string, JsonData> field in data)
                 {
                     if (field.Key != "HeroUUID")
                     {
                         // The turntable's save field is read back under the name "plateReward".
-                        recovery[section][name == "plateData" && field.Key == "PlateData" ? "plateReward" : field.Key] = field.Value;
+                        stored[name == "plateData" && field.Key == "PlateData" ? "plateReward" : field.Key] = field.Value;
                     }
                 }
             }
@@ -89,19 +86,6 @@ namespace GameServer
                     "{\"guildRankRewardRecord\":\"False\",\"totalDamageRewardRecord\":\"[]\",\"killRewardRecord\":\"[]\"}");
             }
             return recovery;
-        }
-
-        [Request("recoveryData")]
-        JsonData RecoveryData(Session session, JsonData data)
-        {
-            string uuid = Text(data, "myUUID");
-            if (uuid == null || uuid != session.HeroUUID)
-            {
-                return Result(false);
-            }
-            JsonData reply = Result(true);
-            reply["recoveryData"] = Recovery(Heroes[uuid]);
-            return reply;
         }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for the game server's social part: mail boxes (the mails other parts send, claimed one by
 // one or all at once), friends (requests, friend coins, the player-info view), guilds (create, join,
-// manage, donate, genius gifts, tech, the guild boss and its ranking) and chat rooms with red packets.
+// manage, donate, genius gifts, tech, the guild boss and its ranking, the guild power ranking) and
+// chat rooms with red packets.
 // Mails, friends and guilds are stored with the world; chat lines and red packets live in memory only.
 using System;
 using System.Collections.Generic;
@@ -23,64 +24,17 @@ namespace GameServer
         /// <summary>The guild bosses, in fight order: boss id and its HP.</summary>
         static readonly int[] GuildBossHP = { 100000, 300000, 1000000 };
 
-        static string Today
-        {
-            get { return DateTime.Now.ToString("yyyy-MM-dd"); }
-        }
-
-        static JsonData NewArray()
-        {
-            return JsonMapper.ToObject("[]");
-        }
-
-        static JsonData NewObject()
-        {
-            return JsonMapper.ToObject("{}");
-        }
-
-        /// <summary>A copy of an array's items, for loops that change the array.</summary>
-        static List<JsonData> Items(JsonData array)
-        {
-            List<JsonData> items = new List<JsonData>();
-            foreach (JsonData item in array)
-            {
-                items.Add(item);
-            }
-            return items;
-        }
-
-        static JsonData Field(JsonData obj, string key, JsonData fallback)
-        {
-            if (!obj.ContainsKey(key))
-            {
-                obj[key] = fallback;
-            }
-            return obj[key];
-        }
-
         int NextId(string counter)
         {
-            int id = Root.ContainsKey(counter) ? (int)Root[counter] : 1;
+            int id = (int)Field(Root, counter, 1);
             Root[counter] = id + 1;
             return id;
-        }
-
-        static JsonData Failure(int errorCode, string error)
-        {
-            JsonData reply = Fail(error);
-            reply["errorCode"] = errorCode;
-            return reply;
-        }
-
-        bool IsOnline(string uuid)
-        {
-            return sessions.Exists(s => s.HeroUUID == uuid);
         }
 
         /// <summary>When the hero was last seen (now while it is being played), as a timestamp.</summary>
         string OfflineTime(string uuid)
         {
-            return IsOnline(uuid) ? Now().ToString() : Heroes[uuid]["lastTime"].ToString();
+            return sessions.Exists(s => s.HeroUUID == uuid) ? Now().ToString() : Heroes[uuid]["lastTime"].ToString();
         }
 
         // ---------------------------------------------------------------- mail
@@ -104,13 +58,12 @@ namespace GameServer
             mail["RewardInMailList"] = rewards ?? NewArray();
             Field(hero, "mails", NewArray()).Add(mail);
             Save();
-            JsonData push = Result(true);
-            push["MailId"] = id;
-            Push(heroUUID, "newMail", push);
+            Push(heroUUID, "newMail", Result(true));
             return id;
         }
 
-        static JsonData Reward(string type, int value, int id)
+        /// <summary>The reward list of a mail with one reward (id 0: none).</summary>
+        static JsonData Rewards(string type, int value, int id)
         {
             JsonData reward = new JsonData();
             reward["Type"] = type;
@@ -119,7 +72,9 @@ namespace GameServer
             {
                 reward["ID"] = id;
             }
-            return reward;
+            JsonData rewards = NewArray();
+            rewards.Add(reward);
+            return rewards;
         }
 
         JsonData Mails(Session session)
@@ -130,13 +85,7 @@ namespace GameServer
         [Request("getMailList")]
         JsonData GetMailList(Session session, JsonData data)
         {
-            if (!IsSessionHero(session, Text(data, "myUUID")))
-            {
-                return Result(false);
-            }
-            JsonData reply = Result(true);
-            reply["emailData"] = Copy(Mails(session));
-            return reply;
+            return Asker(session, data) == null ? Result(false) : Success("emailData", Copy(Mails(session)));
         }
 
         /// <summary>A mail of the connection's hero that is not yet claimed becomes claimed.</summary>
@@ -165,7 +114,7 @@ namespace GameServer
         [Request("batchReceive")]
         JsonData BatchReceive(Session session, JsonData data)
         {
-            if (!IsSessionHero(session, Text(data, "myUUID")))
+            if (Asker(session, data) == null)
             {
                 return Result(false);
             }
@@ -334,8 +283,8 @@ namespace GameServer
         [Request("sendFriendRequest")]
         JsonData SendFriendRequest(Session session, JsonData data)
         {
-            string me = Text(data, "myUUID");
-            if (!IsSessionHero(session, me))
+            string me = Asker(session, data);
+            if (me == null)
             {
                 return Fail("角色未登录");
             }
@@ -362,9 +311,7 @@ namespace GameServer
                 return Fail("已经申请过或已是好友");
             }
             Save();
-            JsonData reply = Result(true);
-            reply["HeroUUIDList"] = sent;
-            return reply;
+            return Success("HeroUUIDList", sent);
         }
 
         JsonData TakeRequest(string me, string requestId)
@@ -391,9 +338,9 @@ namespace GameServer
         [Request("addFriend")]
         JsonData AddFriend(Session session, JsonData data)
         {
-            string me = Text(data, "myUUID");
+            string me = Asker(session, data);
             string requestId = Text(data, "friendRequestId");
-            if (!IsSessionHero(session, me))
+            if (me == null)
             {
                 return Fail("角色未登录");
             }
@@ -426,7 +373,7 @@ namespace GameServer
                 }
             }
             // A request the other way is answered too.
-            foreach (JsonData request in Items(FriendRequests(target)))
+            foreach (JsonData request in FriendRequests(target))
             {
                 if ((string)request["HeroUUID"] == me)
                 {
@@ -444,23 +391,21 @@ namespace GameServer
         [Request("ignoreFriend")]
         JsonData IgnoreFriend(Session session, JsonData data)
         {
-            string me = Text(data, "myUUID");
+            string me = Asker(session, data);
             string requestId = Text(data, "friendRequestId");
-            if (!IsSessionHero(session, me) || TakeRequest(me, requestId) == null)
+            if (me == null || TakeRequest(me, requestId) == null)
             {
                 return Fail("该申请已失效");
             }
             Save();
-            JsonData reply = Result(true);
-            reply["friendRequestId"] = requestId;
-            return reply;
+            return Success("friendRequestId", requestId);
         }
 
         [Request("deleteFriend")]
         JsonData DeleteFriend(Session session, JsonData data)
         {
-            string me = Text(data, "myUUID");
-            if (!IsSessionHero(session, me))
+            string me = Asker(session, data);
+            if (me == null)
             {
                 return Fail("角色未登录");
             }
@@ -482,18 +427,16 @@ namespace GameServer
                 }
             }
             Save();
-            JsonData reply = Result(true);
-            reply["HeroUUIDList"] = removed;
-            return reply;
+            return Success("HeroUUIDList", removed);
         }
 
         /// <summary>One coin a day to each friend; it waits for the friend to collect it that day.</summary>
         [Request("sendFriendCoin")]
         JsonData SendFriendCoin(Session session, JsonData data)
         {
-            string me = Text(data, "myUUID");
+            string me = Asker(session, data);
             string friend = Text(data, "HeroUUID");
-            if (!IsSessionHero(session, me) || friend == null || !AreFriends(me, friend))
+            if (me == null || friend == null || !AreFriends(me, friend))
             {
                 return Fail("对方不是你的好友");
             }
@@ -518,9 +461,9 @@ namespace GameServer
         [Request("receiveFriendCoin")]
         JsonData ReceiveFriendCoin(Session session, JsonData data)
         {
-            string me = Text(data, "myUUID");
+            string me = Asker(session, data);
             string friend = Text(data, "HeroUUID");
-            if (!IsSessionHero(session, me) || friend == null || !AreFriends(me, friend))
+            if (me == null || friend == null || !AreFriends(me, friend))
             {
                 return Fail("对方不是你的好友");
             }
@@ -540,14 +483,8 @@ namespace GameServer
         [Request("refreshRecomFriend")]
         JsonData RefreshRecomFriend(Session session, JsonData data)
         {
-            string me = Text(data, "myUUID");
-            if (!IsSessionHero(session, me))
-            {
-                return Fail("角色未登录");
-            }
-            JsonData reply = Result(true);
-            reply["RecomFriendList"] = RecommendList(me);
-            return reply;
+            string me = Asker(session, data);
+            return me == null ? Fail("角色未登录") : Success("RecomFriendList", RecommendList(me));
         }
 
         /// <summary>Another hero for the info popup: its full data, with the genius lists at the top level.</summary>
@@ -559,14 +496,9 @@ namespace GameServer
             {
                 return Fail("该玩家不存在");
             }
-            JsonData info = FullHero(uuid);
-            JsonData genius = Section(Heroes[uuid], "heroGeniusData");
-            info["GeniusData"] = Text(genius, "GeniusData") ?? "[]";
-            info["GeniusSlotData"] = Text(genius, "GeniusSlotData") ?? "[]";
+            JsonData info = Genius(uuid, FullHero(uuid));
             info["IsRankData"] = Text(data, "IsRankData") == "True";
-            JsonData reply = Result(true);
-            reply["simpleInfo"] = info;
-            return reply;
+            return Success("simpleInfo", info);
         }
 
         // ---------------------------------------------------------------- guilds
@@ -706,7 +638,6 @@ namespace GameServer
             hero["bossChances"] = GuildDailyBossChances;
             hero["encourageCount"] = 0;
             hero["bossDamage"] = 0;
-            hero["giftSent"] = NewObject();
         }
 
         int RemainDonate(JsonData hero)
@@ -718,10 +649,7 @@ namespace GameServer
         JsonData MemberRow(JsonData guild, JsonData member)
         {
             string uuid = (string)member["uuid"];
-            JsonData row = HeroRow(uuid);
-            JsonData genius = Section(Heroes[uuid], "heroGeniusData");
-            row["GeniusData"] = Text(genius, "GeniusData") ?? "[]";
-            row["GeniusSlotData"] = Text(genius, "GeniusSlotData") ?? "[]";
+            JsonData row = Genius(uuid, HeroRow(uuid));
             row["MemberAuthor"] = member["author"];
             row["OfflineTime"] = OfflineTime(uuid);
             row["GuildBossDamage"] = Int(member, "bossDamage", 0);
@@ -868,9 +796,7 @@ namespace GameServer
         JsonData GuildReply(string uuid)
         {
             Save();
-            JsonData reply = Result(true);
-            reply["guildData"] = GuildData(uuid);
-            return reply;
+            return Success("guildData", GuildData(uuid));
         }
 
         /// <summary>The guild fields every createHero/selectHero/refresh answer carries.</summary>
@@ -890,27 +816,27 @@ namespace GameServer
             return simple;
         }
 
-        partial void GuildOf(string heroUUID, JsonData guild)
+        /// <summary>Guild membership and tech bonuses of a hero, as other players' views of it carry them.</summary>
+        JsonData GuildOf(string heroUUID)
         {
             JsonData hero = Heroes[heroUUID];
             JsonData mine = GuildOfHero(heroUUID);
-            if (mine != null)
-            {
-                guild["IsInGuild"] = true;
-                guild["GuildIconID"] = mine["iconID"];
-                guild["GuildLevel"] = mine["level"];
-                guild["GuildName"] = mine["guildName"];
-            }
+            JsonData guild = new JsonData();
+            guild["IsInGuild"] = mine != null;
+            guild["GuildIconID"] = mine != null ? mine["iconID"] : 0;
+            guild["GuildLevel"] = mine != null ? mine["level"] : 0;
+            guild["GuildName"] = mine != null ? mine["guildName"] : string.Empty;
             // Learned tech keeps working after leaving a guild.
             guild["HPbonusValue"] = double.Parse(Text(hero, "hpBonus") ?? "0");
             guild["DMGbonusValue"] = double.Parse(Text(hero, "dmgBonus") ?? "0");
+            return guild;
         }
 
-        /// <summary>The request's hero, if it is the connection's: null otherwise.</summary>
-        string Asker(Session session, JsonData data)
+        /// <summary>The guild of the request's hero (me); null if it has none or is not the connection's hero.</summary>
+        JsonData AskerGuild(Session session, JsonData data, out string me)
         {
-            string uuid = Text(data, "myUUID");
-            return IsSessionHero(session, uuid) ? uuid : null;
+            me = Asker(session, data);
+            return me == null ? null : GuildOfHero(me);
         }
 
         JsonData GuildRead(Session session, JsonData data, bool mustBeInGuild)
@@ -928,40 +854,22 @@ namespace GameServer
         }
 
         [Request("getMyGuildData")]
-        JsonData GetMyGuildData(Session s, JsonData d) { return GuildRead(s, d, false); }
+        JsonData GetMyGuildData(Session session, JsonData data)
+        {
+            return GuildRead(session, data, false);
+        }
 
-        [Request("initGuildMainData")]
-        JsonData InitGuildMainData(Session s, JsonData d) { return GuildRead(s, d, true); }
-
-        [Request("getGuildMainData")]
-        JsonData GetGuildMainData(Session s, JsonData d) { return GuildRead(s, d, true); }
-
-        [Request("getGuildDonateData")]
-        JsonData GetGuildDonateData(Session s, JsonData d) { return GuildRead(s, d, true); }
-
-        [Request("initGuildDonateData")]
-        JsonData InitGuildDonateData(Session s, JsonData d) { return GuildRead(s, d, true); }
-
-        [Request("getGuildBossData")]
-        JsonData GetGuildBossData(Session s, JsonData d) { return GuildRead(s, d, true); }
-
-        [Request("initGuildBossData")]
-        JsonData InitGuildBossData(Session s, JsonData d) { return GuildRead(s, d, true); }
-
-        [Request("getGuildTaskData")]
-        JsonData GetGuildTaskData(Session s, JsonData d) { return GuildRead(s, d, true); }
-
-        [Request("initGuildTaskData")]
-        JsonData InitGuildTaskData(Session s, JsonData d) { return GuildRead(s, d, true); }
-
-        [Request("getGuildTechData")]
-        JsonData GetGuildTechData(Session s, JsonData d) { return GuildRead(s, d, true); }
-
-        [Request("initGuildTechData")]
-        JsonData InitGuildTechData(Session s, JsonData d) { return GuildRead(s, d, true); }
+        [Request("initGuildMainData"), Request("getGuildMainData"), Request("getGuildDonateData"), Request("initGuildDonateData"),
+         Request("getGuildBossData"), Request("initGuildBossData"), Request("getGuildTaskData"), Request("initGuildTaskData"),
+         Request("getGuildTechData"), Request("initGuildTechData")]
+        JsonData GetGuildData(Session session, JsonData data)
+        {
+            return GuildRead(session, data, true);
+        }
 
         /// <summary>The gift replies carry guildGiftData at the top level.</summary>
-        JsonData GiftReply(Session session, JsonData data)
+        [Request("getGuildGiftData"), Request("initGuildGiftData")]
+        JsonData GetGuildGiftData(Session session, JsonData data)
         {
             JsonData reply = GuildRead(session, data, true);
             if ((bool)reply["isSuccess"])
@@ -970,12 +878,6 @@ namespace GameServer
             }
             return reply;
         }
-
-        [Request("getGuildGiftData")]
-        JsonData GetGuildGiftData(Session s, JsonData d) { return GiftReply(s, d); }
-
-        [Request("initGuildGiftData")]
-        JsonData InitGuildGiftData(Session s, JsonData d) { return GiftReply(s, d); }
 
         bool JustLeft(JsonData hero)
         {
@@ -1005,13 +907,7 @@ namespace GameServer
             }
             string text = Text(data, "searchString") ?? string.Empty;
             JsonData list = GuildList(g => ((string)g["guildName"]).Contains(text));
-            if (list.Count == 0)
-            {
-                return Failure(1, "没有找到公会");
-            }
-            JsonData reply = Result(true);
-            reply["guildDataList"] = list;
-            return reply;
+            return list.Count == 0 ? Failure(1, "没有找到公会") : Success("guildDataList", list);
         }
 
         /// <summary>Up to ten guilds that still have room, strongest first.</summary>
@@ -1023,9 +919,21 @@ namespace GameServer
                 return Failure(0, "角色未登录");
             }
             int count = 0;
-            JsonData list = GuildList(g => g["members"].Count < GuildMaxMembers((int)g["level"]) && count++ < 10);
-            JsonData reply = Result(true);
-            reply["guildDataList"] = list;
+            return Success("guildDataList", GuildList(g => g["members"].Count < GuildMaxMembers((int)g["level"]) && count++ < 10));
+        }
+
+        /// <summary>All guilds by total power, and the asker's guild (empty when it has none).</summary>
+        [Request("getGuildTotalPowerRank")]
+        JsonData GetGuildTotalPowerRank(Session session, JsonData data)
+        {
+            string me = Asker(session, data, "HeroUUID");
+            if (me == null)
+            {
+                return Fail("角色未登录");
+            }
+            JsonData mine = GuildOfHero(me);
+            JsonData reply = Success("guildTotalPowerRank", GuildList(g => true));
+            reply["myRank"] = mine == null ? NewObject() : GuildShow(mine);
             return reply;
         }
 
@@ -1131,7 +1039,7 @@ namespace GameServer
 
         void DeleteGuild(JsonData guild)
         {
-            foreach (JsonData member in Items(guild["members"]))
+            foreach (JsonData member in guild["members"])
             {
                 RemoveMember(guild, (string)member["uuid"]);
             }
@@ -1142,8 +1050,8 @@ namespace GameServer
         [Request("exitGuild")]
         JsonData ExitGuild(Session session, JsonData data)
         {
-            string me = Asker(session, data);
-            JsonData guild = me == null ? null : GuildOfHero(me);
+            string me;
+            JsonData guild = AskerGuild(session, data, out me);
             if (guild == null)
             {
                 return Failure(0, "你还没有加入公会");
@@ -1169,8 +1077,8 @@ namespace GameServer
         [Request("dissolveGuild")]
         JsonData DissolveGuild(Session session, JsonData data)
         {
-            string me = Asker(session, data);
-            JsonData guild = me == null ? null : GuildOfHero(me);
+            string me;
+            JsonData guild = AskerGuild(session, data, out me);
             if (guild == null || Author(guild, me) != "Leader" || Text(data, "guildID") != guild["guildID"].ToString())
             {
                 return Failure(0, "只有会长可以解散公会");
@@ -1183,8 +1091,8 @@ namespace GameServer
         [Request("changeGuildSetting")]
         JsonData ChangeGuildSetting(Session session, JsonData data)
         {
-            string me = Asker(session, data);
-            JsonData guild = me == null ? null : GuildOfHero(me);
+            string me;
+            JsonData guild = AskerGuild(session, data, out me);
             if (guild == null || Author(guild, me) == "Member")
             {
                 return Failure(0, "没有权限");
@@ -1202,8 +1110,7 @@ namespace GameServer
         /// </summary>
         JsonData ManagedMember(Session session, JsonData data, bool allowVice, out string me, out JsonData guild, out JsonData failure)
         {
-            me = Asker(session, data);
-            guild = me == null ? null : GuildOfHero(me);
+            guild = AskerGuild(session, data, out me);
             failure = null;
             string target = Text(data, "memberUUID");
             string myAuthor = guild == null ? null : Author(guild, me);
@@ -1236,10 +1143,7 @@ namespace GameServer
             member["author"] = "Leader";
             Member(guild, me)["author"] = "Member";
             GuildLog(guild, target, "ChangeLeader");
-            Save();
-            JsonData push = Result(true);
-            push["guildData"] = GuildData(target);
-            Push(target, "becomeGuildLeader", push);
+            Push(target, "becomeGuildLeader", GuildReply(target));
             return GuildReply(me);
         }
 
@@ -1264,6 +1168,18 @@ namespace GameServer
         [Request("authorImprove")]
         JsonData AuthorImprove(Session session, JsonData data)
         {
+            return ChangeAuthor(session, data, "Member", "ViceLeader", "该成员已经是副会长", "Improve", "authorImproved");
+        }
+
+        [Request("authorDemote")]
+        JsonData AuthorDemote(Session session, JsonData data)
+        {
+            return ChangeAuthor(session, data, "ViceLeader", "Member", "该成员不是副会长", "Demote", "authorDemoted");
+        }
+
+        /// <summary>The leader makes a member a vice leader (at most two) or a vice leader a member again.</summary>
+        JsonData ChangeAuthor(Session session, JsonData data, string from, string to, string wrongAuthor, string action, string pushName)
+        {
             string me;
             JsonData guild, failure;
             JsonData member = ManagedMember(session, data, false, out me, out guild, out failure);
@@ -1271,9 +1187,9 @@ namespace GameServer
             {
                 return failure;
             }
-            if ((string)member["author"] != "Member")
+            if ((string)member["author"] != from)
             {
-                return Failure(0, "该成员已经是副会长");
+                return Failure(0, wrongAuthor);
             }
             int vices = 0;
             foreach (JsonData one in guild["members"])
@@ -1283,41 +1199,14 @@ namespace GameServer
                     vices++;
                 }
             }
-            if (vices >= GuildMaxViceLeaders)
+            if (to == "ViceLeader" && vices >= GuildMaxViceLeaders)
             {
                 return Failure(0, "副会长人数已满");
             }
             string target = (string)member["uuid"];
-            member["author"] = "ViceLeader";
-            GuildLog(guild, target, "Improve");
-            Save();
-            JsonData push = Result(true);
-            push["guildData"] = GuildData(target);
-            Push(target, "authorImproved", push);
-            return GuildReply(me);
-        }
-
-        [Request("authorDemote")]
-        JsonData AuthorDemote(Session session, JsonData data)
-        {
-            string me;
-            JsonData guild, failure;
-            JsonData member = ManagedMember(session, data, false, out me, out guild, out failure);
-            if (member == null)
-            {
-                return failure;
-            }
-            if ((string)member["author"] != "ViceLeader")
-            {
-                return Failure(0, "该成员不是副会长");
-            }
-            string target = (string)member["uuid"];
-            member["author"] = "Member";
-            GuildLog(guild, target, "Demote");
-            Save();
-            JsonData push = Result(true);
-            push["guildData"] = GuildData(target);
-            Push(target, "authorDemoted", push);
+            member["author"] = to;
+            GuildLog(guild, target, action);
+            Push(target, pushName, GuildReply(target));
             return GuildReply(me);
         }
 
@@ -1328,8 +1217,8 @@ namespace GameServer
         [Request("guildDonate")]
         JsonData GuildDonate(Session session, JsonData data)
         {
-            string me = Asker(session, data);
-            JsonData guild = me == null ? null : GuildOfHero(me);
+            string me;
+            JsonData guild = AskerGuild(session, data, out me);
             if (guild == null)
             {
                 return Failure(0, "你还没有加入公会");
@@ -1366,8 +1255,8 @@ namespace GameServer
         [Request("sendGeniusRequest")]
         JsonData SendGeniusRequest(Session session, JsonData data)
         {
-            string me = Asker(session, data);
-            JsonData guild = me == null ? null : GuildOfHero(me);
+            string me;
+            JsonData guild = AskerGuild(session, data, out me);
             if (guild == null)
             {
                 return Failure(0, "你还没有加入公会");
@@ -1404,8 +1293,8 @@ namespace GameServer
         [Request("sendAGeniusFrag")]
         JsonData SendAGeniusFrag(Session session, JsonData data)
         {
-            string me = Asker(session, data);
-            JsonData guild = me == null ? null : GuildOfHero(me);
+            string me;
+            JsonData guild = AskerGuild(session, data, out me);
             if (guild == null)
             {
                 return Failure(0, "你还没有加入公会");
@@ -1438,14 +1327,11 @@ namespace GameServer
             string owner = (string)request["memberUUID"];
             if (Heroes.ContainsKey(owner))
             {
-                JsonData rewards = NewArray();
-                rewards.Add(Reward("GeniusFrag", 1, geniusId));
-                AddMail(owner, "公会赠送", (string)Heroes[me]["UserHeroName"] + "赠送了你一个天赋碎片", "公会", "Normal", rewards);
+                AddMail(owner, "公会赠送", (string)Heroes[me]["UserHeroName"] + "赠送了你一个天赋碎片", "公会", "Normal",
+                    Rewards("GeniusFrag", 1, geniusId));
             }
             Save();
-            JsonData reply = Result(true);
-            reply["sendGeniusID"] = geniusId;
-            return reply;
+            return Success("sendGeniusID", geniusId);
         }
 
         /// <summary>The hero's tech bonuses, kept for the views other players get of it.</summary>
@@ -1466,8 +1352,8 @@ namespace GameServer
         [Request("learnGuildTech")]
         JsonData LearnGuildTech(Session session, JsonData data)
         {
-            string me = Asker(session, data);
-            JsonData guild = me == null ? null : GuildOfHero(me);
+            string me;
+            JsonData guild = AskerGuild(session, data, out me);
             if (guild == null)
             {
                 return Failure(0, "你还没有加入公会");
@@ -1491,8 +1377,8 @@ namespace GameServer
         [Request("guildBossFightStart")]
         JsonData GuildBossFightStart(Session session, JsonData data)
         {
-            string me = Asker(session, data);
-            JsonData guild = me == null ? null : GuildOfHero(me);
+            string me;
+            JsonData guild = AskerGuild(session, data, out me);
             if (guild == null)
             {
                 return Failure(0, "你还没有加入公会");
@@ -1517,8 +1403,8 @@ namespace GameServer
         [Request("guildBossFightDamageData")]
         JsonData GuildBossFightDamageData(Session session, JsonData data)
         {
-            string me = Asker(session, data);
-            JsonData guild = me == null ? null : GuildOfHero(me);
+            string me;
+            JsonData guild = AskerGuild(session, data, out me);
             if (guild == null)
             {
                 return null;
@@ -1594,9 +1480,7 @@ namespace GameServer
                 row["totalDamage"] = Int(ranked[i], "totalDamage", 0);
                 list.Add(row);
             }
-            JsonData reply = Result(true);
-            reply["guildBossRankList"] = list;
-            return reply;
+            return Success("guildBossRankList", list);
         }
 
         /// <summary>
@@ -1606,8 +1490,8 @@ namespace GameServer
         [Request("getGuildBossRankReward")]
         JsonData GetGuildBossRankReward(Session session, JsonData data)
         {
-            string me = Asker(session, data);
-            JsonData guild = me == null ? null : GuildOfHero(me);
+            string me;
+            JsonData guild = AskerGuild(session, data, out me);
             if (guild == null)
             {
                 return Failure(0, "你还没有加入公会");
@@ -1623,34 +1507,9 @@ namespace GameServer
             }
             int rank = GuildsByDamage().IndexOf(guild) + 1;
             hero["rankRewardDay"] = Today;
-            JsonData rewards = NewArray();
-            rewards.Add(Reward("Diamond", Math.Max(10, 110 - 10 * rank), 0));
-            AddMail(me, "公会BOSS排行奖励", "你的公会在公会BOSS伤害排行中位列第" + rank + "名", "公会", "Normal", rewards);
+            AddMail(me, "公会BOSS排行奖励", "你的公会在公会BOSS伤害排行中位列第" + rank + "名", "公会", "Normal",
+                Rewards("Diamond", Math.Max(10, 110 - 10 * rank), 0));
             return Result(true);
-        }
-
-        // ---------------------------------------------------------------- createHero/selectHero/refresh
-
-        partial void SocialFields(JsonData hero, JsonData reply);
-
-        partial void SocialFields(JsonData hero, JsonData reply)
-        {
-            string uuid = null;
-            foreach (KeyValuePair<string, JsonData> one in Heroes)
-            {
-                if (ReferenceEquals(one.Value, hero))
-                {
-                    uuid = one.Key;
-                }
-            }
-            if (uuid == null)
-            {
-                return;
-            }
-            reply["FriendList"] = FriendList(uuid);
-            reply["FriendRequestList"] = FriendRequestList(uuid);
-            reply["RecomFriendList"] = RecommendList(uuid);
-            reply["guildSimpleData"] = GuildSimpleData(uuid);
         }
 
         // ---------------------------------------------------------------- chat
@@ -1758,9 +1617,7 @@ namespace GameServer
                 room["roomStatus"] = count < 10 ? "low" : count < 30 ? "medium" : "high";
                 rooms.Add(room);
             }
-            JsonData reply = Result(true);
-            reply["roomList"] = rooms;
-            return reply;
+            return Success("roomList", rooms);
         }
 
         [Request("enterChatRoom")]
@@ -1781,15 +1638,9 @@ namespace GameServer
         [Request("enterGuildChatRoom")]
         JsonData EnterGuildChatRoom(Session session, JsonData data)
         {
-            string me = Asker(session, data);
-            JsonData guild = me == null ? null : GuildOfHero(me);
-            if (guild == null)
-            {
-                return Fail("你还没有加入公会");
-            }
-            JsonData reply = Result(true);
-            reply["chatList"] = LineList(Lines(RoomKey(true, 0, guild)), 0);
-            return reply;
+            string me;
+            JsonData guild = AskerGuild(session, data, out me);
+            return guild == null ? Fail("你还没有加入公会") : Success("chatList", LineList(Lines(RoomKey(true, 0, guild)), 0));
         }
 
         [Request("getChatCache")]
@@ -1802,9 +1653,7 @@ namespace GameServer
             }
             long after;
             long.TryParse(Text(data, "lastTime"), out after);
-            JsonData reply = Result(true);
-            reply["chatList"] = LineList(Lines(RoomKey(false, roomId, null)), after);
-            return reply;
+            return Success("chatList", LineList(Lines(RoomKey(false, roomId, null)), after));
         }
 
         [Request("leaveChatRoom")]
@@ -1970,9 +1819,7 @@ namespace GameServer
                     list.Add(line);
                 }
             }
-            JsonData reply = Result(true);
-            reply["packList"] = list;
-            return reply;
+            return Success("packList", list);
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the game server's payment part: the product list with its prices, the orders the
+// Stand-in for the game server's payment part: the products (a setting) with their prices, the orders the
 // channel SDKs are given, the channel's payment notice (ConfirmPayment, the only way an order
 // becomes paid: the billing stand-ins never pay by themselves) which delivers the order at once
 // (purchase count, VIP money and level, card, and the diamonds in a purchase mail the client
@@ -13,64 +13,21 @@ namespace GameServer
 {
     public partial class GameWorld
     {
-        /// <summary>A setting of this part; written with its default on first use.</summary>
-        JsonData ShopSetting(string key)
-        {
-            if (!Settings.ContainsKey(key))
-            {
-                switch (key)
-                {
-                    case "products":
-                        // type Diamond: diamonds + the first-time gift (first) or the repeat gift (bonus).
-                        Settings[key] = JsonMapper.ToObject(
-                            "{\"ixdezo.diamond6\":{\"type\":\"Diamond\",\"name\":\"6元钻石礼包\",\"price\":6,\"diamond\":60,\"first\":60,\"bonus\":6}," +
-                            "\"ixdezo.diamond30\":{\"type\":\"Diamond\",\"name\":\"30元钻石礼包\",\"price\":30,\"diamond\":300,\"first\":300,\"bonus\":30}," +
-                            "\"ixdezo.diamond98\":{\"type\":\"Diamond\",\"name\":\"98元钻石礼包\",\"price\":98,\"diamond\":980,\"first\":980,\"bonus\":98}," +
-                            "\"ixdezo.monthcard\":{\"type\":\"MonthCard\",\"name\":\"月卡\",\"price\":30,\"diamond\":300}," +
-                            "\"ixdezo.ultracard\":{\"type\":\"UltraCard\",\"name\":\"至尊卡\",\"price\":88,\"diamond\":880}}");
-                        break;
-                    case "vipMoney":
-                        // VIP n needs at least vipMoney[n] yuan paid (plus VIP points from tasks).
-                        Settings[key] = JsonMapper.ToObject(
-                            "[0,6,30,100,200,500,1000,2000,3000,5000,10000,20000,30000,50000,80000,100000]");
-                        break;
-                    case "monthCardDays":
-                        Settings[key] = 30;
-                        break;
-                }
-                Save();
-            }
-            return Settings[key];
-        }
-
-        static string ShopToday()
-        {
-            return DateTime.Now.ToString("yyyy-MM-dd");
-        }
-
-        static JsonData ShopObject(JsonData owner, string key)
-        {
-            if (!owner.ContainsKey(key))
-            {
-                owner[key] = JsonMapper.ToObject("{}");
-            }
-            return owner[key];
-        }
-
         // ---------------------------------------------------------------- orders
 
         /// <summary>
         /// An order for one product of the connection's hero. Refused when the hero is not the one
         /// playing, the product is unknown, or the price asked is not the product's price.
         /// </summary>
-        JsonData ShopNewOrder(Session session, JsonData data)
+        [Request("getOrderID"), Request("getMiOrderID"), Request("getQuickSDKOrderID"), Request("getIxviVexOrderID"), Request("getIOSOrderID")]
+        JsonData NewOrder(Session session, JsonData data)
         {
             string productId = Text(data, "productID");
             if (session.HeroUUID == null || Text(data, "roleID") != session.HeroUUID)
             {
                 return Fail("角色未登录");
             }
-            JsonData products = ShopSetting("products");
+            JsonData products = Settings["products"];
             if (productId == null || !products.ContainsKey(productId))
             {
                 return Fail("没有这个商品");
@@ -88,7 +45,7 @@ namespace GameServer
             order["paid"] = false;
             order["reported"] = false;
             order["time"] = Now();
-            ShopObject(Root, "orders")[orderId] = order;
+            Orders[orderId] = order;
             Save();
 
             JsonData reply = Result(true);
@@ -100,38 +57,13 @@ namespace GameServer
             reply["serverID"] = Text(data, "serverID") ?? session.DistrictId;
             reply["serverName"] = Text(data, "serverName") ?? string.Empty;
             reply["extension"] = Text(data, "extension") ?? string.Empty;
-            reply["notifyUrl"] = "gameserver://" + session.DistrictId + "/payNotify";
+            reply["notifyUrl"] = GameServerHost.Scheme + session.DistrictId + "/payNotify";
             return reply;
         }
 
-        [Request("getOrderID")]
-        JsonData GetOrderID(Session session, JsonData data)
+        JsonData Orders
         {
-            return ShopNewOrder(session, data);
-        }
-
-        [Request("getMiOrderID")]
-        JsonData GetMiOrderID(Session session, JsonData data)
-        {
-            return ShopNewOrder(session, data);
-        }
-
-        [Request("getQuickSDKOrderID")]
-        JsonData GetQuickSDKOrderID(Session session, JsonData data)
-        {
-            return ShopNewOrder(session, data);
-        }
-
-        [Request("getIxviVexOrderID")]
-        JsonData GetIxviVexOrderID(Session session, JsonData data)
-        {
-            return ShopNewOrder(session, data);
-        }
-
-        [Request("getIOSOrderID")]
-        JsonData GetIOSOrderID(Session session, JsonData data)
-        {
-            return ShopNewOrder(session, data);
+            get { return Field(Root, "orders", NewObject()); }
         }
 
         /// <summary>
@@ -142,7 +74,7 @@ namespace GameServer
         /// </summary>
         public bool ConfirmPayment(string orderId)
         {
-            JsonData orders = ShopObject(Root, "orders");
+            JsonData orders = Orders;
             if (orderId == null || !orders.ContainsKey(orderId) || (bool)orders[orderId]["paid"])
             {
                 return false;
@@ -157,7 +89,7 @@ namespace GameServer
         {
             string found = null;
             long time = long.MaxValue;
-            foreach (KeyValuePair<string, JsonData> order in ShopObject(Root, "orders"))
+            foreach (KeyValuePair<string, JsonData> order in Orders)
             {
                 if (Text(order.Value, "heroUUID") == heroUUID && Text(order.Value, "productID") == productId
                     && (bool)order.Value["paid"] && !(bool)order.Value["reported"]
@@ -176,18 +108,15 @@ namespace GameServer
         /// </summary>
         void ShopDeliver(string orderId)
         {
-            JsonData order = ShopObject(Root, "orders")[orderId];
+            JsonData order = Orders[orderId];
             string uuid = (string)order["heroUUID"];
             string productId = (string)order["productID"];
             JsonData hero = Heroes[uuid];
-            JsonData product = ShopSetting("products")[productId];
+            JsonData product = Settings["products"][productId];
 
-            if (!hero.ContainsKey("purchases"))
-            {
-                hero["purchases"] = JsonMapper.ToObject("[]");
-            }
+            JsonData purchases = Field(hero, "purchases", NewArray());
             JsonData count = null;
-            foreach (JsonData row in hero["purchases"])
+            foreach (JsonData row in purchases)
             {
                 if (Text(row, "ProductID") == productId)
                 {
@@ -199,7 +128,7 @@ namespace GameServer
             {
                 count = new JsonData();
                 count["ProductID"] = productId;
-                hero["purchases"].Add(count);
+                purchases.Add(count);
             }
             count["PurchaseTimes"] = times + 1;
 
@@ -216,7 +145,7 @@ namespace GameServer
                 {
                     end = DateTime.Now;
                 }
-                hero["monthCardEnd"] = end.AddDays((int)ShopSetting("monthCardDays")).ToString("yyyy-MM-dd HH:mm:ss");
+                hero["monthCardEnd"] = end.AddDays((int)Settings["monthCardDays"]).ToString("yyyy-MM-dd HH:mm:ss");
                 hero["monthCardTimes"] = Int(hero, "monthCardTimes", 0) + 1;
             }
             else if (type == "UltraCard")
@@ -227,7 +156,7 @@ namespace GameServer
             ShopAddMoney(hero, (int)order["money"]);
             order["diamond"] = diamond;
             order["mailId"] = AddMail(uuid, "充值到账", "您购买的" + (string)product["name"] + "已到账，请领取。", "系统", "Purchase",
-                ShopRewards("Diamond", diamond, 0));
+                Rewards("Diamond", diamond, 0));
             Save();
         }
 
@@ -240,8 +169,8 @@ namespace GameServer
         [Request("buy")]
         JsonData Buy(Session session, JsonData data)
         {
-            string uuid = Text(data, "HeroUUID");
-            if (uuid == null || uuid != session.HeroUUID || !Heroes.ContainsKey(uuid))
+            string uuid = Asker(session, data, "HeroUUID");
+            if (uuid == null)
             {
                 Debug.Log("GameServer: buy refused, not the selected hero");
                 return null;
@@ -252,48 +181,42 @@ namespace GameServer
                 Debug.Log("GameServer: buy refused, no paid order for " + Text(data, "ProductId"));
                 return null;
             }
-            JsonData order = ShopObject(Root, "orders")[orderId];
+            JsonData order = Orders[orderId];
             order["reported"] = true;
             Save();
-            JsonData hero = Heroes[uuid];
             JsonData reply = new JsonData();
             reply["productId"] = order["productID"];
             reply["mailId"] = order["mailId"];
             reply["diamond"] = order["diamond"];
-            reply["purchaseData"] = ToJson(hero["purchases"]);
+            ShopFields(Heroes[uuid], reply);
+            reply["needRefreshCommonData"] = false;
+            return reply;
+        }
+
+        /// <summary>The purchase, VIP and card state that the login-type answers and the "buy" answer carry.</summary>
+        static void ShopFields(JsonData hero, JsonData reply)
+        {
+            reply["purchaseData"] = hero.ContainsKey("purchases") ? ToJson(hero["purchases"]) : "[]";
             reply["privilegeInfo"] = ShopPrivilegeInfo(hero);
             reply["userCardInfo"] = ShopCardInfo(hero);
             reply["isCardOpen"] = true;
-            reply["needRefreshCommonData"] = false;
-            return reply;
         }
 
         /// <summary>
         /// A pending order asked about again (after a reconnect): success means it is paid (and so
         /// delivered as a purchase mail).
         /// </summary>
-        JsonData ShopQueryOrder(Session session, JsonData data)
+        [Request("queryOrder"), Request("queryIOSOrder")]
+        JsonData QueryOrder(Session session, JsonData data)
         {
             string orderId = Text(data, "cpOrderId");
-            JsonData orders = ShopObject(Root, "orders");
+            JsonData orders = Orders;
             if (orderId == null || !orders.ContainsKey(orderId) || Text(orders[orderId], "heroUUID") != session.HeroUUID
                 || Text(data, "heroUUID") != session.HeroUUID)
             {
                 return Result(false);
             }
             return Result((bool)orders[orderId]["paid"]);
-        }
-
-        [Request("queryOrder")]
-        JsonData QueryOrder(Session session, JsonData data)
-        {
-            return ShopQueryOrder(session, data);
-        }
-
-        [Request("queryIOSOrder")]
-        JsonData QueryIOSOrder(Session session, JsonData data)
-        {
-            return ShopQueryOrder(session, data);
         }
 
         // ---------------------------------------------------------------- VIP and cards
@@ -303,7 +226,7 @@ namespace GameServer
         {
             int total = Int(hero, "money", 0) + money;
             hero["money"] = total;
-            JsonData levels = ShopSetting("vipMoney");
+            JsonData levels = Settings["vipMoney"];
             int level = 0;
             for (int i = 0; i < levels.Count; i++)
             {
@@ -336,8 +259,8 @@ namespace GameServer
             JsonData card = new JsonData();
             card["isMonthCardUser"] = end > DateTime.Now;
             card["isUltraCardUser"] = hero.ContainsKey("ultraCard") && (bool)hero["ultraCard"];
-            card["hasTodayMonthCardGet"] = Text(hero, "monthCardDay") == ShopToday();
-            card["hasTodayUltraCardGet"] = Text(hero, "ultraCardDay") == ShopToday();
+            card["hasTodayMonthCardGet"] = Text(hero, "monthCardDay") == Today;
+            card["hasTodayUltraCardGet"] = Text(hero, "ultraCardDay") == Today;
             card["monthCardPurchaseTime"] = Int(hero, "monthCardTimes", 0);
             card["ultraCardPurchaseTime"] = Int(hero, "ultraCardTimes", 0);
             card["monthCardEndDate"] = end == DateTime.MinValue ? string.Empty : end.ToString("yyyy-MM-dd HH:mm:ss");
@@ -347,8 +270,8 @@ namespace GameServer
         /// <summary>The daily card claim: only a card holder, once a day.</summary>
         JsonData ShopReceiveCard(Session session, JsonData data, bool ultra)
         {
-            string uuid = Text(data, "HeroUUID");
-            if (uuid == null || uuid != session.HeroUUID || !Heroes.ContainsKey(uuid))
+            string uuid = Asker(session, data, "HeroUUID");
+            if (uuid == null)
             {
                 return Fail("角色未登录");
             }
@@ -362,7 +285,7 @@ namespace GameServer
             {
                 return Fail("今天已经领取过了");
             }
-            hero[ultra ? "ultraCardDay" : "monthCardDay"] = ShopToday();
+            hero[ultra ? "ultraCardDay" : "monthCardDay"] = Today;
             Save();
             return Result(true);
         }
@@ -377,20 +300,6 @@ namespace GameServer
         JsonData ReceiveUltraCard(Session session, JsonData data)
         {
             return ShopReceiveCard(session, data, true);
-        }
-
-        // ---------------------------------------------------------------- mails
-
-        /// <summary>The reward list of a mail with one reward.</summary>
-        static JsonData ShopRewards(string rewardType, int value, int id)
-        {
-            JsonData reward = new JsonData();
-            reward["Type"] = rewardType;
-            reward["Value"] = value;
-            reward["ID"] = id;
-            JsonData rewards = JsonMapper.ToObject("[]");
-            rewards.Add(reward);
-            return rewards;
         }
     }
 }

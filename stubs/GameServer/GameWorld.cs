@@ -11,7 +11,7 @@ using UnityEngine;
 
 namespace GameServer
 {
-    [AttributeUsage(AttributeTargets.Method)]
+    [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
     public class RequestAttribute : Attribute
     {
         public readonly string Name;
@@ -42,6 +42,33 @@ namespace GameServer
 
         delegate JsonData Handler(Session session, JsonData data);
 
+        /// <summary>The settings a new server starts with; a setting missing from the file gets its default.</summary>
+        const string DefaultSettings = "{\"minVersionCode\":0,\"maintenance\":false,\"busyOnline\":100,\"friendCoinTimes\":10,\"donateTimes\":1," +
+            "\"announcement\":{\"title\":\"公告\",\"content\":\"欢迎来到地下城！每日登录可领取签到奖励。\"}," +
+            // Products; type Diamond: diamonds + the first-time gift (first) or the repeat gift (bonus).
+            "\"products\":{\"ixdezo.diamond6\":{\"type\":\"Diamond\",\"name\":\"6元钻石礼包\",\"price\":6,\"diamond\":60,\"first\":60,\"bonus\":6}," +
+            "\"ixdezo.diamond30\":{\"type\":\"Diamond\",\"name\":\"30元钻石礼包\",\"price\":30,\"diamond\":300,\"first\":300,\"bonus\":30}," +
+            "\"ixdezo.diamond98\":{\"type\":\"Diamond\",\"name\":\"98元钻石礼包\",\"price\":98,\"diamond\":980,\"first\":980,\"bonus\":98}," +
+            "\"ixdezo.monthcard\":{\"type\":\"MonthCard\",\"name\":\"月卡\",\"price\":30,\"diamond\":300}," +
+            "\"ixdezo.ultracard\":{\"type\":\"UltraCard\",\"name\":\"至尊卡\",\"price\":88,\"diamond\":880}}," +
+            // VIP n needs at least vipMoney[n] yuan paid (plus VIP points from tasks, at most maxVipValue a task).
+            "\"vipMoney\":[0,6,30,100,200,500,1000,2000,3000,5000,10000,20000,30000,50000,80000,100000],\"maxVipValue\":1000,\"monthCardDays\":30," +
+            // The calendar of dated activities (SingleActivity rows); a version rise resets one.
+            "\"activities\":[{\"ButtonName\":\"btn_sevenDay\",\"ActivityName\":\"七日登录\",\"BeginDate\":\"2000-01-01 00:00:00\",\"EndDate\":\"2099-12-31 23:59:59\",\"DiscountValue\":0,\"ActivityVersion\":1}," +
+            "{\"ButtonName\":\"btn_firstBuy\",\"ActivityName\":\"首充礼包\",\"BeginDate\":\"2000-01-01 00:00:00\",\"EndDate\":\"2099-12-31 23:59:59\",\"DiscountValue\":0,\"ActivityVersion\":1}," +
+            "{\"ButtonName\":\"btn_sumDiamond\",\"ActivityName\":\"累计充值\",\"BeginDate\":\"2000-01-01 00:00:00\",\"EndDate\":\"2099-12-31 23:59:59\",\"DiscountValue\":0,\"ActivityVersion\":1}," +
+            "{\"ButtonName\":\"btn_fund\",\"ActivityName\":\"成长基金\",\"BeginDate\":\"2000-01-01 00:00:00\",\"EndDate\":\"2099-12-31 23:59:59\",\"DiscountValue\":0,\"ActivityVersion\":1}," +
+            "{\"ButtonName\":\"btn_geniusTence\",\"ActivityName\":\"天赋十连折扣\",\"BeginDate\":\"2000-01-01 00:00:00\",\"EndDate\":\"2099-12-31 23:59:59\",\"DiscountValue\":0.8,\"ActivityVersion\":1}]," +
+            // The six turntable slots (PlateRewardData rows).
+            "\"plateRewards\":[{\"Id\":1,\"Weight\":30,\"RewardType\":\"Diamond\",\"RewardID\":0,\"RewardNum\":20}," +
+            "{\"Id\":2,\"Weight\":25,\"RewardType\":\"Gold\",\"RewardID\":0,\"RewardNum\":5000}," +
+            "{\"Id\":3,\"Weight\":20,\"RewardType\":\"Diamond\",\"RewardID\":0,\"RewardNum\":50}," +
+            "{\"Id\":4,\"Weight\":15,\"RewardType\":\"Honour\",\"RewardID\":0,\"RewardNum\":500}," +
+            "{\"Id\":5,\"Weight\":8,\"RewardType\":\"Diamond\",\"RewardID\":0,\"RewardNum\":100}," +
+            "{\"Id\":6,\"Weight\":2,\"RewardType\":\"Diamond\",\"RewardID\":0,\"RewardNum\":500}]," +
+            // Gift codes: each gives its rewards once per hero, by mail.
+            "\"giftCodes\":{\"XINSHOU\":{\"message\":\"兑换成功，奖励已发送到邮箱\",\"rewards\":[{\"Type\":\"Diamond\",\"Value\":100,\"ID\":0},{\"Type\":\"Gold\",\"Value\":10000,\"ID\":0}]}}}";
+
         public readonly string FilePath;
 
         /// <summary>The whole stored state (settings, banned, accounts, heroes).</summary>
@@ -54,13 +81,15 @@ namespace GameServer
         {
             FilePath = filePath;
             Root = File.Exists(filePath) ? JsonMapper.ToObject(File.ReadAllText(filePath)) : new JsonData();
-            Defaults(Root, "settings", JsonMapper.ToObject(
-                "{\"minVersionCode\":0,\"maintenance\":false,\"busyOnline\":100,\"friendCoinTimes\":10,\"donateTimes\":1," +
-                "\"announcement\":{\"title\":\"公告\",\"content\":\"欢迎来到地下城！每日登录可领取签到奖励。\"}}"));
-            Defaults(Root, "banned", JsonMapper.ToObject("[]"));
-            Defaults(Root, "accounts", JsonMapper.ToObject("{}"));
-            Defaults(Root, "heroes", JsonMapper.ToObject("{}"));
-            Defaults(Root, "nextUserId", 10001);
+            JsonData settings = Field(Root, "settings", NewObject());
+            foreach (KeyValuePair<string, JsonData> setting in JsonMapper.ToObject(DefaultSettings))
+            {
+                Field(settings, setting.Key, setting.Value);
+            }
+            Field(Root, "banned", NewArray());
+            Field(Root, "accounts", NewObject());
+            Field(Root, "heroes", NewObject());
+            Field(Root, "nextUserId", 10001);
 
             foreach (MethodInfo method in typeof(GameWorld).GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
             {
@@ -187,14 +216,6 @@ namespace GameServer
             return DateTimeOffset.Now.ToUnixTimeSeconds();
         }
 
-        static void Defaults(JsonData obj, string key, JsonData value)
-        {
-            if (!obj.ContainsKey(key))
-            {
-                obj[key] = value;
-            }
-        }
-
         static JsonData Copy(JsonData data)
         {
             return data == null ? null : JsonMapper.ToObject(ToJson(data));
@@ -228,6 +249,79 @@ namespace GameServer
             JsonData reply = Result(false);
             reply["error"] = error;
             return reply;
+        }
+
+        static JsonData Refused(int errorCode)
+        {
+            JsonData reply = Result(false);
+            reply["errorCode"] = errorCode;
+            return reply;
+        }
+
+        static JsonData Failure(int errorCode, string error)
+        {
+            JsonData reply = Fail(error);
+            reply["errorCode"] = errorCode;
+            return reply;
+        }
+
+        /// <summary>A success reply with one field.</summary>
+        static JsonData Success(string key, JsonData value)
+        {
+            JsonData reply = Result(true);
+            reply[key] = value;
+            return reply;
+        }
+
+        static string Today
+        {
+            get { return DateTime.Now.ToString("yyyy-MM-dd"); }
+        }
+
+        static JsonData NewArray()
+        {
+            return JsonMapper.ToObject("[]");
+        }
+
+        static JsonData NewObject()
+        {
+            return JsonMapper.ToObject("{}");
+        }
+
+        /// <summary>The value under key, set to fallback first if there is none.</summary>
+        static JsonData Field(JsonData obj, string key, JsonData fallback)
+        {
+            if (!obj.ContainsKey(key))
+            {
+                obj[key] = fallback;
+            }
+            return obj[key];
+        }
+
+        static int Int(JsonData obj, string key, int fallback)
+        {
+            string text = Text(obj, key);
+            double value;
+            return text != null && double.TryParse(text, out value) ? (int)value : fallback;
+        }
+
+        /// <summary>A section of the hero's saves (null if never sent).</summary>
+        static JsonData Section(JsonData hero, string name)
+        {
+            JsonData recovery = hero["recovery"];
+            return recovery.ContainsKey(name) ? recovery[name] : null;
+        }
+
+        bool IsSessionHero(Session session, string uuid)
+        {
+            return uuid != null && uuid == session.HeroUUID && Heroes.ContainsKey(uuid);
+        }
+
+        /// <summary>The request's hero (under key), if it is the connection's: null otherwise.</summary>
+        string Asker(Session session, JsonData data, string key = "myUUID")
+        {
+            string uuid = Text(data, key);
+            return IsSessionHero(session, uuid) ? uuid : null;
         }
     }
 }

@@ -14,28 +14,13 @@ public class EventDelegate
 
     public EventDelegate(Callback call) { callback = call; }
 
-    public void Execute() { callback?.Invoke(); }
-
     /// <summary>Runs every delegate of the list (a snapshot, so handlers may change the list).</summary>
     public static void Execute(List<EventDelegate> list)
     {
         foreach (EventDelegate d in list?.ToArray() ?? new EventDelegate[0])
         {
-            d.Execute();
+            d.callback?.Invoke();
         }
-    }
-
-    public static EventDelegate Add(List<EventDelegate> list, Callback callback)
-    {
-        var d = new EventDelegate(callback);
-        list.Add(d);
-        return d;
-    }
-
-    public static void Set(List<EventDelegate> list, Callback callback)
-    {
-        list.Clear();
-        Add(list, callback);
     }
 }
 
@@ -108,22 +93,14 @@ public class UIScrollBar : MonoBehaviour
 
 public class UIInput : MonoBehaviour
 {
-    public UILabel label;
     [SerializeField] private string mValue = "";
     public List<EventDelegate> onSubmit = new List<EventDelegate>();
 
-    /// <summary>The typed text, also shown on the input's label.</summary>
+    /// <summary>The typed text.</summary>
     public string value
     {
         get { return mValue; }
-        set
-        {
-            mValue = value ?? "";
-            if (label != null)
-            {
-                label.text = mValue;
-            }
-        }
+        set { mValue = value ?? ""; }
     }
 
     /// <summary>What the keyboard's Done key does: runs onSubmit.</summary>
@@ -155,13 +132,13 @@ public class UIEventListener : MonoBehaviour
 }
 
 /// <summary>Moves a value from `from` to `to` over `duration` seconds of game time, then sets the
-/// end value, disables itself, runs onFinished and sends callWhenFinished to eventReceiver.</summary>
+/// end value, disables itself and runs onFinished.</summary>
 public abstract class UITweener : MonoBehaviour
 {
     public AnimationCurve animationCurve = new AnimationCurve(new Keyframe(0f, 0f), new Keyframe(1f, 1f));
     public float duration = 1f;
     public List<EventDelegate> onFinished = new List<EventDelegate>();
-    public GameObject eventReceiver;
+    // NGUI sends this message to eventReceiver; no caller names a receiver, so it goes nowhere.
     public string callWhenFinished;
     private float factor;
     private int direction = 1;
@@ -173,44 +150,25 @@ public abstract class UITweener : MonoBehaviour
         factor += direction * (duration > 0f ? Time.deltaTime / duration : 1f);
         bool finished = direction > 0 ? factor >= 1f : factor <= 0f;
         factor = Mathf.Clamp01(factor);
-        Sample(factor);
+        OnUpdate(animationCurve != null ? animationCurve.Evaluate(factor) : factor);
         if (finished)
         {
             enabled = false;
             EventDelegate.Execute(onFinished);
-            if (eventReceiver != null && !string.IsNullOrEmpty(callWhenFinished))
-            {
-                eventReceiver.SendMessage(callWhenFinished, this, SendMessageOptions.DontRequireReceiver);
-            }
         }
     }
-
-    private void Sample(float f) { OnUpdate(animationCurve != null ? animationCurve.Evaluate(f) : f); }
 
     public void Play(bool forward)
     {
         direction = forward ? 1 : -1;
         enabled = true;
     }
-
-    public void ResetToBeginning()
-    {
-        factor = direction > 0 ? 0f : 1f;
-        Sample(factor);
-    }
 }
 
-public class TweenPosition : UITweener
-{
-    public Vector3 from, to;
-    protected override void OnUpdate(float f) { transform.localPosition = Vector3.LerpUnclamped(from, to, f); }
-}
+// Named only in the list of types Lua may reach (IxdeZo.Lua.LuaGenConfig); no tween of these kinds is made.
+public class TweenPosition : MonoBehaviour { }
 
-public class TweenScale : UITweener
-{
-    public Vector3 from = Vector3.one, to = Vector3.one;
-    protected override void OnUpdate(float f) { transform.localScale = Vector3.LerpUnclamped(from, to, f); }
-}
+public class TweenScale : MonoBehaviour { }
 
 public class TweenRotation : UITweener
 {

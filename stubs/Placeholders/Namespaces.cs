@@ -7,7 +7,6 @@
 namespace IxdeZo.Asset { internal static class NamespacePlaceholder { } }
 namespace IxdeZo.Audio { internal static class NamespacePlaceholder { } }
 namespace IxdeZo.DataTable { internal static class NamespacePlaceholder { } }
-namespace IxdeZo.ExcelToCSharp { internal static class NamespacePlaceholder { } }
 namespace IxdeZo.LuaScripting { internal static class NamespacePlaceholder { } }
 namespace IxdeZo.Modules.ItemContent { internal static class NamespacePlaceholder { } }
 namespace IxdeZo.Net { internal static class NamespacePlaceholder { } }

@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine's asset loading: Resources (views and text files under
 // <DataFolder>/Resources, see Views), TextAsset, AssetBundle read from a zip file,
-// AssetBundleManifest with Hash128, and WWW reading local files (no network).
+// AssetBundleManifest with Hash128, and WWW that finds local files (no network).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,8 +14,6 @@ namespace UnityEngine
     public class TextAsset : Object
     {
         private readonly byte[] data;
-        public TextAsset() : this("") { }
-        public TextAsset(string text) { data = Encoding.UTF8.GetBytes(text); }
         internal TextAsset(string name, byte[] bytes) { this.name = name; data = bytes; }
         public byte[] bytes { get { return data; } }
         public string text { get { return Encoding.UTF8.GetString(data); } }
@@ -94,8 +92,6 @@ namespace UnityEngine
         public override string ToString() { return hex ?? ""; }
         public override bool Equals(object obj) { return obj is Hash128 h && ToString() == h.ToString(); }
         public override int GetHashCode() { return ToString().GetHashCode(); }
-        public static bool operator ==(Hash128 a, Hash128 b) { return a.Equals(b); }
-        public static bool operator !=(Hash128 a, Hash128 b) { return !a.Equals(b); }
     }
 
     /// <summary>From the bundle entry AssetBundleManifest.json: { "bundleName": "hex hash", ... }.</summary>
@@ -169,8 +165,9 @@ namespace UnityEngine
         public void Unload(bool unloadAllLoadedObjects) { destroyed = true; }
     }
 
-    /// <summary>Reads file:// URLs and plain paths at once; other URLs fail (no network here).</summary>
-    public class WWW : CustomYieldInstruction, IDisposable
+    /// <summary>Done at once: a file:// URL or plain path succeeds if the file is there; other URLs
+    /// fail (no network here). Nothing reads the downloaded bytes, so none are kept.</summary>
+    public class WWW : CustomYieldInstruction
     {
         public WWW(string url)
         {
@@ -178,22 +175,15 @@ namespace UnityEngine
             if (path.Contains("://"))
             {
                 error = "Cannot connect to destination host";
-                return;
             }
-            try
+            else if (!File.Exists(path))
             {
-                bytes = File.ReadAllBytes(path);
-            }
-            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
-            {
-                error = e.Message;
+                error = "Couldn't open file " + path;
             }
         }
 
         public string error { get; private set; }
-        public byte[] bytes { get; private set; } = new byte[0];
         public float progress { get { return 1f; } }
         public override bool keepWaiting { get { return false; } }
-        public void Dispose() { }
     }
 }

@@ -1,9 +1,9 @@
 // Stand-in for UnityEngine's built-in components and small classes that need no real work here:
-// camera, colliders, rigid bodies, renderers, materials and meshes as plain data holders, lights,
-// animation, particles, audio (silent), gizmos, ScriptableObject, the attributes, Android Java
-// calls (they do nothing), Social.localUser, and placeholders for UnityEngine.UI/Events/Assertions.
+// camera, colliders, rigid bodies, renderers and meshes as plain data holders, materials (shader
+// values are dropped: nothing reads them), lights, animation, particles, audio (silent), gizmos,
+// ScriptableObject, the attributes, Android Java calls (they do nothing), Social.localUser, and
+// placeholders for UnityEngine.UI/Events/Assertions.
 using System;
-using System.Collections.Generic;
 using System.Linq;
 
 namespace UnityEngine
@@ -33,11 +33,8 @@ namespace UnityEngine
 
     public class Material : Object
     {
-        private readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
-        private readonly Dictionary<string, float> floats = new Dictionary<string, float>();
-
-        public void SetColor(string propertyName, Color color) { colors[propertyName] = color; }
-        public void SetFloat(string propertyName, float value) { floats[propertyName] = value; }
+        public void SetColor(string propertyName, Color color) { }
+        public void SetFloat(string propertyName, float value) { }
     }
 
     public class Renderer : Behaviour
@@ -49,11 +46,7 @@ namespace UnityEngine
             set { sharedMaterials = new[] { value }; }
         }
         // Unity hands out per-renderer copies here; one holder per renderer is enough for the stand-in.
-        public Material material
-        {
-            get { return sharedMaterial ?? (sharedMaterial = new Material()); }
-            set { sharedMaterial = value; }
-        }
+        public Material material { get { return sharedMaterial ?? (sharedMaterial = new Material()); } }
         public Material[] materials { get { return sharedMaterials; } set { sharedMaterials = value; } }
     }
 
@@ -114,17 +107,14 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public sealed class RequireComponent : Attribute
     {
-        public Type m_Type0, m_Type1;
+        public Type m_Type0;
         public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
-        public RequireComponent(Type requiredComponent, Type requiredComponent2) { m_Type0 = requiredComponent; m_Type1 = requiredComponent2; }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class CreateAssetMenu : Attribute
     {
         public string menuName { get; set; }
-        public string fileName { get; set; }
-        public int order { get; set; }
     }
 
     /// <summary>Java calls reach no Android runtime: they do nothing and answer the default.</summary>

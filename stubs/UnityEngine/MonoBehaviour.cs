@@ -21,20 +21,16 @@ namespace UnityEngine
                 Debug.LogError("Coroutine couldn't be started because the game object '" + name + "' is inactive!");
                 return null;
             }
-            var co = new Coroutine { owner = this, routine = routine };
+            var co = new Coroutine { owner = this };
             co.stack.Push(routine);
             Scene.coroutines.Add(co);
             Scene.Step(co);
             return co;
         }
 
-        public void StopCoroutine(Coroutine routine) { Stop(c => c == routine); }
-        public void StopCoroutine(IEnumerator routine) { Stop(c => c.routine == routine); }
-        public void StopAllCoroutines() { Stop(c => true); }
-
-        private void Stop(Func<Coroutine, bool> which)
+        public void StopAllCoroutines()
         {
-            foreach (Coroutine co in Scene.coroutines.Where(c => c.owner == this && which(c)))
+            foreach (Coroutine co in Scene.coroutines.Where(c => c.owner == this))
             {
                 co.done = true;
             }
@@ -46,11 +42,6 @@ namespace UnityEngine
         {
             Scene.invokes.Add(new Scene.Invocation { owner = this, method = methodName, due = Time.time + time, repeat = repeatRate });
         }
-
-        public void CancelInvoke() { Scene.invokes.RemoveAll(i => i.owner == this); }
-        public void CancelInvoke(string methodName) { Scene.invokes.RemoveAll(i => i.owner == this && i.method == methodName); }
-        public bool IsInvoking() { return Scene.invokes.Any(i => i.owner == this); }
-        public bool IsInvoking(string methodName) { return Scene.invokes.Any(i => i.owner == this && i.method == methodName); }
     }
 
     public class YieldInstruction { }
@@ -82,7 +73,6 @@ namespace UnityEngine
     public sealed class Coroutine : YieldInstruction
     {
         internal MonoBehaviour owner;
-        internal IEnumerator routine;
         internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         internal object waitingFor;
         internal float wakeTime;
@@ -362,14 +352,13 @@ namespace UnityEngine
             }
         }
 
+        // A destroyed behaviour's coroutines and Invoke timers are dropped by the frame loop when it next meets them.
         private static void Forget(Component c)
         {
             c.destroyed = true;
             if (c is MonoBehaviour mb)
             {
                 behaviours.Remove(mb);
-                mb.StopAllCoroutines();
-                mb.CancelInvoke();
             }
         }
 
@@ -413,8 +402,7 @@ namespace UnityEngine
                 bool ready = endOfFrame
                     ? w is WaitForEndOfFrame
                     : co.steppedFrame != Time.frameCount && !(w is WaitForEndOfFrame)
-                        && (!(w is WaitForSeconds) || Time.time >= co.wakeTime)
-                        && (!(w is Coroutine other) || other.done);
+                        && (!(w is WaitForSeconds) || Time.time >= co.wakeTime);
                 if (ready)
                 {
                     Step(co);
@@ -458,11 +446,6 @@ namespace UnityEngine
                 return;
             }
             co.done = true;
-            // Whoever waits on this coroutine resumes in the same frame, as in Unity.
-            foreach (Coroutine waiting in coroutines.Where(c => c.waitingFor == co && !c.done).ToArray())
-            {
-                Step(waiting);
-            }
         }
     }
 }

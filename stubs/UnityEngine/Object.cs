@@ -42,7 +42,6 @@ namespace UnityEngine
         internal Object CloneAsset() { return (Object)MemberwiseClone(); }
 
         public static void Destroy(Object obj) { Scene.Destroy(obj); }
-        public static void DestroyImmediate(Object obj) { Scene.DestroyNow(obj); }
         // The stand-in has one scene that is never unloaded, so every object already survives.
         public static void DontDestroyOnLoad(Object target) { }
 
@@ -94,20 +93,15 @@ namespace UnityEngine
             Scene.ActivationChanged(this, was);
         }
 
-        public bool CompareTag(string t) { return tag == t; }
-
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
         public Component AddComponent(Type type)
         {
             foreach (RequireComponent req in type.GetCustomAttributes(typeof(RequireComponent), true))
             {
-                foreach (Type needed in new[] { req.m_Type0, req.m_Type1 })
+                if (GetComponent(req.m_Type0) == null)
                 {
-                    if (needed != null && GetComponent(needed) == null)
-                    {
-                        AddComponent(needed);
-                    }
+                    AddComponent(req.m_Type0);
                 }
             }
             Component c = (Component)Activator.CreateInstance(type, true);
@@ -133,7 +127,6 @@ namespace UnityEngine
         }
 
         public Component GetComponent(Type type) { return components.FirstOrDefault(type.IsInstanceOfType); }
-        public T[] GetComponents<T>() { return components.OfType<T>().ToArray(); }
 
         public T[] GetComponentsInChildren<T>(bool includeInactive = false)
         {
@@ -213,7 +206,7 @@ namespace UnityEngine
         public Transform transform { get { return go == null ? null : go.transform; } }
         public override string name { get { return go == null ? null : go.name; } set { go.name = value; } }
 
-        public bool CompareTag(string t) { return go.CompareTag(t); }
+        public bool CompareTag(string t) { return go.tag == t; }
         public T GetComponent<T>() { return go.GetComponent<T>(); }
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return go.GetComponentsInChildren<T>(includeInactive); }
     }
@@ -285,17 +278,7 @@ namespace UnityEngine
             position += relativeTo == Space.World ? translation : rotation * translation;
         }
 
-        public void Rotate(Vector3 eulers, Space relativeTo = Space.Self)
-        {
-            if (relativeTo == Space.Self)
-            {
-                localRotation = localRotation * Quaternion.Euler(eulers);
-            }
-            else
-            {
-                rotation = Quaternion.Euler(eulers) * rotation;
-            }
-        }
+        public void Rotate(Vector3 eulers) { localRotation = localRotation * Quaternion.Euler(eulers); }
 
         public Transform parent { get { return parentT; } set { SetParent(value, true); } }
         public Transform root { get { return parentT == null ? this : parentT.root; } }

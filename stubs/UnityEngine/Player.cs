@@ -1,7 +1,7 @@
 // Stand-in for the Unity player: the program's entry point. It builds the first scene's objects,
 // then runs frames (30 a second of game time) while reading the touch screen's stand-in commands
 // from standard input (tap, type, wait, show, key, quit; see VIEWS.md). Tests drive the same
-// steps in-process through Boot, RunFrames, Wait, Tap, Type, Key, Show, Command and Reset.
+// steps in-process through Boot, RunFrames, Wait, Tap, Type, Key, Show, Find and Reset.
 using System;
 using System.Globalization;
 using System.IO;
@@ -256,8 +256,8 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>One command line as read from standard input, then one frame; false once quitting.</summary>
-        public static bool Command(string line)
+        /// <summary>One command line as read from standard input, then one frame.</summary>
+        private static void Command(string line)
         {
             string[] words = line.Trim().Split(new[] { ' ' }, 2);
             string rest = words.Length > 1 ? words[1].Trim() : "";
@@ -290,17 +290,16 @@ namespace UnityEngine
                     break;
                 case "quit":
                     QuitRequested = true;
-                    return false;
+                    return;
                 default:
                     Console.WriteLine("unknown command " + words[0] + " (tap, type, wait, show, key, quit)");
                     break;
             }
             RunFrames(1);
-            return !QuitRequested;
         }
 
         /// <summary>What the player does on exit: OnApplicationQuit to active scripts, PlayerPrefs written.</summary>
-        public static void Shutdown()
+        private static void Shutdown()
         {
             foreach (MonoBehaviour mb in Scene.behaviours.ToArray().Where(b => b.gameObject.activeInHierarchy))
             {

@@ -12,8 +12,7 @@ namespace UnityEngine
 {
     public enum RuntimePlatform
     {
-        OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, OSXWebPlayer = 3, WindowsWebPlayer = 5,
-        WindowsEditor = 7, IPhonePlayer = 8, Android = 11
+        OSXPlayer = 1, WindowsPlayer = 2, OSXWebPlayer = 3, WindowsWebPlayer = 5, IPhonePlayer = 8, Android = 11
     }
 
     public enum KeyCode { None = 0, Escape = 27 }
@@ -21,8 +20,6 @@ namespace UnityEngine
     public static class Application
     {
         public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
-        public static bool isPlaying { get { return true; } }
-        public static string version { get { return "1.0.0"; } }
         public static string dataPath { get { return Player.DataFolder; } }
 
         public static string persistentDataPath
@@ -41,7 +38,6 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) { Console.Out.WriteLine(message ?? "Null"); }
-        public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
         public static void LogWarning(object message) { Console.Error.WriteLine("Warning: " + (message ?? "Null")); }
         public static void LogError(object message) { Console.Error.WriteLine("Error: " + (message ?? "Null")); }
         public static void LogException(Exception exception) { Console.Error.WriteLine("Exception: " + exception); }
@@ -49,26 +45,24 @@ namespace UnityEngine
 
     public static class Time
     {
-        internal const float FrameLength = 1f / 30f;
-        private static double scaled, unscaled;
+        private const float FrameLength = 1f / 30f;
+        private static double scaled;
 
         public static int frameCount { get; private set; }
         public static float timeScale { get; set; } = 1f;
         public static float deltaTime { get { return frameCount > 0 ? FrameLength * timeScale : 0f; } }
         public static float time { get { return (float)scaled; } }
-        public static float realtimeSinceStartup { get { return (float)unscaled; } }
 
         internal static void Advance()
         {
             frameCount++;
-            unscaled += FrameLength;
             scaled += FrameLength * timeScale;
         }
 
         internal static void Reset()
         {
             frameCount = 0;
-            scaled = unscaled = 0;
+            scaled = 0;
             timeScale = 1f;
         }
     }
@@ -111,7 +105,6 @@ namespace UnityEngine
         public static void SetString(string key, string value) { Values[key] = value; }
         public static bool HasKey(string key) { return Values.ContainsKey(key); }
         public static void DeleteKey(string key) { Values.Remove(key); }
-        public static void DeleteAll() { Values.Clear(); }
 
         public static void Save()
         {
@@ -146,12 +139,11 @@ namespace UnityEngine
     public static class SleepTimeout
     {
         public const int NeverSleep = -1;
-        public const int SystemSetting = -2;
     }
 
     public static class Screen
     {
-        public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
+        public static int sleepTimeout { get; set; }
     }
 
     /// <summary>Keys and taps queued by the Player's commands count as "down" during the next frame.</summary>
@@ -199,7 +191,7 @@ namespace UnityEngine
             {
                 return false;
             }
-            hitInfo = new RaycastHit { collider = c, point = c.transform.position };
+            hitInfo = new RaycastHit { collider = c };
             return true;
         }
     }

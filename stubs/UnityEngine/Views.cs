@@ -163,10 +163,10 @@ namespace UnityEngine
             {
                 return System.Convert.ChangeType(v.GetDouble(), type, CultureInfo.InvariantCulture);
             }
-            if (type == typeof(Vector3) || type == typeof(Color))
+            if (type == typeof(Vector3))
             {
-                float[] n = v.EnumerateArray().Select(x => x.GetSingle()).Concat(new[] { 0f, 0f, 0f, 1f }).ToArray();
-                return type == typeof(Color) ? (object)new Color(n[0], n[1], n[2], v.GetArrayLength() > 3 ? n[3] : 1f) : new Vector3(n[0], n[1], n[2]);
+                float[] n = v.EnumerateArray().Select(x => x.GetSingle()).Concat(new[] { 0f, 0f, 0f }).ToArray();
+                return new Vector3(n[0], n[1], n[2]);
             }
             if (v.ValueKind == JsonValueKind.Array)
             {
@@ -183,13 +183,6 @@ namespace UnityEngine
                     Assign(items[i], element, x => list[index] = x, refs);
                 }
                 return list;
-            }
-            // A type made from a plain value, such as an anti-cheat number: use its implicit conversion.
-            MethodInfo fromPlain = type.GetMethods(BindingFlags.Public | BindingFlags.Static).FirstOrDefault(m => m.Name == "op_Implicit"
-                && m.ReturnType == type && (m.GetParameters()[0].ParameterType.IsPrimitive || m.GetParameters()[0].ParameterType == typeof(string)));
-            if (fromPlain != null && v.ValueKind != JsonValueKind.Object)
-            {
-                return fromPlain.Invoke(null, new[] { Convert(v, fromPlain.GetParameters()[0].ParameterType, refs) });
             }
             // A JSON object fills a plain serializable class or struct field by field.
             object obj = New(type);

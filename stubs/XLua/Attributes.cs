@@ -7,35 +7,27 @@ namespace XLua
 {
     public enum GenFlag
     {
-        No = 0,
-        GCOptimize = 1
+        No = 0
     }
 
     public enum HotfixFlag
     {
-        Stateless = 0,
-        Stateful = 1
+        Stateless = 0
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = false, Inherited = false)]
     public class LuaCallCSharpAttribute : Attribute
     {
-        public GenFlag Flag { get; private set; }
-
         public LuaCallCSharpAttribute(GenFlag flag = GenFlag.No)
         {
-            Flag = flag;
         }
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = false, Inherited = false)]
     public class HotfixAttribute : Attribute
     {
-        public HotfixFlag Flag { get; private set; }
-
         public HotfixAttribute(HotfixFlag flag = HotfixFlag.Stateless)
         {
-            Flag = flag;
         }
     }
 
@@ -53,11 +45,8 @@ namespace XLua
     [AttributeUsage(AttributeTargets.Method, AllowMultiple = false, Inherited = false)]
     public class MonoPInvokeCallbackAttribute : Attribute
     {
-        public Type DelegateType { get; private set; }
-
         public MonoPInvokeCallbackAttribute(Type type)
         {
-            DelegateType = type;
         }
     }
 }

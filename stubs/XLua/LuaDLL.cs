@@ -20,19 +20,7 @@ namespace XLua.LuaDLL
         public const int LUA_RIDX_MAINTHREAD = 1;
         public const int LUA_RIDX_GLOBALS = 2;
 
-        static int registryIndex;
-
-        public static int LUA_REGISTRYINDEX
-        {
-            get
-            {
-                if (registryIndex == 0)
-                {
-                    registryIndex = xlua_registryindex();
-                }
-                return registryIndex;
-            }
-        }
+        public static readonly int LUA_REGISTRYINDEX = xlua_registryindex();
 
         // ---- what the generated wrappers call ----
 
@@ -179,11 +167,6 @@ namespace XLua.LuaDLL
             lua_settop(L, -2);
         }
 
-        public static void lua_insert(IntPtr L, int index)
-        {
-            lua_rotate(L, index, 1);
-        }
-
         [DllImport(LIBNAME, CallingConvention = CallingConvention.Cdecl)]
         public static extern int lua_absindex(IntPtr L, int index);
 
@@ -251,9 +234,6 @@ namespace XLua.LuaDLL
         public static extern int xlua_registryindex();
 
         [DllImport(LIBNAME, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int xlua_upvalueindex(int n);
-
-        [DllImport(LIBNAME, CallingConvention = CallingConvention.Cdecl)]
         public static extern void xlua_set_dispatcher(IntPtr dispatcher);
 
         [DllImport(LIBNAME, CallingConvention = CallingConvention.Cdecl)]
@@ -270,9 +250,6 @@ namespace XLua.LuaDLL
 
         [DllImport(LIBNAME, CallingConvention = CallingConvention.Cdecl)]
         public static extern int xlua_pgettable(IntPtr L, int index);
-
-        [DllImport(LIBNAME, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int xlua_psettable(IntPtr L, int index);
 
         [DllImport(LIBNAME, CallingConvention = CallingConvention.Cdecl)]
         public static extern int xlua_pgettable_bypath(IntPtr L, int index,

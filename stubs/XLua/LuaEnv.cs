@@ -65,10 +65,7 @@ end
             ObjectTranslatorPool.Instance.Add(L, translator);
 
             byte[] code = Encoding.UTF8.GetBytes(InitChunk);
-            if (LuaAPI.luaL_loadbufferx(L, code, (IntPtr)code.Length, "=xlua_init", IntPtr.Zero) != 0)
-            {
-                throw new LuaException(LuaAPI.lua_tostring(L, -1));
-            }
+            CheckCall(LuaAPI.luaL_loadbufferx(L, code, (IntPtr)code.Length, "=xlua_init", IntPtr.Zero), 0);
             LuaAPI.xlua_pushcsfunction(L, StaticLuaCallbacks.ImportTypeId);
             LuaAPI.xlua_pushcsfunction(L, StaticLuaCallbacks.HotfixId);
             LuaAPI.xlua_pushcsfunction(L, StaticLuaCallbacks.SearcherId);
@@ -109,16 +106,12 @@ end
             customLoaders.Add(loader);
         }
 
-        public object[] DoString(string chunk, string chunkName = "chunk")
-        {
-            return DoString(Encoding.UTF8.GetBytes(chunk), chunkName);
-        }
-
-        public object[] DoString(byte[] chunk, string chunkName = "chunk")
+        public object[] DoString(string chunk)
         {
             CheckAlive();
+            byte[] code = Encoding.UTF8.GetBytes(chunk);
             int oldTop = LuaAPI.lua_gettop(L);
-            CheckCall(LuaAPI.luaL_loadbufferx(L, chunk, (IntPtr)chunk.Length, chunkName, IntPtr.Zero), oldTop);
+            CheckCall(LuaAPI.luaL_loadbufferx(L, code, (IntPtr)code.Length, "chunk", IntPtr.Zero), oldTop);
             CheckCall(LuaAPI.xlua_pcall(L, 0, LuaAPI.LUA_MULTRET), oldTop);
             int n = LuaAPI.lua_gettop(L) - oldTop;
             object[] results = null;
@@ -158,9 +151,8 @@ end
             {
                 return;
             }
-            IntPtr state = L;
-            LuaAPI.lua_close(state);
-            ObjectTranslatorPool.Instance.Remove(translator);
+            LuaAPI.lua_close(L);
+            ObjectTranslatorPool.Instance.Remove(L);
             translator.Dispose();
             L = IntPtr.Zero;
         }

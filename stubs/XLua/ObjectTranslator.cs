@@ -14,7 +14,6 @@ namespace XLua
     public partial class ObjectTranslator
     {
         internal readonly LuaEnv luaEnv;
-        internal readonly IntPtr mainL;
 
         readonly List<object> objects = new List<object>();
         readonly Stack<int> freeKeys = new Stack<int>();
@@ -33,7 +32,6 @@ namespace XLua
         internal ObjectTranslator(LuaEnv env, IntPtr L)
         {
             luaEnv = env;
-            mainL = L;
             // the userdata cache: key -> userdata, weak values, so one object is one userdata while Lua holds it
             LuaAPI.lua_createtable(L, 0, 0);
             LuaAPI.lua_createtable(L, 0, 1);
@@ -125,12 +123,8 @@ namespace XLua
                 case bool b:
                     LuaAPI.lua_pushboolean(L, b);
                     return;
-                case int i:
-                    LuaAPI.lua_pushinteger(L, i);
-                    return;
-                case long l:
-                    LuaAPI.lua_pushinteger(L, l);
-                    return;
+                case int _:
+                case long _:
                 case short _:
                 case sbyte _:
                 case byte _:
@@ -142,14 +136,10 @@ namespace XLua
                 case ulong ul:
                     LuaAPI.lua_pushinteger(L, unchecked((long)ul));
                     return;
-                case float f:
-                    LuaAPI.lua_pushnumber(L, f);
-                    return;
-                case double d:
-                    LuaAPI.lua_pushnumber(L, d);
-                    return;
-                case decimal m:
-                    LuaAPI.lua_pushnumber(L, (double)m);
+                case float _:
+                case double _:
+                case decimal _:
+                    LuaAPI.lua_pushnumber(L, Convert.ToDouble(o));
                     return;
                 case byte[] bytes:
                     LuaAPI.lua_pushlstring(L, bytes, (IntPtr)bytes.Length);
@@ -247,19 +237,10 @@ namespace XLua
         object NumberTo(IntPtr L, int index, Type target)
         {
             bool isInteger = LuaAPI.lua_isinteger(L, index) != 0;
-            if (target == typeof(object))
-            {
-                if (isInteger)
-                {
-                    long l = LuaAPI.lua_tointegerx(L, index, IntPtr.Zero);
-                    return (l >= int.MinValue && l <= int.MaxValue) ? (object)(int)l : l;
-                }
-                return LuaAPI.lua_tonumber(L, index);
-            }
+            long whole = isInteger ? LuaAPI.lua_tointegerx(L, index, IntPtr.Zero) : (long)LuaAPI.lua_tonumber(L, index);
             if (target.IsEnum)
             {
-                long e = isInteger ? LuaAPI.lua_tointegerx(L, index, IntPtr.Zero) : (long)LuaAPI.lua_tonumber(L, index);
-                return Enum.ToObject(target, e);
+                return Enum.ToObject(target, whole);
             }
             if (target.IsPrimitive || target == typeof(decimal))
             {
@@ -271,43 +252,31 @@ namespace XLua
                 {
                     return null;
                 }
-                long value = isInteger ? LuaAPI.lua_tointegerx(L, index, IntPtr.Zero) : (long)LuaAPI.lua_tonumber(L, index);
-                return Convert.ChangeType(value, target);
+                return Convert.ChangeType(whole, target);
             }
             if (target == typeof(string))
             {
                 return LuaAPI.lua_tostring(L, index);
             }
-            if (isInteger)
-            {
-                long l = LuaAPI.lua_tointegerx(L, index, IntPtr.Zero);
-                return ConvertImplicit(l >= int.MinValue && l <= int.MaxValue ? (object)(int)l : l, target);
-            }
-            return ConvertImplicit(LuaAPI.lua_tonumber(L, index), target);
+            // an integer as int where it fits, else long; a float as double
+            object number = isInteger ? (whole >= int.MinValue && whole <= int.MaxValue ? (object)(int)whole : whole)
+                : LuaAPI.lua_tonumber(L, index);
+            return target == typeof(object) ? number : ConvertImplicit(number, target);
         }
 
         /// <summary>Implicit conversion operators of the target (e.g. int to ObscuredInt), else numeric widening.</summary>
         static object ConvertImplicit(object value, Type target)
         {
             Type from = value.GetType();
-            foreach (MethodInfo m in target.GetMethods(BindingFlags.Public | BindingFlags.Static))
+            foreach (MethodInfo m in ImplicitOperators(target))
             {
-                if (m.Name != "op_Implicit" || m.ReturnType != target)
-                {
-                    continue;
-                }
-                Type p = m.GetParameters()[0].ParameterType;
-                if (p == from)
+                if (m.GetParameters()[0].ParameterType == from)
                 {
                     return m.Invoke(null, new[] { value });
                 }
             }
-            foreach (MethodInfo m in target.GetMethods(BindingFlags.Public | BindingFlags.Static))
+            foreach (MethodInfo m in ImplicitOperators(target))
             {
-                if (m.Name != "op_Implicit" || m.ReturnType != target)
-                {
-                    continue;
-                }
                 Type p = m.GetParameters()[0].ParameterType;
                 if (IsNumeric(p) && IsNumeric(from))
                 {
@@ -315,6 +284,17 @@ namespace XLua
                 }
             }
             return null;
+        }
+
+        static IEnumerable<MethodInfo> ImplicitOperators(Type target)
+        {
+            foreach (MethodInfo m in target.GetMethods(BindingFlags.Public | BindingFlags.Static))
+            {
+                if (m.Name == "op_Implicit" && m.ReturnType == target)
+                {
+                    yield return m;
+                }
+            }
         }
 
         static bool IsNumeric(Type t)
@@ -464,9 +444,9 @@ namespace XLua
 
         static bool HasImplicitFromNumber(Type target)
         {
-            foreach (MethodInfo m in target.GetMethods(BindingFlags.Public | BindingFlags.Static))
+            foreach (MethodInfo m in ImplicitOperators(target))
             {
-                if (m.Name == "op_Implicit" && m.ReturnType == target && IsNumeric(m.GetParameters()[0].ParameterType))
+                if (IsNumeric(m.GetParameters()[0].ParameterType))
                 {
                     return true;
                 }
@@ -724,20 +704,9 @@ namespace XLua
             translators[L] = translator;
         }
 
-        internal void Remove(ObjectTranslator translator)
+        internal void Remove(IntPtr L)
         {
-            List<IntPtr> states = new List<IntPtr>();
-            foreach (KeyValuePair<IntPtr, ObjectTranslator> pair in translators)
-            {
-                if (pair.Value == translator)
-                {
-                    states.Add(pair.Key);
-                }
-            }
-            foreach (IntPtr L in states)
-            {
-                translators.Remove(L);
-            }
+            translators.Remove(L);
             lastL = IntPtr.Zero;
             lastTranslator = null;
         }

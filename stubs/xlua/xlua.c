@@ -13,7 +13,6 @@
 #include <lualib.h>
 
 #define XLUA_OBJ_MAGIC 0x584c5541
-#define XLUA_ERROR_SENTINEL (-1)
 
 typedef int (*xlua_dispatcher)(lua_State *L, int id);
 
@@ -28,11 +27,6 @@ typedef struct
 int xlua_registryindex(void)
 {
     return LUA_REGISTRYINDEX;
-}
-
-int xlua_upvalueindex(int n)
-{
-    return lua_upvalueindex(n);
 }
 
 void xlua_set_dispatcher(xlua_dispatcher d)
@@ -124,6 +118,16 @@ int xlua_getcachedobj(lua_State *L, int key, int cache_ref)
  * class  __newindex(cls, key, value): upvalues setters, fallback; setter(value).
  * fallback (a C# function, reflection) is called with the original arguments. */
 
+/* calls the fallback at upvalue n with the metamethod's arguments (all of the stack) */
+static int call_fallback(lua_State *L, int n, int nresults)
+{
+    int nargs = lua_gettop(L);
+    lua_pushvalue(L, lua_upvalueindex(n));
+    lua_insert(L, 1);
+    lua_call(L, nargs, nresults);
+    return nresults;
+}
+
 static int obj_indexer(lua_State *L)
 {
     lua_pushvalue(L, 2);
@@ -141,11 +145,7 @@ static int obj_indexer(lua_State *L)
         return 1;
     }
     lua_pop(L, 1);
-    lua_pushvalue(L, lua_upvalueindex(3));
-    lua_pushvalue(L, 1);
-    lua_pushvalue(L, 2);
-    lua_call(L, 2, 1);
-    return 1;
+    return call_fallback(L, 3, 1);
 }
 
 static int cls_indexer(lua_State *L)
@@ -157,11 +157,7 @@ static int cls_indexer(lua_State *L)
         return 1;
     }
     lua_pop(L, 1);
-    lua_pushvalue(L, lua_upvalueindex(2));
-    lua_pushvalue(L, 1);
-    lua_pushvalue(L, 2);
-    lua_call(L, 2, 1);
-    return 1;
+    return call_fallback(L, 2, 1);
 }
 
 static int obj_newindexer(lua_State *L)
@@ -175,12 +171,7 @@ static int obj_newindexer(lua_State *L)
         return 0;
     }
     lua_pop(L, 1);
-    lua_pushvalue(L, lua_upvalueindex(2));
-    lua_pushvalue(L, 1);
-    lua_pushvalue(L, 2);
-    lua_pushvalue(L, 3);
-    lua_call(L, 3, 0);
-    return 0;
+    return call_fallback(L, 2, 0);
 }
 
 static int cls_newindexer(lua_State *L)
@@ -193,12 +184,7 @@ static int cls_newindexer(lua_State *L)
         return 0;
     }
     lua_pop(L, 1);
-    lua_pushvalue(L, lua_upvalueindex(2));
-    lua_pushvalue(L, 1);
-    lua_pushvalue(L, 2);
-    lua_pushvalue(L, 3);
-    lua_call(L, 3, 0);
-    return 0;
+    return call_fallback(L, 2, 0);
 }
 
 /* object: the stack holds methods, getters (top); class: getters (top). Pops them, pushes the closure. */
@@ -253,12 +239,6 @@ static int c_gettable(lua_State *L)
     return 1;
 }
 
-static int c_settable(lua_State *L)
-{
-    lua_settable(L, 1);
-    return 0;
-}
-
 /* t[k] with t at idx and k on top: replaces k with the value (or the error message) */
 int xlua_pgettable(lua_State *L, int idx)
 {
@@ -267,16 +247,6 @@ int xlua_pgettable(lua_State *L, int idx)
     lua_pushvalue(L, idx);
     lua_rotate(L, -3, -1);
     return lua_pcall(L, 2, 1, 0);
-}
-
-/* t[k] = v with t at idx, k and v on top: pops them (leaves the message on error) */
-int xlua_psettable(lua_State *L, int idx)
-{
-    idx = lua_absindex(L, idx);
-    lua_pushcfunction(L, c_settable);
-    lua_pushvalue(L, idx);
-    lua_rotate(L, -4, 2);
-    return lua_pcall(L, 3, 0, 0);
 }
 
 static int c_getpath(lua_State *L)

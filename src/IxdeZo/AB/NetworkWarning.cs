@@ -9,7 +9,7 @@ namespace IxdeZo.AB
     /// </summary>
     public class NetworkWarning : MonoSingleton<NetworkWarning>
     {
-        public static string ViewPath = "NewResource/Prefab/Common/NetworkWarning";
+        private const string ViewPath = "NewResource/Prefab/Common/NetworkWarning";
 
         private GameObject view;
 

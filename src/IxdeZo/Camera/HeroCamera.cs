@@ -5,12 +5,11 @@ namespace IxdeZo.Camera
 {
     /// <summary>
     /// 跟随主英雄的相机：保持固定的偏移平滑跟随；snap 为真时下一帧直接跳到位。
-    /// 聊天室打开时相机抬高，给下半屏的聊天框让出位置；剧场模式（拉近的特写）关闭后用普通偏移。
+    /// 聊天室打开时相机抬高，给下半屏的聊天框让出位置。剧场模式（拉近的特写）这一版没有，TheaterModeOff 不做事。
     /// </summary>
     public class HeroCamera : MonoSingleton<HeroCamera>
     {
         private static readonly Vector3 NormalOffset = new Vector3(0f, 10f, -8f);
-        private static readonly Vector3 TheaterOffset = new Vector3(0f, 4f, -5f);
         private static readonly Vector3 ChatRoomShift = new Vector3(0f, 2f, 0f);
         // 平滑跟随的时间(秒)
         private const float SmoothTime = 0.3f;
@@ -18,7 +17,6 @@ namespace IxdeZo.Camera
         public bool snap;
 
         private Transform target;
-        private bool theaterMode;
         private bool chatRoomShown;
         private Vector3 velocity;
 
@@ -31,7 +29,6 @@ namespace IxdeZo.Camera
 
         public void TheaterModeOff()
         {
-            theaterMode = false;
         }
 
         public void OnChatRoomShow()
@@ -55,7 +52,7 @@ namespace IxdeZo.Camera
                     return;
                 }
             }
-            Vector3 offset = (theaterMode ? TheaterOffset : NormalOffset) + (chatRoomShown ? ChatRoomShift : Vector3.zero);
+            Vector3 offset = NormalOffset + (chatRoomShown ? ChatRoomShift : Vector3.zero);
             Vector3 wanted = target.position + offset;
             if (snap)
             {

@@ -14,14 +14,6 @@ namespace IxdeZo.Data
         /// </summary>
         public int Stage { get; private set; }
 
-        /// <summary>
-        /// 阶段数
-        /// </summary>
-        public int StageCount
-        {
-            get { return stageTargets.Count; }
-        }
-
         private readonly List<int> stageTargets = new List<int>();
         private readonly List<List<CommonRewardData>> stageRewards = new List<List<CommonRewardData>>();
         private readonly List<AchievementTaskData> stageRows = new List<AchievementTaskData>();
@@ -31,16 +23,11 @@ namespace IxdeZo.Data
             ID = data.ID;
             TaskSource = "成就任务";
             TaskJumpKey = data.TaskJumpKey;
-            DataString = data.DataString;
             if (!string.IsNullOrEmpty(data.TaskDataType))
             {
                 TaskDataType = (DataSource)Enum.Parse(typeof(DataSource), data.TaskDataType);
             }
-            GetdataKeystring(data.DataString ?? string.Empty);
-            if (dataKeyArray == null)
-            {
-                dataKeyArray = new List<string>();
-            }
+            SetDataString(data.DataString);
             AddAchievementTaskInfo(data);
             SetStage(0);
         }

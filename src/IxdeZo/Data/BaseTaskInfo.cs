@@ -44,6 +44,20 @@ namespace IxdeZo.Data
         }
 
         /// <summary>
+        /// 设置 DataString（事件名，多个用 . 分隔:数据名）并拆出 dataKeyArray 与 DataKey。
+        /// 没有事件名的任务也有一个空表，任务管理器会遍历它。
+        /// </summary>
+        protected void SetDataString(string dataString)
+        {
+            DataString = dataString;
+            GetdataKeystring(dataString ?? string.Empty);
+            if (dataKeyArray == null)
+            {
+                dataKeyArray = new List<string>();
+            }
+        }
+
+        /// <summary>
         /// 从模板复制任务的定义（不含进度）；奖励列表复制一份，模板以后加奖励不影响副本。
         /// </summary>
         protected void CopyTaskFrom(BaseTaskInfo template)

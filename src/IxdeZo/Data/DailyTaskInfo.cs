@@ -24,13 +24,7 @@ namespace IxdeZo.Data
             TaskJumpKey = data.TaskJumpKey;
             TargetValue = data.TargetValue;
             LivenessNum = data.LivenessNum;
-            DataString = data.DataString;
-            GetdataKeystring(data.DataString ?? string.Empty);
-            // 没有事件名的任务也要有一个空表，EDTaskManager 会遍历它。
-            if (dataKeyArray == null)
-            {
-                dataKeyArray = new List<string>();
-            }
+            SetDataString(data.DataString);
             RewardList = new List<CommonRewardData>();
             RewardList.Add(RewardHelper.GetCommonReward(
                 (CommonRewardType)Enum.Parse(typeof(CommonRewardType), data.RewardType), data.ID, data.RewardNum));

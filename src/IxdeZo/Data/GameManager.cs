@@ -16,7 +16,7 @@ namespace IxdeZo.Data
     public class GameManager : MonoSingleton<GameManager>
     {
         /// <summary>客户端版本号，随 login / createHero / selectHero 发给服务器做版本检查</summary>
-        public static int LocalVersionCode = 101;
+        public const int LocalVersionCode = 101;
 
         /// <summary>登录窗口在 UIWindowDataList 里的键</summary>
         public const string LoginWindowKey = "LoginWindow";

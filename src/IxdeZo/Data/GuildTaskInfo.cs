@@ -31,13 +31,7 @@ namespace IxdeZo.Data
             TargetValue = data.TargetValue;
             Level = data.Level;
             Weight = data.Weight;
-            DataString = data.DataString;
-            GetdataKeystring(data.DataString ?? string.Empty);
-            // GuildTaskManager 遍历每个任务的事件名，没有事件名的任务也要有一个空表。
-            if (dataKeyArray == null)
-            {
-                dataKeyArray = new List<string>();
-            }
+            SetDataString(data.DataString);
             RewardList = new List<CommonRewardData>();
             AddReward(data.RewardType, data.RewardID, data.RewardNum);
             AddReward(data.RewardType2, data.RewardID2, data.RewardNum2);

@@ -46,8 +46,6 @@ namespace IxdeZo.Data
         // 这一版的技能效果里没有治疗技能
         private static readonly HashSet<RoleSkillEffect> HealSkills = new HashSet<RoleSkillEffect>();
 
-        private readonly Dictionary<PetCpt, List<RoleSkillData>> petPassives = new Dictionary<PetCpt, List<RoleSkillData>>();
-
         private RoleBuffManager Buffs
         {
             get { return MonoSingleton<RoleBuffManager>.Instance; }
@@ -187,30 +185,14 @@ namespace IxdeZo.Data
 
         /// <summary>
         /// 宠物的被动技能：属性加成已算进主人的最终属性（英雄属性、怪物的宠物血量和攻击），
-        /// 这里只记下哪些被动在生效，收回宠物时成对去掉。
+        /// 加上和去掉时这里都没有别的事要做。
         /// </summary>
         public void GetPetPassiveEffect(RoleSkillData skillData, PetCpt pet)
         {
-            List<RoleSkillData> list;
-            if (!petPassives.TryGetValue(pet, out list))
-            {
-                list = new List<RoleSkillData>();
-                petPassives[pet] = list;
-            }
-            list.Add(skillData);
         }
 
         public void LosePetPassiveEffect(RoleSkillData skillData, PetCpt pet)
         {
-            List<RoleSkillData> list;
-            if (petPassives.TryGetValue(pet, out list))
-            {
-                list.RemoveAll(s => s.SkillBaseData.SkillID == skillData.SkillBaseData.SkillID);
-                if (list.Count == 0)
-                {
-                    petPassives.Remove(pet);
-                }
-            }
         }
 
         /// <summary>首领出现时英雄的技能冷却全部转好</summary>

@@ -31,13 +31,7 @@ namespace IxdeZo.Data
         /// <summary>普通的一波怪，每只在 0.85–1.15 之间随机缩放</summary>
         public List<IRoleData> GetSomeMonsterIRoleData()
         {
-            List<IRoleData> list = new List<IRoleData>();
-            foreach (MonsterInfo monster in Singleton<StageManager>.Instance.CurrentStage.GetSomeMonsters())
-            {
-                monster.SetRandomScale();
-                list.Add(monster);
-            }
-            return list;
+            return Creeps(Singleton<StageManager>.Instance.CurrentStage.GetSomeMonsters());
         }
 
         public List<IRoleData> GetBossIRoleData()
@@ -59,13 +53,7 @@ namespace IxdeZo.Data
 
         public List<IRoleData> GetSecretMonsterIRoleData()
         {
-            List<IRoleData> list = new List<IRoleData>();
-            foreach (MonsterInfo monster in Singleton<SecretStageManager>.Instance.GetSomeMonsters())
-            {
-                monster.SetRandomScale();
-                list.Add(monster);
-            }
-            return list;
+            return Creeps(Singleton<SecretStageManager>.Instance.GetSomeMonsters());
         }
 
         public List<IRoleData> GetSecretBossIRoleData()
@@ -107,6 +95,17 @@ namespace IxdeZo.Data
         private static int RewardRatio(float hpScale)
         {
             return Math.Max(2, (int)Math.Round(hpScale));
+        }
+
+        private static List<IRoleData> Creeps(List<MonsterInfo> monsters)
+        {
+            List<IRoleData> list = new List<IRoleData>();
+            foreach (MonsterInfo monster in monsters)
+            {
+                monster.SetRandomScale();
+                list.Add(monster);
+            }
+            return list;
         }
 
         private static List<IRoleData> Bosses(List<MonsterInfo> bosses)

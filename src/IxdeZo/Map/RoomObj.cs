@@ -17,7 +17,6 @@ namespace IxdeZo.Map
         /// <summary>房间ID</summary>
         public byte ID;
 
-        private readonly List<DoorObj> doors = new List<DoorObj>();
         private readonly List<RoomObj> nextRooms = new List<RoomObj>();
 
         /// <summary>
@@ -27,14 +26,12 @@ namespace IxdeZo.Map
         {
             ID = data.RoomID;
             transform.position = data.Position;
-            doors.Clear();
             foreach (DoorData doorData in data.DoorDatas)
             {
                 DoorObj door;
                 if (doorDic.TryGetValue(doorData.DoorID, out door))
                 {
                     door.Initialize(this);
-                    doors.Add(door);
                 }
             }
             nextRooms.Clear();

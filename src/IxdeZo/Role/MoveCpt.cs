@@ -44,11 +44,6 @@ namespace IxdeZo.Role
             }
         }
 
-        public bool IsMoving
-        {
-            get { return moving && !paused; }
-        }
-
         public void Move2Position(Vector3 position, Action onArrive)
         {
             targetTransform = null;

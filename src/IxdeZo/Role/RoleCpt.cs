@@ -18,7 +18,7 @@ namespace IxdeZo.Role
     /// 所有战斗角色（英雄、怪物）的基类：角色数据、敌人、普通攻击的出手节奏、技能施放、眩晕、
     /// 嚎叫、假死与重生、死亡与回收、宠物、血条。移动和转向由 MoveCpt/NearMoveCpt/RotationCpt 完成，
     /// 决策由 AI 组件（英雄 AICpt，怪物 MonsterAICpt）完成；伤害按 RoleDataManager 的规则结算。
-    /// 普通攻击：AttackOnceStart 开始一次出手，出手间隔的 40% 处命中（近战 OnHit，远程 OnShoot），
+    /// 普通攻击：AttackOnceStart 开始一次出手，出手间隔的 40% 处命中（OnHit；远程的 OnShoot 与它相同），
     /// 间隔结束时这次出手结束（InAttacking 变为假）。
     /// </summary>
     [LuaCallCSharp(GenFlag.No)]
@@ -62,8 +62,6 @@ namespace IxdeZo.Role
         private AnimationCpt m_Animation;
         private MoveCpt m_Move;
         private RoleCpt m_Enemy;
-        private ULifeBar m_LifeBar;
-        private string m_OwnerName = string.Empty;
 
         private bool m_AttackEnabled = true;
         private bool m_Attacking;
@@ -726,19 +724,6 @@ namespace IxdeZo.Role
             }
         }
 
-        public void SetLifeBar(ULifeBar lifeBar)
-        {
-            m_LifeBar = lifeBar;
-        }
-
-        /// <summary>血条上的名字取角色的主人名（玩家英雄、竞技场和入侵的对手）</summary>
-        public void UpdateOwerName()
-        {
-            Hero hero = this as Hero;
-            Monster monster = this as Monster;
-            m_OwnerName = hero != null ? hero.OwnerName : monster != null ? monster.OwnerName : string.Empty;
-        }
-
         /// <summary>按角色数据里的宠物栏生成宠物，键为栏位序号</summary>
         public void InitializePets()
         {
@@ -818,7 +803,16 @@ namespace IxdeZo.Role
 
         #endregion
 
-        #region Animation events without effect in this build (sound)
+        #region Without effect in this build (sound, life-bar drawing)
+
+        public void SetLifeBar(ULifeBar lifeBar)
+        {
+        }
+
+        /// <summary>血条上的名字取角色的主人名（Hero/Monster.OwnerName）；这一版不画血条</summary>
+        public void UpdateOwerName()
+        {
+        }
 
         public void OnFootSound()
         {
@@ -866,14 +860,7 @@ namespace IxdeZo.Role
                 if (!m_HitDone && m_AttackTimer >= m_AttackLength * HitPoint)
                 {
                     m_HitDone = true;
-                    if (m_RoleBehaviorData != null && m_RoleBehaviorData.FightMode == RoleFightMode.Shoot)
-                    {
-                        OnShoot();
-                    }
-                    else
-                    {
-                        OnHit();
-                    }
+                    OnHit();
                 }
                 if (m_AttackTimer >= m_AttackLength)
                 {

@@ -7,7 +7,7 @@ namespace IxdeZo.UI
     /// <summary>
     /// 每日任务的一行：名字、进度、活跃度，完成后领取按钮可点，领取后显示已领取。
     /// </summary>
-    public class DailyTaskItem : MonoBehaviour
+    public class DailyTaskItem : TaskRowUI
     {
         /// <summary>
         /// 任务列表（LoopScrollView）一行的数据
@@ -22,35 +22,21 @@ namespace IxdeZo.UI
             }
         }
 
-        private UILabel label_name;
-        private UILabel label_progress;
         private UILabel label_liveness;
-        private GameObject btn_receive;
-        private GameObject received;
         private DailyTaskInfo thisTask;
 
-        void Awake()
+        protected override void Awake()
         {
-            LoadContent();
+            base.Awake();
+            label_liveness = MMUIHelper.FindDeepChild<UILabel>(gameObject, "label_liveness");
         }
 
-        void LoadContent()
+        /// <summary>
+        /// 读的是点击时的字段，所以一直领取最近设置的任务。
+        /// </summary>
+        protected override void OnReceive(GameObject go)
         {
-            label_name = MMUIHelper.FindDeepChild<UILabel>(gameObject, "label_name");
-            label_progress = MMUIHelper.FindDeepChild<UILabel>(gameObject, "label_progress");
-            label_liveness = MMUIHelper.FindDeepChild<UILabel>(gameObject, "label_liveness");
-            Transform button = MMUIHelper.FindDeepChild(gameObject, "btn_receive");
-            btn_receive = button == null ? null : button.gameObject;
-            Transform mark = MMUIHelper.FindDeepChild(gameObject, "received");
-            received = mark == null ? null : mark.gameObject;
-            if (btn_receive != null)
-            {
-                // 读的是点击时的字段，所以一直领取最近设置的任务。
-                UIEventListener.Get(btn_receive).onClick = delegate(GameObject go)
-                {
-                    Singleton<EDTaskManager>.Instance.ReceiveTaskForServer(thisTask);
-                };
-            }
+            Singleton<EDTaskManager>.Instance.ReceiveTaskForServer(thisTask);
         }
 
         public void SetThisDailyTaskInfo(DailyTaskInfo info)
@@ -65,25 +51,11 @@ namespace IxdeZo.UI
             {
                 return;
             }
-            if (label_name != null)
-            {
-                label_name.text = thisTask.TaskName;
-            }
-            if (label_progress != null)
-            {
-                label_progress.text = thisTask.CurrentValue + "/" + thisTask.TargetValue;
-            }
+            ShowRow(thisTask.TaskName, thisTask.CurrentValue + "/" + thisTask.TargetValue,
+                thisTask.IsCompleted && !thisTask.IsReceived, thisTask.IsReceived);
             if (label_liveness != null)
             {
                 label_liveness.text = "+" + thisTask.LivenessNum;
-            }
-            if (btn_receive != null)
-            {
-                btn_receive.SetActive(thisTask.IsCompleted && !thisTask.IsReceived);
-            }
-            if (received != null)
-            {
-                received.SetActive(thisTask.IsReceived);
             }
         }
     }

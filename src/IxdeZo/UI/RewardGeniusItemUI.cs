@@ -12,22 +12,13 @@ namespace IxdeZo.UI
         private UILabel label_name;
         private UISprite icon;
 
-        void Awake()
-        {
-            LoadContent();
-        }
-
-        void LoadContent()
-        {
-            label_name = MMUIHelper.FindDeepChild<UILabel>(gameObject, "label_name");
-            icon = MMUIHelper.FindDeepChild<UISprite>(gameObject, "icon");
-        }
-
         public void SetThisRewardInfo(CommonRewardData rewardData)
         {
+            // 子物体在第一次设置时查找。
             if (label_name == null && icon == null)
             {
-                LoadContent();
+                label_name = MMUIHelper.FindDeepChild<UILabel>(gameObject, "label_name");
+                icon = MMUIHelper.FindDeepChild<UISprite>(gameObject, "icon");
             }
             if (label_name != null)
             {
@@ -37,7 +28,7 @@ namespace IxdeZo.UI
             if (icon != null)
             {
                 icon.spriteName = rewardData.Item != null ? rewardData.Item.ItemIconName
-                    : rewardData.Genius != null ? "genius_" + rewardData.Genius.Id
+                    : rewardData.Genius != null ? "tf_" + rewardData.Genius.Id
                     : rewardData.RewardType.ToString();
             }
         }

@@ -7,29 +7,21 @@ namespace IxdeZo.UI
     /// <summary>
     /// 活动列表的一行：活动名、类型、进度与奖励按钮；达成后可领取，领取后显示已领取。
     /// </summary>
-    public class SingleActivityItemUI : MonoBehaviour
+    public class SingleActivityItemUI : TaskRowUI
     {
-        private UILabel label_name;
         private UILabel label_type;
-        private UILabel label_progress;
-        private GameObject btn_receive;
-        private GameObject received;
         private BaseActivityInfo thisActivity;
         private string activityType;
 
-        void Awake()
+        protected override void Awake()
         {
-            label_name = MMUIHelper.FindDeepChild<UILabel>(gameObject, "label_name");
+            base.Awake();
             label_type = MMUIHelper.FindDeepChild<UILabel>(gameObject, "label_type");
-            label_progress = MMUIHelper.FindDeepChild<UILabel>(gameObject, "label_progress");
-            Transform button = MMUIHelper.FindDeepChild(gameObject, "btn_receive");
-            btn_receive = button == null ? null : button.gameObject;
-            Transform mark = MMUIHelper.FindDeepChild(gameObject, "received");
-            received = mark == null ? null : mark.gameObject;
-            if (btn_receive != null)
-            {
-                UIEventListener.Get(btn_receive).onClick = GetReward;
-            }
+        }
+
+        protected override void OnReceive(GameObject go)
+        {
+            GetReward(go);
         }
 
         public void SetThisActivity(BaseActivityInfo activityInfo, string activityType)
@@ -65,25 +57,12 @@ namespace IxdeZo.UI
             {
                 return;
             }
-            if (label_name != null)
-            {
-                label_name.text = thisActivity.ActivityName;
-            }
+            ShowRow(thisActivity.ActivityName, (int)thisActivity.CurrentValue + "/" + (int)thisActivity.TargetValue,
+                thisActivity.ThisTaskCompleteType == TaskCompleteType.Complete,
+                thisActivity.ThisTaskCompleteType == TaskCompleteType.Received);
             if (label_type != null)
             {
                 label_type.text = activityType ?? string.Empty;
-            }
-            if (label_progress != null)
-            {
-                label_progress.text = (int)thisActivity.CurrentValue + "/" + (int)thisActivity.TargetValue;
-            }
-            if (btn_receive != null)
-            {
-                btn_receive.SetActive(thisActivity.ThisTaskCompleteType == TaskCompleteType.Complete);
-            }
-            if (received != null)
-            {
-                received.SetActive(thisActivity.ThisTaskCompleteType == TaskCompleteType.Received);
             }
         }
     }

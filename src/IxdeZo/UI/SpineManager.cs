@@ -11,7 +11,7 @@ namespace IxdeZo.UI
     public class SpineManager : Singleton<SpineManager>
     {
         /// <summary>天赋抽奖动画的时长（秒）</summary>
-        public float GeniusSpineTime = 1.5f;
+        private const float GeniusSpineTime = 1.5f;
 
         private readonly Queue<Action> spineQueue = new Queue<Action>();
 

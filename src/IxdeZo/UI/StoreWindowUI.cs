@@ -1,4 +1,3 @@
-using System.Collections;
 using FensaVel.UI;
 
 namespace IxdeZo.UI
@@ -9,17 +8,5 @@ namespace IxdeZo.UI
     public class StoreWindowUI : MMUIBaseWindow
     {
         public static string sourceWindowKey = string.Empty;
-
-        /// <summary>
-        /// 打开时参数表里带 "sourceWindowKey" 的，记下来源窗口。
-        /// </summary>
-        public override void OnWindowOpen(Hashtable hash, MMUIWindowInfo windowInfoData)
-        {
-            base.OnWindowOpen(hash, windowInfoData);
-            if (hash != null && hash.ContainsKey("sourceWindowKey"))
-            {
-                sourceWindowKey = (string)hash["sourceWindowKey"];
-            }
-        }
     }
 }

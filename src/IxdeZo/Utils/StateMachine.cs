@@ -32,7 +32,7 @@ namespace IxdeZo.Utils
         private readonly Dictionary<T, Action> enters = new Dictionary<T, Action>();
         private readonly Dictionary<T, Action> leaves = new Dictionary<T, Action>();
 
-        /// <summary>状态机所在的对象（只用于调试输出）</summary>
+        /// <summary>状态机所在的对象（调用者记下，状态机本身不用）</summary>
         public GameObject ParentGO { get; set; }
 
         /// <summary>当前状态；直接赋值不触发任何事件（用于初始状态）</summary>

@@ -42,11 +42,6 @@ namespace UI.UIScripts
             fadeTime = time;
             elapsed = 0f;
             isFading = true;
-            if (fadeTime <= 0f)
-            {
-                isFading = false;
-                Destroy(gameObject);
-            }
         }
 
         void Update()
