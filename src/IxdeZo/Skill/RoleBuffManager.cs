@@ -242,7 +242,11 @@ namespace IxdeZo.Skill
                         dot -= DotInterval;
                         DealDot(buff);
                     }
-                    dotTimers[buff] = dot;
+                    // A tick that kills the target has already removed the buff and its timer.
+                    if (buffs.Contains(buff))
+                    {
+                        dotTimers[buff] = dot;
+                    }
                 }
                 if (buff.LifeTime > 0f && buffs.Contains(buff))
                 {
