@@ -47,6 +47,7 @@ namespace IxdeZo.UI
         {
             base.OnInitialize();
             UIEventListener.Get(btn_quit).onClick = ClosePage;
+            UIEventListener.Get(btn_retry).onClick = delegate(GameObject go) { ClickRetryButton(); };
             // Tapping the mask during the reveal only shortens the gap between rewards; it never
             // stops the reveal, and later taps do nothing more.
             UIEventListener.Get(Mask).onClick = delegate(GameObject go)

@@ -1,4 +1,5 @@
 using System.Linq;
+using FensaVel.UI;
 using IxdeZo.Data;
 using LitJson;
 using UnityEngine;
@@ -64,13 +65,34 @@ namespace IxdeZo.Tests.Stores
         }
 
         [Fact]
-        public void J33_DressStoreSellsAFashionForFashionCoins()
+        public void J32_TheStoreWindowsGoldTenDrawAndItsRetryByTaps()
+        {
+            NewHero("十连抽");
+            User.Me.CurHero.Diamond = 10000;
+            MMUIManager.Instance.OpenWindow("StoreWindow");
+            Tap("UIRoot/StoreWindow/geniusPage/gold/btn_goldTence");
+            Assert.Equal(10, GeniusStoreManager.Instance.CurrentRewardList.Count);
+            Assert.Equal(10000, (int)User.Me.CurHero.Diamond);
+            Until(() => Active("UIRoot/DrawingRewardPopup/btn_retry"));
+
+            // The first ten-pack was free; the retry pays diamonds (any won come back).
+            Tap("UIRoot/DrawingRewardPopup/btn_retry");
+            int won = GeniusStoreManager.Instance.CurrentRewardList.Where(r => r.RewardType == CommonRewardType.Diamond).Sum(r => r.Value);
+            Assert.Equal(10000 - GeniusStoreManager.Instance.GoldTencePrice + won, (int)User.Me.CurHero.Diamond);
+            Assert.Equal(2, (int)GeniusStoreManager.Instance.GoldTenceTimes);
+            Until(() => Active("UIRoot/DrawingRewardPopup/btn_retry"));
+        }
+
+        [Fact]
+        public void J33_TheStoreWindowSellsAFashionForFashionCoinsByTaps()
         {
             NewHero("时装店");
-            StoreItemInfo item = DressStoreManager.Instance.AllDressItemDic.Values.First();
+            StoreItemInfo item = DressStoreManager.Instance.AllDressItemDic[1];
             User.Me.CurHero.AddNewItem(ItemManager.Instance.AllItemDic[1], item.Price);
-            DressStoreManager.Instance.BuyFashion(item);
+            MMUIManager.Instance.OpenWindow("StoreWindow");
+            Tap("UIRoot/StoreWindow/dressPage/items/item_1/btn_purchase");
             Assert.True(item.IsSoldOut);
+            Assert.True(Active("UIRoot/StoreWindow/dressPage/items/item_1/soldOut"));
             Assert.Contains(User.Me.CurHero.BagFashionList, f => f.FasionId == item.Dress.FasionId);
         }
 
