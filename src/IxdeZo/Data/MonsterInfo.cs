@@ -303,7 +303,12 @@ namespace IxdeZo.Data
 				equip = TryGetDropEquip(tempColor);
 				if (equip != null)
 				{
-					User.Me.CurHero.AddNewEquipToBag(equip);
+					// A colour set to auto-sell in the settings is sold at once for its price
+					// instead of taking a bag slot.
+					if (Singleton<GameSetting>.Instance.EquipAutoSellData[equip.EquipColor])
+						User.Me.CurHero.Gold = User.Me.CurHero.Gold + equip.SellPrice;
+					else
+						User.Me.CurHero.AddNewEquipToBag(equip);
                     wonEquip = true;
 					break;
 				}

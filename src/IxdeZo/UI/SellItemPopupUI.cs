@@ -182,6 +182,7 @@ namespace IxdeZo.UI
 			// reads x150.
 			User.Me.CurHero.RemoveItem(this.thisItemInfo, this.curNum);
 			int num = this.thisItemInfo.SellPrice * this.curNum;
+			User.Me.CurHero.Gold = User.Me.CurHero.Gold + num;
 			MessageHelper.ShowShortMessage(new string[]
 			{
 				MMUIHelper.BuildString(new object[]

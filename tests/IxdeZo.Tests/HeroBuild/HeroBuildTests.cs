@@ -7,6 +7,7 @@ using UnityEngine;
 using Xunit;
 using static IxdeZo.Tests.Account.AccountGame;
 using static IxdeZo.Tests.HeroGame;
+using IxdeZo.Tests.Fight;
 
 namespace IxdeZo.Tests.HeroBuild
 {
@@ -60,6 +61,23 @@ namespace IxdeZo.Tests.HeroBuild
             Assert.Equal(helmet.ColorAttribute.Strength, worn.ColorAttribute.Strength);
             Assert.Equal(helmet.ColorAttribute.Stamina, worn.ColorAttribute.Stamina);
             Assert.Equal((int)hero.MeltValue, (int)back.MeltValue);
+        }
+
+        [Fact]
+        public void J21_AGreenDropSetToAutoSellGivesItsPriceInsteadOfABagSlot()
+        {
+            IxdeZo.Role.Hero hero = FightGame.QuietHero();
+            IxdeZo.Role.Monster creep = FightGame.SpawnMonster(1, new Vector3(0f, 0f, 6f));
+            MonsterInfo info = (MonsterInfo)creep.RoleData.Mydata;
+            info.EquipDropChance[EquipColor.Green] = 1f;
+            GameSetting.Instance.SetDropSetting(EquipColor.Green, true);
+            int bag = User.Me.CurHero.BagEquipList.Count;
+            float gold = User.Me.CurHero.Gold;
+            FightGame.Hurt(hero, creep, 1000f);
+            Player.RunFrames(2);
+            Assert.Equal(bag, User.Me.CurHero.BagEquipList.Count);
+            float sold = User.Me.CurHero.Gold - gold - info.FinalGold;
+            Assert.Contains(StageManager.Instance.CurDropList, e => e.SellPrice > 0 && Mathf.Abs(e.SellPrice - sold) < 0.01f);
         }
 
         [Fact]
@@ -268,8 +286,10 @@ namespace IxdeZo.Tests.HeroBuild
             const string Popup = "UIRoot/SellItemPopup/";
             Until(() => Active(Popup + "btn_sell"));
             Assert.Equal("item_2", Player.Find(Popup + "inBg/itemIcon").GetComponent<UISprite>().spriteName);
+            float gold = hero.Gold;
             Tap(Popup + "btn_sell");
             Assert.Equal(2, hero.ItemInfoList[stone]);
+            Assert.Equal(gold + stone.SellPrice, (float)hero.Gold);
             Assert.Equal("2", Text(Popup + "inBg/label_totalNum"));
         }
 
