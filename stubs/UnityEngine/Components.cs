@@ -73,12 +73,22 @@ namespace UnityEngine
     public class Animation : Behaviour { }
     public class Animator : Behaviour { }
     public class ParticleSystem : Component { }
-    public class AudioClip : Object { }
+    public class AudioClip : Object
+    {
+        /// <summary>A blank clip of that name (no samples are kept).</summary>
+        public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
+        {
+            return new AudioClip { name = name };
+        }
+    }
 
+    /// <summary>Silent: Play only marks the clip as playing.</summary>
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public void Play() { }
+        public float volume = 1f;
+        public bool isPlaying { get; private set; }
+        public void Play() { isPlaying = true; }
         public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
     }
 

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using IxdeZo.Data;
 using IxdeZo.Tests.Account;
+using IxdeZo.Tests.Fight;
 using IxdeZo.Tests.Social;
 using LitJson;
 using UnityEngine;
@@ -57,6 +58,17 @@ namespace IxdeZo.Tests.Services
             Assert.Equal(0.5f, AudioListener.volume, 3);
             Assert.True(loaded.EquipAutoSellData[EquipColor.Blue]);
             Assert.False(loaded.EquipAutoSellData[EquipColor.White]);
+        }
+
+        [Fact]
+        public void J57_TheMusicPlaysAtTheSettingsVolume()
+        {
+            FightGame.EnterFight();
+            AudioSource music = BGMManager.Instance.GetComponent<AudioSource>();
+            Assert.Equal("Normal", music.clip.name);
+            Assert.True(music.isPlaying);
+            GameSetting.Instance.BgmVolumn = 0.3f;
+            Assert.Equal(0.3f, music.volume);
         }
 
         [Fact]
