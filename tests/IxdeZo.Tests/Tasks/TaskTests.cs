@@ -252,5 +252,20 @@ namespace IxdeZo.Tests.Tasks
             Assert.Equal(diamonds + 50, (int)User.Me.CurHero.Diamond);
             Assert.Contains("true", ServerCopy("powerRankReward")["PowerRankReward"].ToString());
         }
+
+        [Fact]
+        public void J47_GuildRankShowsEachGuildsNameAndPower()
+        {
+            NewHero("公会榜").Diamond = 2000;
+            GuildDataManager.Instance.AskToCreateGuild("榜上公会", 3, TermsOfEntry.Free, 0, "");
+            Until(() => GuildDataManager.Instance.MyCurrentGuildStatus.IsInGuild);
+            EDTotalRankManager ranks = EDTotalRankManager.Instance;
+            Reply("getGuildTotalPowerRank", ranks.GetGuildPowerRank);
+            GuildTotalPowerInfo row = Assert.Single(ranks.GuildTotalPowerRank);
+            Assert.Equal("榜上公会", row.guildName);
+            Assert.True(row.guildTotalPower > 0);
+            Assert.Equal(GuildDataManager.Instance.MyCurrentGuildStatus.BasicGuildData.GuildTotalPower, row.guildTotalPower);
+            Assert.Equal("榜上公会", ranks.MyGuild.guildName);
+        }
     }
 }
