@@ -35,6 +35,10 @@ namespace UnityEngine
             set { bundleFolder = Path.GetFullPath(value).TrimEnd('/', '\\'); }
         }
 
+        /// <summary>The first scene's MMSDKBrige.AndroidSdkType and IOSSdkType (enum value names); null: the
+        /// scene's own (U8, None).</summary>
+        public static string AndroidSdk = Environment.GetEnvironmentVariable("IXDEZO_ANDROID_SDK"), IOSSdk = Environment.GetEnvironmentVariable("IXDEZO_IOS_SDK");
+
         /// <summary>Set by Application.Quit (or the quit command): no more frames run.</summary>
         public static bool QuitRequested { get; internal set; }
 
@@ -48,7 +52,9 @@ namespace UnityEngine
                     case "--data": DataFolder = value; break;
                     case "--persistent": PersistentFolder = value; break;
                     case "--bundles": BundleFolder = value; break;
-                    default: Console.Error.WriteLine("unknown option " + args[i] + " (use --data, --persistent, --bundles DIR)"); return;
+                    case "--android-sdk": AndroidSdk = value; break;
+                    case "--ios-sdk": IOSSdk = value; break;
+                    default: Console.Error.WriteLine("unknown option " + args[i] + " (use --data, --persistent, --bundles DIR, --android-sdk, --ios-sdk TYPE)"); return;
                 }
             }
             Boot();
@@ -77,6 +83,8 @@ namespace UnityEngine
             Child(window, "progress");
             AddByName(window, "UpdateConfigWindowUI");
             GameObject sdk = Inactive("MMSDKBrige", "MMSDKBrige");
+            SetEnum(sdk, "MMSDKBrige", "AndroidSdkType", AndroidSdk);
+            SetEnum(sdk, "MMSDKBrige", "IOSSdkType", IOSSdk);
             Scene.ActivateAll(uiRoot, camera, analysis, sdk);
         }
 
@@ -89,6 +97,17 @@ namespace UnityEngine
                 AddByName(go, componentType);
             }
             return go;
+        }
+
+        /// <summary>An enum field of the object's component, set by value name as the scene has it; null keeps the default.</summary>
+        private static void SetEnum(GameObject go, string componentType, string field, string value)
+        {
+            if (value != null)
+            {
+                Component component = go.GetComponent(Views.FindType(componentType));
+                System.Reflection.FieldInfo info = component.GetType().GetField(field);
+                info.SetValue(component, Enum.Parse(info.FieldType, value, true));
+            }
         }
 
         private static GameObject Child(GameObject parent, string name)

@@ -119,6 +119,9 @@ namespace IxdeZo.UI
             UIEventListener.Get(btn_qq).onClick = QQLogin;
             UIEventListener.Get(btn_visitor).onClick = VisitorLogin;
             UIEventListener.Get(btn_wechatLogout).onClick = WechatLogout;
+            // 绑定页的微信/QQ登录：登录成功后绑定游客账号
+            UIEventListener.Get(MMUIHelper.FindDeepChild(bindingPage, "btn_weChat").gameObject).onClick = (GameObject a) => { WechatLogin(a); IsBinding = true; };
+            UIEventListener.Get(MMUIHelper.FindDeepChild(bindingPage, "btn_qq").gameObject).onClick = (GameObject a) => { QQLogin(a); IsBinding = true; };
             UIEventListener.Get(btn_changeDistrict).onClick = (GameObject a) =>
             {
                 districtPage.SetActive(true);

@@ -21,17 +21,17 @@ namespace IxdeZo.Tests.Account
             return folder;
         }
 
-        /// <summary>Starts the program on that persistent folder and runs it until the login window shows.</summary>
-        public static void Start(string persistent, bool deviceUser = true)
+        /// <summary>
+        /// Starts the program on that persistent folder with the scene's SDK settings (by default no
+        /// channel SDK: the quick login uses the device id) and runs it until the login window shows.
+        /// </summary>
+        public static void Start(string persistent, string androidSdk = "None", string iosSdk = null)
         {
             NewRun(persistent);
+            Player.AndroidSdk = androidSdk;
+            Player.IOSSdk = iosSdk;
             Player.Boot();
-            if (deviceUser)
-            {
-                // The scene's SDK setting: no channel SDK, the quick login uses the device id.
-                MonoSingleton<MMSDKBrige>.Instance.AndroidSdkType = MMSDKBrige.AndroidSDKType.None;
-            }
-            Until(() => Active("UIRoot/LoginWindow/LoginPanel/btn_quickLogin"));
+            Until(() => Active("UIRoot/LoginWindow"));
         }
 
         /// <summary>

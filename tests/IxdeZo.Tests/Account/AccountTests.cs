@@ -31,48 +31,62 @@ namespace IxdeZo.Tests.Account
             Until(() => User.Me.CurHero != null);
         }
 
+        const string LoginWin = "UIRoot/LoginWindow/";
+
         [Fact]
-        public void J06_LoginAsDeviceUserInTheChosenDistrictAndThroughTheSdk()
+        public void J06_WeChatSignInThenLoginInTheChosenDistrictAndThroughTheChannelSdk()
         {
-            Start(NewFolder());
-            // After an SDK sign-in the district button shows; the player picks the district to play in.
-            MonoSingleton<MMSDKBrige>.Instance.StateChange(true);
-            Until(() => Active("UIRoot/LoginWindow/LoginPanel/btn_district"));
-            Tap("UIRoot/LoginWindow/LoginPanel/btn_district");
-            Tap("UIRoot/LoginWindow/selectDistrictBg/grid/district_1");
-            Assert.False(Active("UIRoot/LoginWindow/selectDistrictBg"));
-            Assert.Equal(1, PlayerPrefs.GetInt("lastDistrict", 0));
+            // With the social-login setting: a WeChat sign-in shows the district button; the player picks the second district.
+            Start(NewFolder(), "U8", "WeChatAndQQ");
+            Tap(LoginWin + "SDKPanel/btn_weChat");
+            Until(() => Active(LoginWin + "LoginPanel/btn_district"));
+            Tap(LoginWin + "LoginPanel/btn_district");
+            Assert.True(Active(LoginWin + "selectDistrictBg/grid/district_1"));
+            Tap(LoginWin + "selectDistrictBg/grid/district_2");
+            Assert.False(Active(LoginWin + "selectDistrictBg"));
+            Assert.Equal(2, PlayerPrefs.GetInt("lastDistrict", 0));
             Login();
-            Assert.True(World.Accounts.ContainsKey(SystemInfo.deviceUniqueIdentifier));
-            Assert.Equal((string)World.Accounts[SystemInfo.deviceUniqueIdentifier]["userId"], User.Me.UserId);
+            Assert.Equal(2, DistrictManager.CurDistrict.DisId);
+            Assert.Equal(User.Me.UserId, (string)World.Accounts[MMSDKBrige.SDKUserName]["userId"]);
 
             // Android's default channel: the first tap signs in through the SDK (verified by the server), the next logs in.
-            Start(NewFolder(), deviceUser: false);
-            Tap("UIRoot/LoginWindow/LoginPanel/btn_quickLogin");
+            Start(NewFolder(), androidSdk: null);
+            Tap(LoginWin + "LoginPanel/btn_quickLogin");
             Until(() => MMSDKBrige.SDKUserName != string.Empty);
             Login();
             Assert.True(World.Accounts.ContainsKey(AccountHost.ChannelUserId(SystemInfo.deviceUniqueIdentifier)));
         }
 
         [Fact]
-        public void J06_GuestBindsItsAccountToASocialAccount()
+        public void J06_GuestBindsItsAccountToAQQAccountAndLogsInWithItNextTime()
         {
             string folder = NewFolder();
-            Start(folder);
+            Start(folder, "U8", "WeChatAndQQ");
+            Tap(LoginWin + "SDKPanel/btn_visitor");
+            Until(() => Active(LoginWin + "LoginPanel/btn_quickLogin"));
             string uuid = NewHero("游客的英雄");
             string userId = User.Me.UserId;
 
-            Start(folder);
-            Tap("UIRoot/LoginWindow/LoginPanel/btn_quickLogin");
+            // Second start: the guest is asked to bind; the binding page's QQ sign-in binds and logs in.
+            Start(folder, "U8", "WeChatAndQQ");
+            Tap(LoginWin + "LoginPanel/btn_quickLogin");
             Tap("UIRoot/NormalMessagePopup/btn_yes");
-            Assert.True(Active("UIRoot/LoginWindow/bindingPage"));
-            // The social SDK's sign-in (its stand-in always declines) reports the account it signed in.
-            IxdeZo.UI.LoginWindowUI.IsBinding = true;
-            MMSDKBrige.SDKUserName = "qq_10086";
-            MonoSingleton<MMSDKBrige>.Instance.StateChange(true);
-            Until(() => World.Accounts.ContainsKey("qq_10086"));
-            Assert.Equal(userId, (string)World.Accounts["qq_10086"]["userId"]);
-            Assert.Equal(userId, (string)World.Heroes[uuid]["userId"]);
+            Tap(LoginWin + "bindingPage/btn_qq");
+            Until(() => Active("UIRoot/CreateHeroWindow/heroList/slot_1"));
+            string qqUser = MMSDKBrige.SDKUserName;
+            Assert.Equal(userId, (string)World.Accounts[qqUser]["userId"]);
+            Assert.False(World.Accounts.ContainsKey(SystemInfo.deviceUniqueIdentifier));
+
+            // Next start: the WeChat logout clears the sign-in; a QQ sign-in logs in as that account, same hero.
+            Start(folder, "U8", "WeChatAndQQ");
+            Tap(LoginWin + "LoginPanel/wechatLogout");
+            Assert.True(Active(LoginWin + "SDKPanel"));
+            Assert.False(PlayerPrefs.HasKey("userToken"));
+            Tap(LoginWin + "SDKPanel/btn_qq");
+            Until(() => Active(LoginWin + "LoginPanel/btn_quickLogin"));
+            SelectFirstHero();
+            Assert.Equal(qqUser, MMSDKBrige.SDKUserName);
+            Assert.Equal(uuid, User.Me.CurHero.HeroUUID);
         }
 
         [Theory]
