@@ -169,12 +169,6 @@ public class RoleData : IRoleBehaviorData
         get { return Mydata.Attack * MagicAttackRatio * GameModeAttackRatio; }
     }
 
-    /// <summary>有效最大血量</summary>
-    public float CurrentMaxHP
-    {
-        get { return Mydata.MaxHP * GameModeMaxHPRatio * CurMaxHPRatio; }
-    }
-
     #region IRoleBehaviorData
 
     public string RoleName

@@ -1,6 +1,6 @@
 // Stand-in for the Unity player: the program's entry point. It builds the first scene's objects,
 // then runs frames (30 a second of game time) while reading the touch screen's stand-in commands
-// from standard input (tap, type, wait, show, key, quit; see VIEWS.md). Tests drive the same
+// from standard input (tap, type, wait, show, key, quit; see README.md). Tests drive the same
 // steps in-process through Boot, RunFrames, Wait, Tap, Type, Key, Show, Find and Reset.
 using System;
 using System.Globalization;

@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.SceneManagement.SceneManager: a scene is a folder of views
-// <DataFolder>/Resources/Scenes/<name>/ (one view per root object, the VIEWS.md format). LoadScene
+// <DataFolder>/Resources/Scenes/<name>/ (one view per root object, the views of README.md). LoadScene
 // instantiates every root under its own name (as a scene's objects are named, without "(Clone)");
 // Additive keeps the objects already in the scene. Only the additive load the game calls is here.
 namespace UnityEngine.SceneManagement

@@ -1,5 +1,5 @@
 // Stand-in for Unity's prefab assets and Object.Instantiate: a view is a JSON file describing an
-// object tree with components and field values (contract in VIEWS.md); Load builds it as a template
+// object tree with components and field values (described in README.md); Load builds it as a template
 // outside the scene; Clone deep-copies a template or scene object into the scene the way Unity
 // copies serialized fields (public or [SerializeField]), remapping references inside the tree.
 using System;

@@ -94,7 +94,7 @@ namespace IxdeZo.Tests.Fight
             IxdeZo.Role.Hero hero = QuietHero();
             Monster creep = SpawnMonster(1, new Vector3(0f, 0f, 8f));
             creep.StopAI();
-            float maxHP = creep.RoleData.CurrentMaxHP;
+            float maxHP = creep.RoleData.Mydata.MaxHP;
 
             Buffs.AddABuff(creep, hero, RoleBuffEffect.Burned, true, 3f, 1f, 0f, RoleBehaviourFxEnum.Pet_Burn);
             Player.Wait(2.5f);
