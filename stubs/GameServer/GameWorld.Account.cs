@@ -151,7 +151,6 @@ namespace GameServer
             hero["UserHeroName"] = name;
             hero["createdTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             hero["lastTime"] = Now();
-            hero["dailyDay"] = Today;
             hero["pvpRank"] = Heroes.Count + 1;
             hero["topPvpRank"] = Heroes.Count + 1;
             hero["recovery"] = NewObject();
@@ -308,8 +307,8 @@ namespace GameServer
 
         /// <summary>
         /// The fields every createHero/selectHero/refresh answer carries: server time, the hero's
-        /// last-seen time (which becomes now), whether a new day began since the last answer, and
-        /// the hero's mails, purchases, cards, friends, arena, invasion and guild standing.
+        /// last-seen time (which becomes now), whether a new day began since the last answer (a new
+        /// hero's first), and the hero's mails, purchases, cards, friends, arena, invasion and guild standing.
         /// </summary>
         JsonData TimeFields(string uuid)
         {

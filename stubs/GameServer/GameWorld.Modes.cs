@@ -87,10 +87,17 @@ namespace GameServer
 
         // ---------------------------------------------------------------- arena
 
-        /// <summary>The daily reward of a rank: the better the rank, the more.</summary>
+        /// <summary>The daily reward of a rank: diamonds by PvpDamageRewardList, honour the more the better the rank.</summary>
         static void RankReward(int rank, out int diamond, out int honour)
         {
-            diamond = Math.Max(10, 110 - 10 * rank);
+            diamond = 0;
+            foreach (JsonData row in Table("PvpDamageRewardList"))
+            {
+                if (Int(row, "MinRank", 0) <= rank && rank <= Int(row, "MaxRank", 0))
+                {
+                    diamond = Int(row, "RewardNum", 0);
+                }
+            }
             honour = Math.Max(100, 1100 - 50 * rank);
         }
 

@@ -11,18 +11,13 @@ namespace GameServer
 {
     public partial class GameWorld
     {
-        const int MaxFriends = 100;
         const int RecommendSize = 5;
         const int GuildLogsKept = 30;
         const int GuildMaxLevel = 10;
         const int GuildDailyBossChances = 3;
-        const int GuildMaxEncourage = 5;
         const int GuildDailyGiftRequests = 1;
-        const int GuildMaxViceLeaders = 2;
         /// <summary>Seconds after leaving a guild before the hero may create or join one.</summary>
         const int GuildRejoinDelay = 3600;
-        /// <summary>The guild bosses, in fight order: boss id and its HP.</summary>
-        static readonly int[] GuildBossHP = { 100000, 300000, 1000000 };
 
         int NextId(string counter)
         {
@@ -357,10 +352,6 @@ namespace GameServer
             {
                 return Fail("该申请已失效");
             }
-            if (Friends(me).Count >= MaxFriends || Friends(target).Count >= MaxFriends)
-            {
-                return Fail("好友已满！");
-            }
             TakeRequest(me, requestId);
             foreach (string side in new[] { me, target })
             {
@@ -608,12 +599,12 @@ namespace GameServer
             guild["donateLogs"] = NewArray();
             guild["giftRequests"] = NewArray();
             JsonData bosses = NewArray();
-            for (int i = 0; i < GuildBossHP.Length; i++)
+            foreach (JsonData row in Table("GuildBossDataList"))
             {
                 JsonData boss = new JsonData();
-                boss["bossID"] = i + 1;
-                boss["totalHP"] = GuildBossHP[i];
-                boss["hpRemain"] = GuildBossHP[i];
+                boss["bossID"] = row["LevelID"];
+                boss["totalHP"] = MonsterHP(Text(row, "BOSSID"));
+                boss["hpRemain"] = boss["totalHP"];
                 bosses.Add(boss);
             }
             guild["bosses"] = bosses;
@@ -622,6 +613,18 @@ namespace GameServer
             {
                 member["bossDamage"] = 0;
             }
+        }
+
+        /// <summary>A monster's MaxHP as MonsterInfo has it: its MonsterAttriList row through AttriCovertDataList, plus PetLife.</summary>
+        static int MonsterHP(string monsterId)
+        {
+            JsonData monster = Row("MonsterAttriList", "ID", monsterId);
+            double hp = double.Parse(Text(monster, "PetLife"));
+            foreach (JsonData convert in Table("AttriCovertDataList"))
+            {
+                hp += double.Parse(Text(convert, "HP")) * double.Parse(Text(monster, (string)convert["FLAttriName"]));
+            }
+            return (int)Math.Ceiling(hp);
         }
 
         /// <summary>The hero's own daily guild counters.</summary>
@@ -1177,7 +1180,7 @@ namespace GameServer
             return ChangeAuthor(session, data, "ViceLeader", "Member", "该成员不是副会长", "Demote", "authorDemoted");
         }
 
-        /// <summary>The leader makes a member a vice leader (at most two) or a vice leader a member again.</summary>
+        /// <summary>The leader makes a member a vice leader or a vice leader a member again.</summary>
         JsonData ChangeAuthor(Session session, JsonData data, string from, string to, string wrongAuthor, string action, string pushName)
         {
             string me;
@@ -1191,18 +1194,6 @@ namespace GameServer
             {
                 return Failure(0, wrongAuthor);
             }
-            int vices = 0;
-            foreach (JsonData one in guild["members"])
-            {
-                if ((string)one["author"] == "ViceLeader")
-                {
-                    vices++;
-                }
-            }
-            if (to == "ViceLeader" && vices >= GuildMaxViceLeaders)
-            {
-                return Failure(0, "副会长人数已满");
-            }
             string target = (string)member["uuid"];
             member["author"] = to;
             GuildLog(guild, target, action);
@@ -1211,8 +1202,8 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The day's donations (errorCode 1 when none is left); the guild gains the exp and levels
-        /// up (to level 10) when it has enough.
+        /// The day's donations (errorCode 1 when none is left); the guild gains the exp of the
+        /// donation's GuildCommonSettingList row and levels up (to level 10) when it has enough.
         /// </summary>
         [Request("guildDonate")]
         JsonData GuildDonate(Session session, JsonData data)
@@ -1236,7 +1227,7 @@ namespace GameServer
             log["name"] = hero["UserHeroName"];
             log["level"] = level;
             guild["donateLogs"].Add(log);
-            int exp = (int)guild["exp"] + Math.Max(0, Int(data, "getExp", 0));
+            int exp = (int)guild["exp"] + Int(Row("GuildCommonSettingList", "ValueDescribe", "Donate" + level), "GetValue2", 0);
             int guildLevel = (int)guild["level"];
             while (guildLevel < GuildMaxLevel && exp >= GuildExpNeeded(guildLevel))
             {
@@ -1438,7 +1429,7 @@ namespace GameServer
             }
             JsonData hero = Heroes[me];
             HeroGuildDay(hero);
-            if ((int)hero["encourageCount"] >= GuildMaxEncourage)
+            if ((int)hero["encourageCount"] >= Table("GuildBossEncourageCostDataList").Count)
             {
                 return Failure(0, "鼓舞次数已满");
             }

@@ -1,4 +1,4 @@
-// Stand-in for the game server's payment part: the products (a setting) with their prices, the orders the
+// Stand-in for the game server's payment part: the products (PurchaseDiamondList, the cards a setting), the orders the
 // channel SDKs are given, the channel's payment notice (ConfirmPayment, the only way an order
 // becomes paid: the billing stand-ins never pay by themselves) which delivers the order at once
 // (purchase count, VIP money and level, card, and the diamonds in a purchase mail the client
@@ -27,13 +27,12 @@ namespace GameServer
             {
                 return Fail("角色未登录");
             }
-            JsonData products = Settings["products"];
-            if (productId == null || !products.ContainsKey(productId))
+            JsonData product = Product(productId);
+            if (product == null)
             {
                 return Fail("没有这个商品");
             }
-            JsonData product = products[productId];
-            if (Int(data, "money", -1) != (int)product["price"])
+            if (Int(data, "money", -1) != (int)product["Price"])
             {
                 return Fail("价格不符");
             }
@@ -41,7 +40,7 @@ namespace GameServer
             JsonData order = new JsonData();
             order["heroUUID"] = session.HeroUUID;
             order["productID"] = productId;
-            order["money"] = (int)product["price"];
+            order["name"] = Text(data, "productName") ?? productId;
             order["paid"] = false;
             order["reported"] = false;
             order["time"] = Now();
@@ -51,14 +50,21 @@ namespace GameServer
             JsonData reply = Result(true);
             reply["orderID"] = orderId;
             reply["productID"] = productId;
-            reply["productName"] = Text(data, "productName") ?? (string)product["name"];
+            reply["productName"] = order["name"];
             reply["productDesc"] = Text(data, "productDesc") ?? string.Empty;
-            reply["money"] = (int)product["price"];
+            reply["money"] = (int)product["Price"];
             reply["serverID"] = Text(data, "serverID") ?? session.DistrictId;
             reply["serverName"] = Text(data, "serverName") ?? string.Empty;
             reply["extension"] = Text(data, "extension") ?? string.Empty;
             reply["notifyUrl"] = GameServerHost.Scheme + session.DistrictId + "/payNotify";
             return reply;
+        }
+
+        /// <summary>A card of the settings or a PurchaseDiamondList row; null if unknown.</summary>
+        JsonData Product(string productId)
+        {
+            JsonData cards = Settings["cards"];
+            return productId != null && cards.ContainsKey(productId) ? cards[productId] : Row("PurchaseDiamondList", "ProductID", productId);
         }
 
         JsonData Orders
@@ -103,7 +109,7 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Delivers one paid order: counts the purchase, adds the money to the VIP total, opens or
+        /// Delivers one paid order: counts the purchase, adds its diamonds to the VIP total, opens or
         /// lengthens a card, and puts the diamonds into a purchase mail.
         /// </summary>
         void ShopDeliver(string orderId)
@@ -112,7 +118,7 @@ namespace GameServer
             string uuid = (string)order["heroUUID"];
             string productId = (string)order["productID"];
             JsonData hero = Heroes[uuid];
-            JsonData product = Settings["products"][productId];
+            JsonData product = Product(productId);
 
             JsonData purchases = Field(hero, "purchases", NewArray());
             JsonData count = null;
@@ -132,11 +138,12 @@ namespace GameServer
             }
             count["PurchaseTimes"] = times + 1;
 
-            int diamond = (int)product["diamond"];
-            string type = (string)product["type"];
+            int diamond = (int)product["RewardDiamond"];
+            ShopAddMoney(hero, diamond);
+            string type = Text(product, "type") ?? "Diamond";
             if (type == "Diamond")
             {
-                diamond += times == 0 ? (int)product["first"] : (int)product["bonus"];
+                diamond += times == 0 ? (int)product["FirstDiamond"] : (int)product["BonusDiamond"];
             }
             else if (type == "MonthCard")
             {
@@ -153,9 +160,8 @@ namespace GameServer
                 hero["ultraCard"] = true;
                 hero["ultraCardTimes"] = Int(hero, "ultraCardTimes", 0) + 1;
             }
-            ShopAddMoney(hero, (int)order["money"]);
             order["diamond"] = diamond;
-            order["mailId"] = AddMail(uuid, "充值到账", "您购买的" + (string)product["name"] + "已到账，请领取。", "系统", "Purchase",
+            order["mailId"] = AddMail(uuid, "充值到账", "您购买的" + (string)order["name"] + "已到账，请领取。", "系统", "Purchase",
                 Rewards("Diamond", diamond, 0));
             Save();
         }
@@ -221,21 +227,18 @@ namespace GameServer
 
         // ---------------------------------------------------------------- VIP and cards
 
-        /// <summary>Adds to the hero's VIP money and raises the VIP level to what the money reaches.</summary>
+        /// <summary>Adds to the hero's VIP money and raises the VIP level to the PrivilegeDataList TargetDiamond it reaches.</summary>
         void ShopAddMoney(JsonData hero, int money)
         {
             int total = Int(hero, "money", 0) + money;
             hero["money"] = total;
-            JsonData levels = Settings["vipMoney"];
-            int level = 0;
-            for (int i = 0; i < levels.Count; i++)
+            foreach (JsonData row in Table("PrivilegeDataList"))
             {
-                if (total >= (int)levels[i])
+                if (total >= Int(row, "TargetDiamond", 0))
                 {
-                    level = i;
+                    hero["privilege"] = Int(row, "ID", 0);
                 }
             }
-            hero["privilege"] = level;
         }
 
         static JsonData ShopPrivilegeInfo(JsonData hero)

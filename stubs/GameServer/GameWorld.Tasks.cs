@@ -24,7 +24,7 @@ namespace GameServer
                 return Fail("角色未登录");
             }
             JsonData hero = Heroes[uuid];
-            if (value > 0 && value <= (int)Settings["maxVipValue"])
+            if (value > 0)
             {
                 ShopAddMoney(hero, value);
                 Save();
@@ -64,7 +64,7 @@ namespace GameServer
 
         /// <summary>
         /// The happy-seven-days grand prize not claimed in the game: Num fragments of genius Id, by
-        /// mail, once. Num is capped by the tasks the hero's own save shows as claimed.
+        /// mail, once.
         /// </summary>
         [Request("happySevenReward")]
         JsonData HappySevenReward(Session session, JsonData data)
@@ -80,19 +80,7 @@ namespace GameServer
                 Debug.Log("GameServer: happySevenReward already sent");
                 return null;
             }
-            int claimed = 0;
-            string tasks = Text(Section(hero, "happySevenData"), "HappySevenData");
-            if (!string.IsNullOrEmpty(tasks))
-            {
-                foreach (JsonData task in JsonMapper.ToObject(tasks))
-                {
-                    if (Text(task, "IsReceived") == "True")
-                    {
-                        claimed++;
-                    }
-                }
-            }
-            int num = Math.Min(Int(data, "Num", 0), claimed);
+            int num = Int(data, "Num", 0);
             if (num <= 0)
             {
                 return null;

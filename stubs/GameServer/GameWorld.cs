@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Reflection;
 using LitJson;
 using UnityEngine;
@@ -43,22 +44,16 @@ namespace GameServer
         delegate JsonData Handler(Session session, JsonData data);
 
         /// <summary>The settings a new server starts with; a setting missing from the file gets its default.</summary>
-        const string DefaultSettings = "{\"minVersionCode\":0,\"maintenance\":false,\"busyOnline\":100,\"friendCoinTimes\":10,\"donateTimes\":1," +
+        static readonly string DefaultSettings = "{\"minVersionCode\":0,\"maintenance\":false,\"busyOnline\":100,\"friendCoinTimes\":10,\"donateTimes\":1," +
             "\"announcement\":{\"title\":\"公告\",\"content\":\"欢迎来到地下城！每日登录可领取签到奖励。\"}," +
-            // Products; type Diamond: diamonds + the first-time gift (first) or the repeat gift (bonus).
-            "\"products\":{\"ixdezo.diamond6\":{\"type\":\"Diamond\",\"name\":\"6元钻石礼包\",\"price\":6,\"diamond\":60,\"first\":60,\"bonus\":6}," +
-            "\"ixdezo.diamond30\":{\"type\":\"Diamond\",\"name\":\"30元钻石礼包\",\"price\":30,\"diamond\":300,\"first\":300,\"bonus\":30}," +
-            "\"ixdezo.diamond98\":{\"type\":\"Diamond\",\"name\":\"98元钻石礼包\",\"price\":98,\"diamond\":980,\"first\":980,\"bonus\":98}," +
-            "\"ixdezo.monthcard\":{\"type\":\"MonthCard\",\"name\":\"月卡\",\"price\":30,\"diamond\":300}," +
-            "\"ixdezo.ultracard\":{\"type\":\"UltraCard\",\"name\":\"至尊卡\",\"price\":88,\"diamond\":880}}," +
-            // VIP n needs at least vipMoney[n] yuan paid (plus VIP points from tasks, at most maxVipValue a task).
-            "\"vipMoney\":[0,6,30,100,200,500,1000,2000,3000,5000,10000,20000,30000,50000,80000,100000],\"maxVipValue\":1000,\"monthCardDays\":30," +
+            // The cards, as MonthCardManager.InitLocalData prices them (diamond packs: PurchaseDiamondList).
+            "\"cards\":{\"ixdezo.monthcard\":{\"type\":\"MonthCard\",\"Price\":30,\"RewardDiamond\":300}," +
+            "\"ixdezo.ultracard\":{\"type\":\"UltraCard\",\"Price\":88,\"RewardDiamond\":880}}," +
+            "\"monthCardDays\":30," +
             // The calendar of dated activities (SingleActivity rows); a version rise resets one.
-            "\"activities\":[{\"ButtonName\":\"btn_sevenDay\",\"ActivityName\":\"七日登录\",\"BeginDate\":\"2000-01-01 00:00:00\",\"EndDate\":\"2099-12-31 23:59:59\",\"DiscountValue\":0,\"ActivityVersion\":1}," +
-            "{\"ButtonName\":\"btn_firstBuy\",\"ActivityName\":\"首充礼包\",\"BeginDate\":\"2000-01-01 00:00:00\",\"EndDate\":\"2099-12-31 23:59:59\",\"DiscountValue\":0,\"ActivityVersion\":1}," +
-            "{\"ButtonName\":\"btn_sumDiamond\",\"ActivityName\":\"累计充值\",\"BeginDate\":\"2000-01-01 00:00:00\",\"EndDate\":\"2099-12-31 23:59:59\",\"DiscountValue\":0,\"ActivityVersion\":1}," +
-            "{\"ButtonName\":\"btn_fund\",\"ActivityName\":\"成长基金\",\"BeginDate\":\"2000-01-01 00:00:00\",\"EndDate\":\"2099-12-31 23:59:59\",\"DiscountValue\":0,\"ActivityVersion\":1}," +
-            "{\"ButtonName\":\"btn_geniusTence\",\"ActivityName\":\"天赋十连折扣\",\"BeginDate\":\"2000-01-01 00:00:00\",\"EndDate\":\"2099-12-31 23:59:59\",\"DiscountValue\":0.8,\"ActivityVersion\":1}]," +
+            "\"activities\":[" + string.Join(",", Activity("btn_sevenDay", "七日登录"), Activity("btn_firstBuy", "首充礼包"), Activity("btn_sumDiamond", "累计充值"),
+                Activity("btn_fund", "成长基金"), Activity("btn_geniusTence", "天赋十连折扣", ",\"DiscountValue\":0.8"), Activity("btn_totalLogin", "累计登录"),
+                Activity("btn_totalCost", "累计消费"), Activity("btn_priGift", "特权礼包"), Activity("btn_purchaseBack", "充值返利")) + "]," +
             // The six turntable slots (PlateRewardData rows).
             "\"plateRewards\":[{\"Id\":1,\"Weight\":30,\"RewardType\":\"Diamond\",\"RewardID\":0,\"RewardNum\":20}," +
             "{\"Id\":2,\"Weight\":25,\"RewardType\":\"Gold\",\"RewardID\":0,\"RewardNum\":5000}," +
@@ -68,6 +63,13 @@ namespace GameServer
             "{\"Id\":6,\"Weight\":2,\"RewardType\":\"Diamond\",\"RewardID\":0,\"RewardNum\":500}]," +
             // Gift codes: each gives its rewards once per hero, by mail.
             "\"giftCodes\":{\"XINSHOU\":{\"message\":\"兑换成功，奖励已发送到邮箱\",\"rewards\":[{\"Type\":\"Diamond\",\"Value\":100,\"ID\":0},{\"Type\":\"Gold\",\"Value\":10000,\"ID\":0}]}}}";
+
+        /// <summary>A calendar row running from 2000 to 2099 (version 1); more: further fields.</summary>
+        static string Activity(string button, string name, string more = "")
+        {
+            return "{\"ButtonName\":\"" + button + "\",\"ActivityName\":\"" + name
+                + "\",\"BeginDate\":\"2000-01-01 00:00:00\",\"EndDate\":\"2099-12-31 23:59:59\",\"ActivityVersion\":1" + more + "}";
+        }
 
         public readonly string FilePath;
 
@@ -303,6 +305,29 @@ namespace GameServer
             string text = Text(obj, key);
             double value;
             return text != null && double.TryParse(text, out value) ? (int)value : fallback;
+        }
+
+        /// <summary>The rows of a data table of the shipped bundle "localdata" (data/localdata).</summary>
+        static JsonData Table(string name)
+        {
+            using (ZipArchive bundle = ZipFile.OpenRead(Application.dataPath + "!assets/localdata"))
+            using (StreamReader reader = new StreamReader(bundle.GetEntry(name + ".json").Open()))
+            {
+                return JsonMapper.ToObject(reader.ReadToEnd());
+            }
+        }
+
+        /// <summary>The first row of that table whose key column holds value; null if none.</summary>
+        static JsonData Row(string table, string key, string value)
+        {
+            foreach (JsonData row in Table(table))
+            {
+                if (Text(row, key) == value)
+                {
+                    return row;
+                }
+            }
+            return null;
         }
 
         /// <summary>A section of the hero's saves (null if never sent).</summary>

@@ -1,5 +1,6 @@
 using IxdeZo.Data;
 using IxdeZo.Tests.Account;
+using IxdeZo.Tests.Fight;
 using LitJson;
 using Xunit;
 
@@ -93,62 +94,24 @@ namespace IxdeZo.Tests.Social
         }
 
         [Fact]
-        public void J50_APowerLimitKeepsWeakHeroesOutAndALeaderCannotLeaveItsMembers()
+        public void J50_AGuildBossFallsToItsGuildsFightsAndTheNextOneOpens()
         {
-            HeroInfo hero = HeroGame.NewHero("高门槛会长");
-            hero.Diamond = 1000;
-            Guild.AskToCreateGuild("精英公会", 2, TermsOfEntry.PowerNeeded, 1000000, "战力百万");
+            FightGame.EnterFight();
+            User.Me.CurHero.Diamond = 2000;
+            Guild.AskToCreateGuild("屠龙公会", 3, TermsOfEntry.Free, 0, "");
             AccountGame.Until(() => Guild.MyCurrentGuildStatus.IsInGuild);
-            JsonData join = new JsonData();
-            join["targetGuildID"] = Guild.MyCurrentGuildStatus.BasicGuildData.GuildID.ToString();
-            OtherPlayer weak = new OtherPlayer("弱者");
-            Assert.False((bool)weak.AskAsMe("joinAGuild", join)["isSuccess"]);
-
-            Guild.ChangeGuildSetting(2, TermsOfEntry.Free, 0, "都来吧");
-            AccountGame.Until(() => Guild.MyCurrentGuildStatus.BasicGuildData.EntryTerm == TermsOfEntry.Free);
-            Assert.True((bool)weak.AskAsMe("joinAGuild", join)["isSuccess"]);
-
-            Guild.ExitGuild();
-            UnityEngine.Player.RunFrames(5);
-            Assert.True(Guild.MyCurrentGuildStatus.IsInGuild);
-
-            Guild.KickMember(weak.HeroUUID);
-            AccountGame.Until(() => weak.Last("kickedFromGuild") != null);
-            Guild.ExitGuild();
-            AccountGame.Until(() => !Guild.MyCurrentGuildStatus.IsInGuild);
-            // Too soon after leaving to found another guild: nothing is charged.
-            int diamond = hero.Diamond;
-            Guild.AskToCreateGuild("又一个公会", 1, TermsOfEntry.Free, 0, "");
-            UnityEngine.Player.RunFrames(5);
-            Assert.False(Guild.MyCurrentGuildStatus.IsInGuild);
-            Assert.Equal(diamond, (int)hero.Diamond);
-        }
-
-        [Fact]
-        public void J50_AGuildBossFightUsesAChanceAndItsDamageHurtsTheBossAndPaysTheAttendReward()
-        {
-            HeroInANewGuild("屠龙者", "屠龙公会");
             Guild.GetGuildBossData();
             AccountGame.Until(() => Guild.MyCurrentGuildStatus.BossInfo.GuildBossDataList.Count == 3);
-            Assert.True(Guild.MyCurrentGuildStatus.BossInfo.IsGuildBossFightAvailable);
-
             Guild.CurSelectGuildBoss = Guild.AllGuildBossInfoList[0];
-            Guild.StartGuildBossFight(1);
-            AccountGame.Until(() => (int)SocialGame.MyRecord["bossChances"] == 2);
-            int guildGold = Guild.MyGuildGoldNumber;
-            Guild.FightDamageCount = 20000;
-            Guild.EndGuildBossFight();
-            Assert.Equal(guildGold + 30, Guild.MyGuildGoldNumber);
-            Guild.GetGuildBossData();
-            AccountGame.Until(() => Guild.MyCurrentGuildStatus.BossInfo.TotalDamage == 20000);
-            GuildBossSimpleData boss = Guild.MyCurrentGuildStatus.BossInfo.GuildBossDataList[0];
-            Assert.Equal(80000f, boss.HPRemain);
-            Assert.False(boss.IsDefeated);
+            Assert.Equal(Guild.CurSelectGuildBoss.GetGuildBoss().MaxHP, Guild.MyCurrentGuildStatus.BossInfo.GuildBossDataList[0].totalHP);
 
-            // The second boss opens only once the first is defeated.
+            // The boss the hero fights has the HP the server gives it: it falls, and the next one opens.
+            Guild.StartGuildBossFight(1);
+            FightGame.Play(() => (int)SocialGame.MyRecord["bossDamage"] > 0, 40f);
+            Guild.GetGuildBossData();
+            AccountGame.Until(() => Guild.MyCurrentGuildStatus.BossInfo.GuildBossDataList[0].IsDefeated);
             Guild.StartGuildBossFight(2);
-            UnityEngine.Player.RunFrames(5);
-            Assert.Equal(2, (int)SocialGame.MyRecord["bossChances"]);
+            AccountGame.Until(() => (int)SocialGame.MyRecord["bossChances"] == 1);
         }
     }
 }

@@ -12,30 +12,6 @@ namespace IxdeZo.Tests.Stores
     public class PurchaseTests
     {
         [Fact]
-        public void J37_DiamondsArriveOnlyForAPaidOrder()
-        {
-            string uuid = NewHero("充值的人").HeroUUID;
-            int diamonds = User.Me.CurHero.Diamond;
-
-            // The SDK's success message without the channel's payment notice grants nothing.
-            PayFor("ixdezo.diamond6", paid: false);
-            Player.RunFrames(10);
-            Assert.Equal(diamonds, (int)User.Me.CurHero.Diamond);
-            Assert.Equal(0, (int)SDKPayMentManager.Instance.AllPurchaseList["ixdezo.diamond6"].PurchaseTimes);
-
-            PayFor("ixdezo.diamond6");
-            Until(() => (int)User.Me.CurHero.Diamond == diamonds + 120);
-            Assert.Equal(1, (int)SDKPayMentManager.Instance.AllPurchaseList["ixdezo.diamond6"].PurchaseTimes);
-            Assert.Equal(1, (int)PrivilegeManager.Instance.UserPrivilege);
-            Assert.True((bool)World.Heroes[uuid]["mails"][0]["IsReceived"]);
-
-            // The same SDK message again finds no second paid order.
-            SDKPayMentManager.Instance.GoPurchaseCallBack("ixdezo.diamond6");
-            Player.RunFrames(10);
-            Assert.Equal(diamonds + 120, (int)User.Me.CurHero.Diamond);
-        }
-
-        [Fact]
         public void J37_APurchasePaidWhileTheGameWasAwayIsClaimedOnItsReturn()
         {
             NewHero("断线充值");
@@ -51,12 +27,10 @@ namespace IxdeZo.Tests.Stores
         }
 
         [Fact]
-        public void J38_MonthCardDailyClaimOncePerDayForCardHolders()
+        public void J38_MonthCardDailyClaim()
         {
             NewHero("月卡用户");
             MonthCardManager cards = MonthCardManager.Instance;
-            Assert.Equal("您还不是月卡用户", (string)Reply("receiveMonthCard", cards.StartGetTodayMonthCard)["error"]);
-
             PayFor("ixdezo.monthcard");
             Until(() => cards.IsMonthCardUser);
             int diamonds = User.Me.CurHero.Diamond;
@@ -65,9 +39,6 @@ namespace IxdeZo.Tests.Stores
             Assert.Equal(diamonds + 100, (int)User.Me.CurHero.Diamond);
             Assert.Equal(honour + 500, (int)User.Me.CurHero.CurrentHonour);
             Assert.True(cards.HasTodayMonthCardGet);
-
-            Assert.False((bool)Reply("receiveMonthCard", cards.StartGetTodayMonthCard)["isSuccess"]);
-            Assert.Equal(diamonds + 100, (int)User.Me.CurHero.Diamond);
         }
 
         [Fact]

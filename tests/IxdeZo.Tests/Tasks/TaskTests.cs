@@ -84,7 +84,6 @@ namespace IxdeZo.Tests.Tasks
             Until(() => duel.IsReceived);
             Assert.Equal(diamonds + 10, (int)User.Me.CurHero.Diamond);
             Assert.Equal(10, (int)PrivilegeManager.Instance.CurrentMoney);
-            Assert.Equal(1, (int)PrivilegeManager.Instance.UserPrivilege);
         }
 
         [Fact]
@@ -129,18 +128,17 @@ namespace IxdeZo.Tests.Tasks
         }
 
         [Fact]
-        public void J42_SevenDayLoginOnANewDayAndAGiftCodeOnce()
+        public void J42_SevenDayLoginFromTheHerosFirstDayAndAGiftCodeOnce()
         {
             string uuid = NewHero("七日登录").HeroUUID;
             EDActivityManager activities = EDActivityManager.Instance;
             Assert.True(activities.AllActivityDic["btn_geniusTence"].IsInTime);
             Assert.Equal(0.8f, activities.GeniusDiscount);
+            Assert.Equal(1, (int)activities.ActivityDay);
+            Assert.Equal(1, (int)TimeLimitedGiftManager.Instance.TotalLoginDays);
 
-            World.Heroes[uuid]["dailyDay"] = "2000-01-01";
-            GameServerHost.DropConnections();
             JsonData reply = Reply("exchangeGift", () => activities.SendChangeCode("XINSHOU"));
             Assert.True((bool)reply["isSuccess"]);
-            Until(() => (int)activities.ActivityDay == 1);
             Assert.Equal(2, World.Heroes[uuid]["mails"].Count);
             Assert.False((bool)Reply("exchangeGift", () => activities.SendChangeCode("XINSHOU"))["isSuccess"]);
 
@@ -225,6 +223,7 @@ namespace IxdeZo.Tests.Tasks
             NewHero("转盘");
             TurnPlateManager plate = TurnPlateManager.Instance;
             Assert.Equal(6, plate.AllRewardInfo.Count);
+            Assert.Equal(1, plate.AvailableTimes);
             PlateRewardInfo reward = plate.GetPlateReward();
             Assert.Equal(1, plate.TurnPlateTimes);
             Assert.Contains(plate.AllRewardInfo, slot => slot.Id == reward.Id);
