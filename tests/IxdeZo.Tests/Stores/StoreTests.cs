@@ -72,15 +72,21 @@ namespace IxdeZo.Tests.Stores
             MMUIManager.Instance.OpenWindow("StoreWindow");
             Tap("UIRoot/StoreWindow/geniusPage/gold/btn_goldTence");
             Assert.Equal(10, GeniusStoreManager.Instance.CurrentRewardList.Count);
-            Assert.Equal(10000, (int)User.Me.CurHero.Diamond);
+            // The first ten-pack is free (any diamonds won come on top).
+            int diamond = 10000 + Won();
+            Assert.Equal(diamond, (int)User.Me.CurHero.Diamond);
             Until(() => Active("UIRoot/DrawingRewardPopup/btn_retry"));
 
-            // The first ten-pack was free; the retry pays diamonds (any won come back).
+            // The retry pays diamonds.
             Tap("UIRoot/DrawingRewardPopup/btn_retry");
-            int won = GeniusStoreManager.Instance.CurrentRewardList.Where(r => r.RewardType == CommonRewardType.Diamond).Sum(r => r.Value);
-            Assert.Equal(10000 - GeniusStoreManager.Instance.GoldTencePrice + won, (int)User.Me.CurHero.Diamond);
+            Assert.Equal(diamond - GeniusStoreManager.Instance.GoldTencePrice + Won(), (int)User.Me.CurHero.Diamond);
             Assert.Equal(2, (int)GeniusStoreManager.Instance.GoldTenceTimes);
             Until(() => Active("UIRoot/DrawingRewardPopup/btn_retry"));
+        }
+
+        static int Won()
+        {
+            return GeniusStoreManager.Instance.CurrentRewardList.Where(r => r.RewardType == CommonRewardType.Diamond).Sum(r => r.Value);
         }
 
         [Fact]
