@@ -127,11 +127,16 @@ namespace IxdeZo.Data
             set { SetValue(ref friendCoin, value, "FriendCoin"); }
         }
 
-        private static void SetValue<T>(ref T field, T value, string key)
+        /// <summary>改变后通知，并保存当前英雄的通用数据（本地 + 服务器），获得或消耗与其来由一同保存</summary>
+        private void SetValue<T>(ref T field, T value, string key)
         {
             T old = field;
             field = value;
             Singleton<MessageManager>.Instance.CastEvent("Data", old, value, key);
+            if (User.Me.CurHero == this)
+            {
+                SaveCommonData();
+            }
         }
 
         #endregion
@@ -895,6 +900,18 @@ namespace IxdeZo.Data
             Singleton<ServerDataManager>.Instance.SaveHeroItemData(itemData);
         }
 
+        /// <summary>
+        /// 本地 + 服务器。写在 out 形式之前：Lua 的 hero:SaveAttriData() 按声明顺序匹配重载，
+        /// out 形式不占参数也能匹配，排在前面时加点只存到本地。
+        /// </summary>
+        public void SaveAttriData()
+        {
+            UserAttriSaveData data;
+            SaveAttriData(out data);
+            Singleton<ServerDataManager>.Instance.SaveHeroAttriData(userBaseFLAttribute);
+            Singleton<MessageManager>.Instance.CastEvent("Data", "ConfirmUnsavedAttri");
+        }
+
         public void SaveAttriData(out UserAttriSaveData data)
         {
             data = new UserAttriSaveData();
@@ -905,14 +922,6 @@ namespace IxdeZo.Data
             data.Stamina = userBaseFLAttribute.Stamina;
             data.Luck = userBaseFLAttribute.Luck;
             Local.SaveHeroData("_AttriData", data);
-        }
-
-        public void SaveAttriData()
-        {
-            UserAttriSaveData data;
-            SaveAttriData(out data);
-            Singleton<ServerDataManager>.Instance.SaveHeroAttriData(userBaseFLAttribute);
-            Singleton<MessageManager>.Instance.CastEvent("Data", "ConfirmUnsavedAttri");
         }
 
         public void SaveRefineData()

@@ -57,5 +57,18 @@ namespace IxdeZo.Tests.Social
             Assert.False((bool)stored.Cast<JsonData>().First(m => (int)m["MailId"] == purchase)["IsReceived"]);
             Assert.True((bool)stored.Cast<JsonData>().First(m => (int)m["MailId"] == gift)["IsReceived"]);
         }
+
+        [Fact]
+        public void J48_WhatAClaimedMailGaveOutlastsAQuitLocallyAndInTheServersCopy()
+        {
+            HeroInfo hero = HeroGame.NewHero("存钻石的人");
+            int id = SocialGame.Server.AddMail(hero.HeroUUID, "补偿", "维护补偿", "系统", "Normal", Rewards("Diamond", 100));
+            MailData mail = Fetch(id);
+            MailBoxManager.Instance.TryReceiveAMail(mail);
+            AccountGame.Until(() => mail.IsReceived);
+
+            Assert.Equal(100, (int)HeroGame.Restart().Diamond);
+            Assert.Equal(100, (int)HeroGame.Restart(withoutLocalSave: true).Diamond);
+        }
     }
 }
