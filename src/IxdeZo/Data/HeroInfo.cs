@@ -574,6 +574,10 @@ namespace IxdeZo.Data
                 GeniusSlotInfo.Add(slot, null);
             }
             GeniusFragList.Clear();
+            foreach (GeniusInfo genius in Singleton<GeniusManager>.Instance.AllGeniusList)
+            {
+                GeniusFragList[genius.Id] = 0;
+            }
             GeniusChestList.Clear();
             StageChestGetList.Clear();
             ItemInfoList.Clear();
@@ -1100,7 +1104,6 @@ namespace IxdeZo.Data
                     GeniusSlotInfo[slot.SlotID] = GeniusList.Find(g => g.Id == slot.GeniusID);
                 }
             }
-            GeniusFragList.Clear();
             if (fragList != null)
             {
                 fragList.ForEach(f => GeniusFragList[f.GeniusID] = f.CurNum);

@@ -187,6 +187,21 @@ namespace IxdeZo.Tests.HeroBuild
         }
 
         [Fact]
+        public void J24_OnceTheGeniusModuleOpensAStageClearAndAnUpgradeRunAndTheUpgradeIsSaved()
+        {
+            HeroInfo hero = NewHero("开天赋的人", HeroType.Warrior);
+            Until(() => IxdeZo.Stage.StageShell.Instance.IsStart);
+            // Three stages passed before (the statistics keep the highest): this clear opens the genius module.
+            GameStatisticsData.Instance.MaxStage = 4;
+            StageManager.Instance.OnStageClear();
+            Assert.Contains(FensaVel.Guider.ModuleEnum.Genius, FensaVel.Guider.GuiderManager.Instance.UnlockedModuleList);
+
+            hero.AddExp(5000);
+            UpgradeManager.Instance.GoUpgrade();
+            Until(() => JsonHelper.Deserialize<UpgradeSaveData>((string)ServerCopy("upgradeData")["UpgradeData"]).currentLevel == 1);
+        }
+
+        [Fact]
         public void J25_SkillLevelledSelectedAndResetByItem18()
         {
             HeroInfo hero = NewHero("技能的人", HeroType.Warrior);
