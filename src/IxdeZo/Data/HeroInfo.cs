@@ -569,6 +569,8 @@ namespace IxdeZo.Data
                 GeniusSlotInfo.Add(slot, null);
             }
             GeniusFragList.Clear();
+            // 每个天赋都有碎片数（GeniusInfo.IsLevelUpAvailable 按天赋ID直接取）
+            Singleton<GeniusManager>.Instance.AllGeniusList.ForEach(g => GeniusFragList[g.Id] = 0);
             GeniusChestList.Clear();
             StageChestGetList.Clear();
             ItemInfoList.Clear();
@@ -1092,6 +1094,7 @@ namespace IxdeZo.Data
                 }
             }
             GeniusFragList.Clear();
+            Singleton<GeniusManager>.Instance.AllGeniusList.ForEach(g => GeniusFragList[g.Id] = 0);
             if (fragList != null)
             {
                 fragList.ForEach(f => GeniusFragList[f.GeniusID] = f.CurNum);
