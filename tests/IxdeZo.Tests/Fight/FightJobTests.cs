@@ -77,44 +77,60 @@ namespace IxdeZo.Tests.Fight
             Player.RunFrames(5);
             JsonData daily = JsonMapper.ToObject(ServerCopy("dailyResetData")["DailyResetData"].ToString());
             Assert.Equal(left - 1, (int)daily["LeftStageRushTime"]);
+
+            // A fast fight pays two hours of the stage, its equipment too.
+            int bag = User.Me.CurHero.BagEquipList.Count;
+            OfflineBonusManager.Instance.GetFastFightBonus();
+            Assert.True(User.Me.CurHero.BagEquipList.Count > bag);
         }
 
         [Fact]
-        public void J14_ClearingANewStageGivesAChestThatOpensForItsRewards()
+        public void J14_ClearingNewStagesGivesChestsThatOpenForTheirRewards()
         {
             EnterFight();
-            // The tenth kill's call (J12 plays the way there): the boss comes with the next wave.
-            StageShell.Instance.StartBossFight();
-            Play(() => EDStageChestManager.Instance.CurrentStageChestInfo.Count == 1, 60);
+            // The chest of stage 4, the first whose drop 1 is the stage's own equipment draw.
+            Play(() => EDStageChestManager.Instance.CurrentStageChestInfo.Count == 4, 300);
             StageShell.Instance.StopHeroAI();
-            EDStageChestInfo chest = EDStageChestManager.Instance.CurrentStageChestInfo[0];
+            EDStageChestInfo chest = EDStageChestManager.Instance.CurrentStageChestInfo[3];
+            Assert.Equal(5, chest.RewardList.Count);
+            EquipInfo equip = chest.RewardList[0].Equip;
+            Assert.NotNull(equip);
             float gold = User.Me.CurHero.Gold;
             int metal = Items(2);
 
             EDStageChestManager.Instance.UseStageChest(chest);
 
-            Assert.Empty(EDStageChestManager.Instance.CurrentStageChestInfo);
-            Assert.Equal(gold + StageManager.Instance.StageInfoList[0].ClearGoldBonus, (float)User.Me.CurHero.Gold);
-            Assert.Equal(metal + StageManager.Instance.StageInfoList[0].BossDropMetalNum, Items(2));
+            Assert.Equal(3, EDStageChestManager.Instance.CurrentStageChestInfo.Count);
+            Assert.Contains(equip, User.Me.CurHero.BagEquipList);
+            Assert.Equal(gold + chest.RewardList.Where(r => r.RewardType == CommonRewardType.Gold).Sum(r => r.Value), (float)User.Me.CurHero.Gold);
+            Assert.Equal(metal + StageManager.Instance.StageInfoList[3].BossDropMetalNum, Items(2));
             Player.RunFrames(5);
-            Assert.Equal("[]", ServerCopy("edStageChestData")["EDStageChestData"].ToString());
+            Assert.Equal(3, JsonMapper.ToObject(ServerCopy("edStageChestData")["EDStageChestData"].ToString()).Count);
         }
 
         [Fact]
-        public void J15_ADungeonRunKillsTheBossAndOpensTheNextLevel()
+        public void J15_PastStageTenTheDungeonOpensAndItsRunsReachLevelFive()
         {
             EnterFight();
-            DungeonManager.Instance.CurSelect = DungeonManager.Instance.AllDungeonList[1][0];
+            Assert.False(DungeonManager.Instance.IsDungeonUnlocked(1));
+            // A lost boss fight turns the auto-challenge off; the fight window turns it on again.
+            Play(() => (StageManager.Instance.isAutoChallenge = true) && User.Me.CurHero.CurMaxStage > 10, 900);
+            Assert.True(DungeonManager.Instance.IsDungeonUnlocked(1));
+            int checks = 0;
+            MessageManager.Instance.AddListener((key, hash) => { if (key == "CheckArtifact") checks++; }, "Data");
             float gold = User.Me.CurHero.Gold;
 
-            StageShell.Instance.StartDungeonBossFight();
-            Play(() => StageStateManager.Instance.CurStageState == StageState.ChallengeDungeonBoss, 60);
-            Play(() => User.Me.CurHero.DungeonPassList[1] == 2, 90);
+            foreach (DungeonInfo level in DungeonManager.Instance.AllDungeonList[1])
+            {
+                DungeonManager.Instance.CurSelect = level;
+                StageShell.Instance.StartDungeonBossFight();
+                Play(() => User.Me.CurHero.DungeonPassList[1] == level.LevelId + 1, 120);
+            }
 
-            Assert.Equal(StageState.Normal, StageStateManager.Instance.CurStageState);
-            Assert.True(User.Me.CurHero.Gold >= gold + DungeonManager.Instance.CurSelect.ClearGold);
+            Assert.Equal(1, checks);
+            Assert.True(User.Me.CurHero.Gold >= gold + DungeonManager.Instance.AllDungeonList[1].Sum(d => d.ClearGold));
             Player.RunFrames(5);
-            Assert.Contains("\"PassStageId\":2", ServerCopy("heroDungeonData").ToJson().Replace(" ", ""));
+            Assert.Contains("\"PassStageId\":6", ServerCopy("heroDungeonData").ToJson().Replace(" ", ""));
         }
     }
 }

@@ -181,6 +181,7 @@ namespace IxdeZo.Tests.HeroBuild
             Assert.Equal(2, genius.CurrentLevel);
             Assert.Equal(35, hero.GeniusFragList[1]);
             Assert.Equal(1, levelUps);
+            Assert.True(EDTaskManager.Instance.CurrentDailyTaskList.Find(t => t.DataString.StartsWith("Task_GeniusLevelUp")).IsCompleted);
 
             Until(() => ServerDataHelper.LoadServerDataList<GeniusSaveData>(ServerCopy("heroGeniusData"), "GeniusData")
                 .Exists(g => g.ID == 1 && g.CurLevel == 2));

@@ -22,7 +22,7 @@ namespace IxdeZo.Tests.Modes
             JsonData common = new JsonData();
             common["HeroUUID"] = other.HeroUUID;
             common["CurLevel"] = 20;
-            common["CurMaxStage"] = 25;
+            common["CurMaxStage"] = 11;
             common["CurrentPower"] = 3000;
             other.Ask("heroCommonData", common);
             return other;

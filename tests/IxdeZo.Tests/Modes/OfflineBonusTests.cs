@@ -26,6 +26,8 @@ namespace IxdeZo.Tests.Modes
             // Stage 1 pays 20 gold a minute.
             Assert.InRange(bonus.Gold, 2400, 2410);
             Assert.Equal(gold + bonus.Gold, (float)hero.Gold);
+            Assert.NotEmpty(bonus.EquipList);
+            Assert.All(bonus.EquipList, e => Assert.Contains(e, hero.BagEquipList));
 
             AccountGame.Until(() => StageShell.Instance.IsStart);
             OffLineRewardManager gifts = OffLineRewardManager.Instance;

@@ -47,6 +47,7 @@ namespace IxdeZo.Tests.GameStart
             Player.Key("Escape");
             Player.RunFrames(1);
             Assert.True(ui.IsWindowOpen("NormalMessagePopup"));
+            Assert.Contains("label_content \"确定要退出游戏吗？\"", Player.Show("UIRoot/NormalMessagePopup"));
             ui.CloseAllPopup();
             Assert.False(ui.IsWindowOpen("NormalMessagePopup"));
             ui.OpenWindow(GameManager.LoginWindowKey);

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using IxdeZo.Data;
 using LitJson;
@@ -61,6 +62,21 @@ namespace IxdeZo.Tests.Stores
             Assert.Equal(1, (int)GeniusStoreManager.Instance.GoldOnceTimes);
             Until(() => Active("UIRoot/DrawingRewardPopup"));
             Assert.Contains("\"goldOnceTimes\":1", ServerCopy("geniusStoreData")["GeniusStoreData"].ToString());
+        }
+
+        [Fact]
+        public void J32_TheFirstGoldTenDrawIsFreeAndHoldsTheFirstGeniusOfTheHerosDamage()
+        {
+            NewHero("十连抽", HeroType.Mage);
+            int diamonds = User.Me.CurHero.Diamond;
+            LotteryHelper.StartLottery(new GameObject("btn_goldTence"));
+
+            List<CommonRewardData> rewards = GeniusStoreManager.Instance.CurrentRewardList;
+            Assert.Equal(10, rewards.Count);
+            Assert.Contains(rewards, r => r.RewardType == CommonRewardType.Genius && r.Genius.Id == LocalData.Instance.MagicFirstList[0].Id);
+            Assert.Contains(User.Me.CurHero.GeniusList, g => g.Id == LocalData.Instance.MagicFirstList[0].Id);
+            Assert.Equal(diamonds + rewards.Where(r => r.RewardType == CommonRewardType.Diamond).Sum(r => r.Value), (int)User.Me.CurHero.Diamond);
+            Assert.Equal(1, (int)GeniusStoreManager.Instance.GoldTenceTimes);
         }
 
         [Fact]

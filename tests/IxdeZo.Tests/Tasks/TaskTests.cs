@@ -171,6 +171,13 @@ namespace IxdeZo.Tests.Tasks
 
             happy.GetAllReward();
             Assert.False(happy.IsSevenDayClose);
+
+            // Day 10: the tasks are over and the prize, shards of genius 6, can be taken.
+            happy.RegisterTime = ServerManager.Instance.CurrentServerTime.AddDays(-9);
+            happy.RefreshHappySeven();
+            happy.GetAllReward();
+            Assert.True(happy.IsSevenDayClose);
+            Assert.Equal(1, User.Me.CurHero.GeniusFragList[happy.HappySevenRewardID]);
         }
 
         [Fact]
