@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using FensaVel.UI;
 using IxdeZo.Data;
@@ -67,11 +68,14 @@ namespace IxdeZo.Tests.Stores
         [Fact]
         public void J32_TheStoreWindowsGoldTenDrawAndItsRetryByTaps()
         {
-            NewHero("十连抽");
+            NewHero("十连抽", HeroType.Mage);
             User.Me.CurHero.Diamond = 10000;
             MMUIManager.Instance.OpenWindow("StoreWindow");
             Tap("UIRoot/StoreWindow/geniusPage/gold/btn_goldTence");
-            Assert.Equal(10, GeniusStoreManager.Instance.CurrentRewardList.Count);
+            List<CommonRewardData> rewards = GeniusStoreManager.Instance.CurrentRewardList;
+            Assert.Equal(10, rewards.Count);
+            // It holds the first genius of the hero's damage type.
+            Assert.Contains(rewards, r => r.RewardType == CommonRewardType.Genius && r.Genius.Id == LocalData.Instance.MagicFirstList[0].Id);
             // The first ten-pack is free (any diamonds won come on top).
             int diamond = 10000 + Won();
             Assert.Equal(diamond, (int)User.Me.CurHero.Diamond);
