@@ -95,12 +95,21 @@ public class UIInput : MonoBehaviour
 {
     [SerializeField] private string mValue = "";
     public List<EventDelegate> onSubmit = new List<EventDelegate>();
+    /// <summary>The label that shows the typed text.</summary>
+    public UILabel label;
 
-    /// <summary>The typed text.</summary>
+    /// <summary>The typed text, written to the label.</summary>
     public string value
     {
         get { return mValue; }
-        set { mValue = value ?? ""; }
+        set
+        {
+            mValue = value ?? "";
+            if (label != null)
+            {
+                label.text = mValue;
+            }
+        }
     }
 
     /// <summary>What the keyboard's Done key does: runs onSubmit.</summary>

@@ -406,6 +406,7 @@ namespace IxdeZo.Data
             this.ID = equip.ID;
             this.Name = equip.Name;
             this.Description = equip.Description;
+            this.SellPrice = equip.SellPrice;
             this.EquipPosition = equip.EquipPosition;
             this.MatchedType = equip.MatchedType;
 
@@ -432,8 +433,6 @@ namespace IxdeZo.Data
             esData.CurLevel = this.QualityLevel;
             esData.IsEquiped = this.IsEquiped;
             esData.ColorName = this.EquipColor.ToString();
-            // Sell price is not written here, and the save-data constructor does not set it, so a
-            // loaded item holds zero as its sell price.
             esData.SetColorAttriSaveData(this.colorAttribute);
             return esData;
         }

@@ -167,6 +167,7 @@ namespace IxdeZo.Data
         public void Refresh()
         {
             User.Me.CurHero.UpdateFinalAttribute();
+            Singleton<StageStateManager>.Instance.Refresh();
             Singleton<MessageManager>.Instance.CastEvent("Data", "RefreshAllData");
         }
 

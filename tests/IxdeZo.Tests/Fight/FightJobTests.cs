@@ -60,6 +60,16 @@ namespace IxdeZo.Tests.Fight
         }
 
         [Fact]
+        public void J12_AfterARestartTheIdleFightCountsKillsAndCallsTheBoss()
+        {
+            EnterFight();
+            Restart();
+            Play(() => StageShell.Instance.IsStart, 30);
+            Assert.Equal(StageState.Normal, StageStateManager.Instance.CurStageState);
+            Play(() => StageStateManager.Instance.CurStageState == StageState.ChallengeBoss, 180);
+        }
+
+        [Fact]
         public void J13_SweepingAStageGivesMetalGoldAndUsesADailySweep()
         {
             EnterFight();

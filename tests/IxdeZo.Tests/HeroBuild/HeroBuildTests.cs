@@ -64,6 +64,19 @@ namespace IxdeZo.Tests.HeroBuild
         }
 
         [Fact]
+        public void J21_APieceInTheBagSellsForItsTablePriceAfterARestart()
+        {
+            HeroInfo hero = NewHero("卖旧装备的人", HeroType.Warrior);
+            hero.AddNewEquipToBag(EquipManager.Instance.CreateEquip(1, EquipColor.White));
+            int price = hero.BagEquipList.Single().SellPrice;
+            HeroInfo back = Restart();
+            float gold = back.Gold;
+            back.BagEquipList.Single().Sell();
+            Assert.True(price > 0);
+            Assert.Equal(gold + price, (float)back.Gold);
+        }
+
+        [Fact]
         public void J21_AGreenDropSetToAutoSellGivesItsPriceInsteadOfABagSlot()
         {
             IxdeZo.Role.Hero hero = FightGame.QuietHero();
@@ -293,20 +306,25 @@ namespace IxdeZo.Tests.HeroBuild
         }
 
         [Fact]
-        public void J27_ItemSoldFromTheSellPopup()
+        public void J27_ItemSoldFromTheSellPopupOneAndThenATypedCount()
         {
             HeroInfo hero = NewHero("卖道具的人", HeroType.Mage);
             ItemInfo stone = ItemManager.Instance.AllItemDic[2];
-            hero.AddNewItem(stone, 3);
+            hero.AddNewItem(stone, 6);
             MMUIManager.Instance.OpenWindow("SellItemPopup", MMUIHelper.Hash("ItemInfo", stone));
             const string Popup = "UIRoot/SellItemPopup/";
             Until(() => Active(Popup + "btn_sell"));
             Assert.Equal("item_2", Player.Find(Popup + "inBg/itemIcon").GetComponent<UISprite>().spriteName);
             float gold = hero.Gold;
             Tap(Popup + "btn_sell");
-            Assert.Equal(2, hero.ItemInfoList[stone]);
+            Assert.Equal(5, hero.ItemInfoList[stone]);
             Assert.Equal(gold + stone.SellPrice, (float)hero.Gold);
-            Assert.Equal("2", Text(Popup + "inBg/label_totalNum"));
+            Assert.Equal("5", Text(Popup + "inBg/label_totalNum"));
+
+            Player.Type(Popup + "inBg/inputSellNum", "3");
+            Tap(Popup + "btn_sell");
+            Assert.Equal(2, hero.ItemInfoList[stone]);
+            Assert.Equal(gold + 4 * stone.SellPrice, (float)hero.Gold);
         }
 
         [Fact]
