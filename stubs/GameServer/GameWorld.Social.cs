@@ -853,6 +853,12 @@ namespace GameServer
             {
                 return Failure(0, "你还没有加入公会");
             }
+            if (Text(Heroes[me], "bossRewardDay") != Today)
+            {
+                // The guild boss rewards start afresh each day, as the hero's boss damage does.
+                Heroes[me]["bossRewardDay"] = Today;
+                Push(me, "needRefreshGuildBossReward", Result(true));
+            }
             return GuildReply(me);
         }
 

@@ -53,7 +53,12 @@ namespace GameServer
             // The calendar of dated activities (SingleActivity rows); a version rise resets one.
             "\"activities\":[" + string.Join(",", Activity("btn_sevenDay", "七日登录"), Activity("btn_firstBuy", "首充礼包"), Activity("btn_sumDiamond", "累计充值"),
                 Activity("btn_fund", "成长基金"), Activity("btn_geniusTence", "天赋十连折扣", ",\"DiscountValue\":0.8"), Activity("btn_totalLogin", "累计登录"),
-                Activity("btn_totalCost", "累计消费"), Activity("btn_priGift", "特权礼包"), Activity("btn_purchaseBack", "充值返利")) + "]," +
+                Activity("btn_totalCost", "累计消费"), Activity("btn_priGift", "特权礼包"), Activity("btn_purchaseBack", "充值返利"),
+                Activity("btn_pvpDamageRank", "竞技场伤害排行"), Activity("btn_powerRank", "战力排行"), Activity("btn_plate", "幸运转盘"),
+                Activity("btn_dailyDiamond", "每日充值"), Activity("btn_privilegePlate", "钻石转盘"),
+                // Discounts (no DiscountValue: the game's own, 0.5 for the pet ten-draw, 0.7 for making equipment) and doubles.
+                Activity("btn_petTence", "宠物十连折扣"), Activity("btn_melten", "装备制作折扣"), Activity("btn_dungeonDouble", "地牢次数双倍"),
+                Activity("btn_pvpDouble", "竞技场次数双倍"), Activity("btn_secretDouble", "秘境奖励双倍")) + "]," +
             // The six turntable slots (PlateRewardData rows).
             "\"plateRewards\":[{\"Id\":1,\"Weight\":30,\"RewardType\":\"Diamond\",\"RewardID\":0,\"RewardNum\":20}," +
             "{\"Id\":2,\"Weight\":25,\"RewardType\":\"Gold\",\"RewardID\":0,\"RewardNum\":5000}," +

@@ -112,8 +112,8 @@ namespace IxdeZo.Tests.HeroBuild
             Assert.Equal(recipe.MakeColor, make.EquipToMake.EquipColor);
             Assert.Equal(EquipManager.Instance.GetClosestLevel(recipe.FinalLevel), make.EquipToMake.QualityLevel);
             Assert.Equal(recipe.DiamondPrice, make.DiamondPrice);
-            // Quality below 5: a fifth of the recipe's melt value.
-            Assert.Equal((int)(recipe.MeltValueCost * 0.2f), make.MeltValueCost);
+            // Quality below 5: a fifth of the recipe's melt value, at the discount of the calendar's btn_melten.
+            Assert.Equal((int)((int)(recipe.MeltValueCost * 0.2f) * 0.7f), make.MeltValueCost);
 
             MakeEquipInfo sold = EquipManager.Instance.CreateEquipToStore();
             Assert.Contains(EquipManager.Instance.MakeEquipInfoList, r => r.ID == sold.EquipToMake.ID && r.MakeColor == sold.EquipToMake.EquipColor);

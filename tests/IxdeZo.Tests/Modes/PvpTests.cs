@@ -2,6 +2,7 @@ using FensaVel.UI;
 using IxdeZo.Data;
 using IxdeZo.Stage;
 using IxdeZo.Tests.Account;
+using IxdeZo.Tests.Fight;
 using IxdeZo.Tests.Social;
 using LitJson;
 using UnityEngine;
@@ -70,6 +71,23 @@ namespace IxdeZo.Tests.Modes
             DailyDataManager.Instance.LeftPvpRushTime = 0;
             PvpManager.Instance.StartPvp(below);
             Assert.Contains("挑战次数不足！", Player.Show("UIRoot/ShortPopUpWindow"));
+        }
+
+        [Fact]
+        public void J47_AnArenaFightShowsItsDamageOnTheArenaDamageRank()
+        {
+            FightGame.EnterFight();
+            OtherPlayer rival = new OtherPlayer("陪练");
+            PvpManager.Instance.EnterPvp();
+            AccountGame.Until(() => MMUIManager.Instance.IsWindowOpen("PvpWindow"));
+            PvpManager.Instance.StartPvp(Assert.Single(PvpManager.Instance.OpponentList));
+            FightGame.Play(() => MMUIManager.Instance.IsWindowOpen("PvpResultPopup") || MMUIManager.Instance.IsWindowOpen("TopPvpRankPopup"), 60f);
+
+            EDTotalRankManager.Instance.GetPvpDamageRank();
+            AccountGame.Until(() => EDTotalRankManager.Instance.PvpDamageRank.Count == 2);
+            PvpDamageAccountInfo mine = EDTotalRankManager.Instance.PvpDamageRank.Find(r => r.HeroUUID == User.Me.CurHero.HeroUUID);
+            Assert.True(mine.PvpDamage > 0);
+            Assert.Equal(1, User.Me.CurHero.PvpDamageRank);
         }
     }
 }

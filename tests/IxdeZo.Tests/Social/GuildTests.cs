@@ -113,5 +113,32 @@ namespace IxdeZo.Tests.Social
             Guild.StartGuildBossFight(2);
             AccountGame.Until(() => (int)SocialGame.MyRecord["bossChances"] == 1);
         }
+
+        [Fact]
+        public void J50_OneBossFightReachesTheFirstTotalDamageTierAndItsRewardIsClaimed()
+        {
+            FightGame.EnterFight();
+            User.Me.CurHero.Diamond = 2000;
+            Guild.AskToCreateGuild("伤害公会", 3, TermsOfEntry.Free, 0, "");
+            AccountGame.Until(() => Guild.MyCurrentGuildStatus.IsInGuild);
+            Guild.GetGuildBossData();
+            AccountGame.Until(() => Guild.MyCurrentGuildStatus.BossInfo.GuildBossDataList.Count == 3);
+            Guild.CurSelectGuildBoss = Guild.AllGuildBossInfoList[0];
+            Guild.StartGuildBossFight(1);
+            FightGame.Play(() => (int)SocialGame.MyRecord["bossDamage"] > 0, 40f);
+            Guild.GetGuildBossData();
+            GuildBossTotalDamageRewardData tier = LocalData.Instance.GuildBossTotalDamageRewardDataList[0];
+            AccountGame.Until(() => Guild.MyCurrentGuildStatus.BossInfo.TotalDamage >= tier.DamageValue);
+            Assert.True(NewLogicManager.Instance.IsNewGuildBossTotalDamageReward);
+
+            // The claim, as the boss window makes it.
+            int diamond = User.Me.CurHero.Diamond;
+            Guild.BossTotalDamagePrizeRecordList[tier.ID - 1] = true;
+            RewardHelper.GetReward(new CommonRewardData(CommonRewardType.Diamond, tier.PrizeID1, tier.PrizeValue1));
+            Guild.SaveGuildBossRewardData();
+            Assert.Equal(diamond + tier.PrizeValue1, (int)User.Me.CurHero.Diamond);
+            AccountGame.Until(() => HeroGame.ServerCopy("guildBossSaveData") != null
+                && HeroGame.ServerCopy("guildBossSaveData")["totalDamageRewardRecord"].ToString().StartsWith("[{\"IsGet\":true"));
+        }
     }
 }
