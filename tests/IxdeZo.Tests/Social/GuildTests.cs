@@ -94,7 +94,7 @@ namespace IxdeZo.Tests.Social
         }
 
         [Fact]
-        public void J50_AGuildBossFallsToItsGuildsFightsAndTheNextOneOpens()
+        public void J50_AGuildBossFallsToItsGuildsFightsReachesTheFirstDamageTierAndTheNextOneOpens()
         {
             FightGame.EnterFight();
             User.Me.CurHero.Diamond = 2000;
@@ -110,25 +110,8 @@ namespace IxdeZo.Tests.Social
             FightGame.Play(() => (int)SocialGame.MyRecord["bossDamage"] > 0, 40f);
             Guild.GetGuildBossData();
             AccountGame.Until(() => Guild.MyCurrentGuildStatus.BossInfo.GuildBossDataList[0].IsDefeated);
-            Guild.StartGuildBossFight(2);
-            AccountGame.Until(() => (int)SocialGame.MyRecord["bossChances"] == 1);
-        }
-
-        [Fact]
-        public void J50_OneBossFightReachesTheFirstTotalDamageTierAndItsRewardIsClaimed()
-        {
-            FightGame.EnterFight();
-            User.Me.CurHero.Diamond = 2000;
-            Guild.AskToCreateGuild("伤害公会", 3, TermsOfEntry.Free, 0, "");
-            AccountGame.Until(() => Guild.MyCurrentGuildStatus.IsInGuild);
-            Guild.GetGuildBossData();
-            AccountGame.Until(() => Guild.MyCurrentGuildStatus.BossInfo.GuildBossDataList.Count == 3);
-            Guild.CurSelectGuildBoss = Guild.AllGuildBossInfoList[0];
-            Guild.StartGuildBossFight(1);
-            FightGame.Play(() => (int)SocialGame.MyRecord["bossDamage"] > 0, 40f);
-            Guild.GetGuildBossData();
             GuildBossTotalDamageRewardData tier = LocalData.Instance.GuildBossTotalDamageRewardDataList[0];
-            AccountGame.Until(() => Guild.MyCurrentGuildStatus.BossInfo.TotalDamage >= tier.DamageValue);
+            Assert.True(Guild.MyCurrentGuildStatus.BossInfo.TotalDamage >= tier.DamageValue);
             Assert.True(NewLogicManager.Instance.IsNewGuildBossTotalDamageReward);
 
             // The claim, as the boss window makes it.
@@ -139,6 +122,9 @@ namespace IxdeZo.Tests.Social
             Assert.Equal(diamond + tier.PrizeValue1, (int)User.Me.CurHero.Diamond);
             AccountGame.Until(() => HeroGame.ServerCopy("guildBossSaveData") != null
                 && HeroGame.ServerCopy("guildBossSaveData")["totalDamageRewardRecord"].ToString().StartsWith("[{\"IsGet\":true"));
+
+            Guild.StartGuildBossFight(2);
+            AccountGame.Until(() => (int)SocialGame.MyRecord["bossChances"] == 1);
         }
     }
 }
