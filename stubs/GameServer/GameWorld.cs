@@ -50,7 +50,7 @@ namespace GameServer
             "\"cards\":{\"ixdezo.monthcard\":{\"type\":\"MonthCard\",\"Price\":30,\"RewardDiamond\":300}," +
             "\"ixdezo.ultracard\":{\"type\":\"UltraCard\",\"Price\":88,\"RewardDiamond\":880}}," +
             "\"monthCardDays\":30," +
-            // The calendar of dated activities (SingleActivity rows); a version rise resets one.
+            // The calendar of dated activities (SingleActivity rows); a version rise resets those the game registers a reset for.
             "\"activities\":[" + string.Join(",", Activity("btn_sevenDay", "七日登录"), Activity("btn_firstBuy", "首充礼包"), Activity("btn_sumDiamond", "累计充值"),
                 Activity("btn_fund", "成长基金"), Activity("btn_geniusTence", "天赋十连折扣", ",\"DiscountValue\":0.8"), Activity("btn_totalLogin", "累计登录"),
                 Activity("btn_totalCost", "累计消费"), Activity("btn_priGift", "特权礼包"), Activity("btn_purchaseBack", "充值返利"),

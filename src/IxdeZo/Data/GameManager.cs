@@ -122,6 +122,8 @@ namespace IxdeZo.Data
             StageStateManager.Instance.InitEventListener();
             DamageAccount.Instance.InitEventListener();
             OffLineRewardManager.Instance.InitEventListener();
+            // 登录回包里的活动表要先读，每日重置才能按双倍活动补地牢、竞技场次数
+            EDActivityManager.Instance.InitEventListener();
             DailyDataManager.Instance.InitEventListener();
             StoreManager.Instance.InitEventListener();
             DressStoreManager.Instance.InitEventListener();
@@ -130,7 +132,6 @@ namespace IxdeZo.Data
             PetManager.Instance.InitEventListener();
             EDTaskManager.Instance.InitEventListener();
             SignUpManager.Instance.InitEventListener();
-            EDActivityManager.Instance.InitEventListener();
             HappySevenDayManager.Instance.InitEventListener();
             PurchaseActivityManager.Instance.InitEventListener();
             TimeLimitedGiftManager.Instance.InitEventListener();

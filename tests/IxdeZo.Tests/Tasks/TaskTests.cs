@@ -151,6 +151,16 @@ namespace IxdeZo.Tests.Tasks
         }
 
         [Fact]
+        public void J42_ANewDayAtLoginDoublesTheDungeonAndArenaAttemptsWhileTheirActivitiesRun()
+        {
+            string uuid = NewHero("双倍次数").HeroUUID;
+            Restart(() => World.Heroes[uuid]["dailyDay"] = "2000-01-01");
+            DailyDataManager daily = DailyDataManager.Instance;
+            Assert.Equal(daily.DailyCommonData.LeftDungeonStageRushTime * 2, (int)daily.LeftDungeonStageRushTime);
+            Assert.Equal(daily.DailyCommonData.PvpTime * 2, (int)daily.LeftPvpRushTime);
+        }
+
+        [Fact]
         public void J43_HappySevenTaskPaysWhenTheLevelIsReached()
         {
             NewHero("七天乐");
