@@ -327,13 +327,11 @@ namespace FensaVel.UI
             // Matching uses whole path segments. For "UIRoot/BackGround/LoadingPage", the windows
             // BackGround and LoadingPage stay open.
             List<string> rootPathNames = uiWindowInfo.RootPathString.Split('/').ToList();
-            foreach (MMUIWindowInfo windowInfo in AllUIWindowInfo.Values)
+            // Fixed windows are never closed here.
+            List<MMUIWindowInfo> windowsToClose = AllUIWindowInfo.Values.Where(windowInfo => windowInfo.WindowType != UIWindowType.Fixed && windowInfo.IsActived && !rootPathNames.Contains(windowInfo.WindowKeyName)).ToList();
+            foreach (MMUIWindowInfo windowInfo in windowsToClose)
             {
-                // Fixed windows are never closed here.
-                if (windowInfo.WindowType != UIWindowType.Fixed && windowInfo.IsActived && !rootPathNames.Contains(windowInfo.WindowKeyName))
-                {
-                    CloseWindow(windowInfo.WindowKeyName);
-                }
+                CloseWindow(windowInfo.WindowKeyName);
             }
         }
 
