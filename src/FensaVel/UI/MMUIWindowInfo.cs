@@ -155,8 +155,8 @@ namespace FensaVel.UI
         /// </summary>
         public void LoadAssetPrefab()
         {
-            //窗口的名字和资源加载路经名要一致
-            LoadedAsset = UnityEngine.Resources.Load(ResPath + WindowKeyName);
+            //窗口的资源名和资源加载路经名要一致
+            LoadedAsset = UnityEngine.Resources.Load(ResPath + AssetName);
         }
 
         /// <summary>
