@@ -20,6 +20,9 @@ namespace IxdeZo.AB
 		//检测服务器Manifest
 		private AssetBundleManifest serverAssetBundleManifest;
 
+		//服务器Manifest原始数据，数据下载成功后再保存
+		private byte[] serverManifestData;
+
 		//local url
 		public string StreamingPath = Application.dataPath+ "!assets/";
 		//server url
@@ -90,6 +93,10 @@ namespace IxdeZo.AB
             
 				File.WriteAllBytes(PersisPath + "localdata", response.Data);
 
+				if (serverManifestData != null) {
+					File.WriteAllBytes(PersisPath + ManifestName, serverManifestData);
+				}
+
 				if (onUpdateAssetBundleFinished != null) {
 					onUpdateAssetBundleFinished();
 				}
@@ -159,7 +166,7 @@ namespace IxdeZo.AB
                 //判断是否不相等
                 if (!CompareManifest())
                 {
-                    File.WriteAllBytes(PersisPath + ManifestName, response.Data);
+                    serverManifestData = response.Data;
 
                     //重新加载一份新的assetBundle
                     LoadAssetBundle();
