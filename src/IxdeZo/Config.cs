@@ -46,9 +46,10 @@ namespace IxdeZo
                     if (instance == null)
                     {
                         string path = sc_strPathName + "/" + sc_strFileName;
-                        // Instantiate on a missing prefab receives null from Resources.Load, so
-                        // this cast line runs before the null check below.
-                        GameObject obj = (GameObject)Instantiate(Resources.Load(path));
+                        // Resources.Load returns null for a missing prefab, so Instantiate only
+                        // runs when one was found.
+                        UnityEngine.Object prefab = Resources.Load(path);
+                        GameObject obj = prefab != null ? (GameObject)Instantiate(prefab) : null;
                         if (obj != null)
                         {
                             instance = obj.GetComponent<Config>();
