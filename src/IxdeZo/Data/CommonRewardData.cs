@@ -247,6 +247,8 @@ public class CommonRewardData : IComparable<CommonRewardData>
 			case CommonRewardType.Diamond:
 			case CommonRewardType.Honour:
 			case CommonRewardType.Melten:
+			case CommonRewardType.GuildGold:
+			case CommonRewardType.VipValue:
 				Value = data.Value;
 				break;
 			case CommonRewardType.Equip:
