@@ -105,6 +105,11 @@ namespace IxdeZo.Data
             CommonRewardData rewardData = null;
             // If the group's chances add up to less than 1, or the group has no entries,
             // realDropInfo is still null at this point.
+            if (realDropInfo == null)
+            {
+                Debug.LogError("Drop group is empty or its chances sum below 1: group " + groupId);
+                return null;
+            }
             switch (realDropInfo.DropType)
             {
                 case CommonRewardType.Genius:
