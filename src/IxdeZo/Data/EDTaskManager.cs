@@ -383,7 +383,11 @@ namespace IxdeZo.Data
             {
                 Singleton<PrivilegeManager>.Instance.HandlerVipData(data);
                 if (ReceiveTaskCallBack != null)
-                    ReceiveTaskCallBack();
+                {
+                    Action callBack = ReceiveTaskCallBack;
+                    ReceiveTaskCallBack = null;
+                    callBack();
+                }
                 Singleton<MessageManager>.Instance.CastEvent("Data",
                     "vipValue");
             }
