@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using XLua;
 
@@ -46,7 +47,7 @@ namespace IxdeZo.Data
             {
                 string[] StrBonus = StrBonusAry[i].Split('+');
                 SLAttri attr = (SLAttri)Enum.Parse(typeof(SLAttri), StrBonus[0]);
-                float num = float.Parse(StrBonus[1]);
+                float num = float.Parse(StrBonus[1], CultureInfo.InvariantCulture);
                 BonusDic.Add(attr, num);
             }
         }
