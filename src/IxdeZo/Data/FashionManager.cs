@@ -72,9 +72,8 @@ namespace IxdeZo.Data
 
         public FashionInfo GetHeroFashionByLevel(HeroType type, int level, FashionPos pos)
         {
-            // PosId 1 picks the base piece for the slot. The filter uses the current hero's type,
-            // not the type argument, and level is not used.
-            FashionInfo ret = FashionInfoList.Find((FashionInfo t) => { return t.FaPosition == pos && t.PosId == 1 && t.MatchedType == (MatchedHeroType)Enum.Parse(typeof(MatchedHeroType), User.Me.CurHero.HeroType.ToString()); });
+            // PosId equal to level picks the piece for the slot, filtered by the given hero type.
+            FashionInfo ret = FashionInfoList.Find((FashionInfo t) => { return t.FaPosition == pos && t.PosId == level && t.MatchedType == (MatchedHeroType)Enum.Parse(typeof(MatchedHeroType), type.ToString()); });
             return ret;
         }
 
