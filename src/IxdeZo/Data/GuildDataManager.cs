@@ -255,8 +255,6 @@ namespace IxdeZo.Data
             DealGuildTaskData(data);
             DealGuildBossData(data);
             DealGuildGiftData(data);
-
-            MyGuildGoldNumber = 100;
         }
 
         void DealSearchGuildResult(JsonData datal)

@@ -56,6 +56,10 @@ namespace IxdeZo.Tests.Social
             Assert.Equal(diamond - 50, (int)hero.Diamond);
             AccountGame.Until(() => Guild.MyCurrentGuildStatus.DonateInfo.MyDonateLevelToday == 2);
             Assert.Equal(0, Guild.MyCurrentGuildStatus.DonateInfo.RemainChance);
+            // Fetching all the guild data again keeps the guild gold.
+            Guild.GetMyGuildData();
+            AccountGame.Until(() => IxdeZo.ServerManager.Instance.CachedRequest == null);
+            Assert.Equal(guildGold + 50, Guild.MyGuildGoldNumber);
 
             GuildTechItemData tech = Guild.MyCurrentGuildStatus.TechInfo.HPTechDataList[0];
             Guild.LearningTech = tech;
