@@ -440,6 +440,7 @@ namespace IxdeZo.Data
                     break;
 	            }
 	        }
+	        SaveTaskList();
 	        RefreshData();
 	        Singleton<MessageManager>.Instance.CastEvent("Data", "AutoRefreshGuildTask");
 	        return flashTimes;
