@@ -284,9 +284,13 @@ namespace IxdeZo.Data
             {
                 foreach (HappySevenSaveData data in temp)
                 {
-                    // Find returns null for a saved Id missing from the task table, and
-                    // RefreshData then throws.
-                    AllHappySevenActivityInfo.Find(t => t.ID == data.Id).RefreshData(data);
+                    // Find returns null for a saved Id missing from the task table; such entries
+                    // are skipped.
+                    HappySevenActivityInfo task = AllHappySevenActivityInfo.Find(t => t.ID == data.Id);
+                    if (task != null)
+                    {
+                        task.RefreshData(data);
+                    }
                 }
             }
             HappySevenDaySaveData commonData = FensaVel.SerializeSingleton<LocalSaveDataManager>.Instance.LoadHeroData<HappySevenDaySaveData>("_CommonHappyData");
@@ -319,8 +323,12 @@ namespace IxdeZo.Data
 
             foreach (HappySevenSaveData happySevenData in temp)
             {
-                // Each saved entry needs a matching task ID, as in Load.
-                AllHappySevenActivityInfo.Find(t => t.ID == happySevenData.Id).RefreshData(happySevenData);
+                // Saved entries whose ID is missing from the task table are skipped, as in Load.
+                HappySevenActivityInfo task = AllHappySevenActivityInfo.Find(t => t.ID == happySevenData.Id);
+                if (task != null)
+                {
+                    task.RefreshData(happySevenData);
+                }
             }
         }
     }
