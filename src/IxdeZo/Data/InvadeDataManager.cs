@@ -163,6 +163,7 @@ namespace IxdeZo.Data
                 eData["IsInvaded"] = false;
                 eData["PassiveUUID"] = CurInvadeHeroInfo.HeroUUID;
                 ResetInvadeState(false);
+                IsNewDefenseAble = true;
             }
             else if (fightType == 1)
             {

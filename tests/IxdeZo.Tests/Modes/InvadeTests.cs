@@ -62,6 +62,8 @@ namespace IxdeZo.Tests.Modes
             AccountGame.Until(() => me.BonusScore == 10);
             Assert.Equal(1, (int)me.WinCount);
             Assert.True(InvadeDataManager.Instance.IsNewRequireAble);
+            // After its own attack the hero can be invaded again.
+            Assert.True(InvadeDataManager.Instance.IsNewDefenseAble);
         }
 
         [Fact]
