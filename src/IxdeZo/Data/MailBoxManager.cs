@@ -44,10 +44,12 @@ namespace IxdeZo.Data
         public List<MailData> CurrentMailDataList;
 
         /// <summary>
-        /// Only one pending single claim is tracked. A second claim sent before the reply
-        /// overwrites this, and the reply then grants the later mail.
+        /// The mail of the single claim whose reply is being handled. Pending claims are queued
+        /// in send order and taken one per reply.
         /// </summary>
         MailData WaitingMail;
+
+        Queue<MailData> WaitingMailQueue = new Queue<MailData>();
 
         List<MailData> WaitingMailList;
 
@@ -78,6 +80,7 @@ namespace IxdeZo.Data
             JsonData data = new JsonData();
             data["mailId"] = thisMail.MailID.ToString();
             WaitingMail = thisMail;
+            WaitingMailQueue.Enqueue(thisMail);
             MonoSingleton<ServerManager>.Instance.Send("receiveMailReward", data, "receiveMailReward");
         }
 
@@ -175,9 +178,16 @@ namespace IxdeZo.Data
                 DealJsonMailList(data["emailData"]);
             }
 
-            if (eventName == "receiveMailReward" && (bool)data["isSuccess"])
+            if (eventName == "receiveMailReward")
             {
-                ReceiveAMail(WaitingMail);
+                if (WaitingMailQueue.Count > 0)
+                {
+                    WaitingMail = WaitingMailQueue.Dequeue();
+                }
+                if ((bool)data["isSuccess"])
+                {
+                    ReceiveAMail(WaitingMail);
+                }
             }
 
             if (eventName == "batchReceive" && (bool)data["isSuccess"])

@@ -56,6 +56,16 @@ namespace IxdeZo.Tests.Social
             JsonData stored = SocialGame.MyRecord["mails"];
             Assert.False((bool)stored.Cast<JsonData>().First(m => (int)m["MailId"] == purchase)["IsReceived"]);
             Assert.True((bool)stored.Cast<JsonData>().First(m => (int)m["MailId"] == gift)["IsReceived"]);
+
+            // Two mails claimed before the first reply each give their own rewards once.
+            int first = SocialGame.Server.AddMail(hero.HeroUUID, "礼物", "送你金币", "系统", "Normal", Rewards("Gold", 200));
+            int second = SocialGame.Server.AddMail(hero.HeroUUID, "礼物", "送你钻石", "系统", "Normal", Rewards("Diamond", 30));
+            Fetch(first);
+            MailBoxManager.Instance.TryReceiveAMail(MailBoxManager.Instance.GetMailDataByID(first));
+            MailBoxManager.Instance.TryReceiveAMail(MailBoxManager.Instance.GetMailDataByID(second));
+            AccountGame.Until(() => (float)hero.Gold == gold + 1700);
+            UnityEngine.Player.RunFrames(5);
+            Assert.Equal(diamond + 30, (int)hero.Diamond);
         }
 
         [Fact]
