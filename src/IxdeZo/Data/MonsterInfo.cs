@@ -219,18 +219,25 @@ namespace IxdeZo.Data
 		
         public MonsterInfo GetCopy()
         {
-            // MemberwiseClone is shallow, so the copy shares the skill, talent, jewel and pet
-            // lists and EquipDropChance with this monster. AddMSkill or SetLevel on a copy
-            // therefore also changes the original's skills.
-            return (MonsterInfo)this.MemberwiseClone();
+            // MemberwiseClone is shallow, so the copy shares the talent, jewel and pet lists and
+            // EquipDropChance with this monster. The copy gets its own skill list and copies of the
+            // monster skills, which SetLevel changes, so AddMSkill or SetLevel on it leave the
+            // original alone.
+            MonsterInfo copy = (MonsterInfo)this.MemberwiseClone();
+            copy.mSkillList = new List<ISkillData>();
+            foreach (var skill in mSkillList)
+            {
+                copy.mSkillList.Add(skill is MonsterSkillInfo ? ((MonsterSkillInfo)skill).GetCopy() : skill);
+            }
+            return copy;
         }
 
 		public void SetAttribute(FLAttribute attri, float hpScale, float phyAttackScale, float magAttackScale, HeroType heroType)
 		{
             flAttribute.SetAttriValue(FLAttri.Strength, attri.Strength * phyAttackScale);
             flAttribute.SetAttriValue(FLAttri.Agility, attri.Agility * phyAttackScale);
-            flAttribute.SetAttriValue(FLAttri.Spirit, attri.Spirit * phyAttackScale);
-            flAttribute.SetAttriValue(FLAttri.Intelligence, attri.Intelligence * phyAttackScale);
+            flAttribute.SetAttriValue(FLAttri.Spirit, attri.Spirit * magAttackScale);
+            flAttribute.SetAttriValue(FLAttri.Intelligence, attri.Intelligence * magAttackScale);
             flAttribute.SetAttriValue(FLAttri.Luck, attri.Luck * phyAttackScale);
             //耐力单独根据hp值系数进行调整
             flAttribute.SetAttriValue(FLAttri.Stamina, attri.Stamina * hpScale);
