@@ -30,12 +30,13 @@ namespace IxdeZo.Data
 
 		/// <summary>
 		/// Makes two weighted rolls: first a group from the stage's event entry, then an item
-		/// inside that group. An unknown ssId makes Find return null, and the GetGroupID call then
-		/// throws.
+		/// inside that group. An unknown ssId makes Find return null, which logs an error and
+		/// returns null.
 		/// </summary>
 		public PetDropInfo GetRandomDrop(int ssId)
 		{
-			int groupID = this.AllDropEvent.Find((PetDropEventInfo t) => t.SSId == ssId).GetGroupID();
+			PetDropEventInfo petDropEventInfo = this.AllDropEvent.Find((PetDropEventInfo t) => t.SSId == ssId);
+			int groupID = (petDropEventInfo != null) ? petDropEventInfo.GetGroupID() : -1;
 			if (groupID == -1)
 			{
 				UnityEngine.Debug.LogError("没有指定的随机列表: 关卡" + ssId);
