@@ -247,9 +247,11 @@ namespace IxdeZo.Data
                 OldRank = User.Me.CurHero.TopPvpRank,
                 RankDelta = rankDelta
             };
-            // Only the current rank is stored here, and TopPvpRank stays as it was. Both popups
-            // receive it as OldRank.
+            // The current rank is stored here, and TopPvpRank is lowered when the new rank is
+            // better. Both popups receive the previous best as OldRank.
             User.Me.CurHero.CurrentPvpRank = rank;
+            if (rank < User.Me.CurHero.TopPvpRank)
+                User.Me.CurHero.TopPvpRank = rank;
             tempPvpAccount = 0.0f;
 
             // The record popup opens only on a win that also pays a top-rank diamond reward. Every
