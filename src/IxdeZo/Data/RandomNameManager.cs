@@ -93,10 +93,10 @@ namespace IxdeZo.Data
         private void InitializeAllForbiddenStrings()
         {
             TextAsset ta = Singleton<AssetBundleManager>.Instance.AssetBundleData.LoadAsset<TextAsset>("ForbiddenNamesInfo");
-            // Split keeps empty entries, so a trailing comma or ",," yields an empty string, and
-            // string.Contains("") is true for every name.
+            // Entries are trimmed and empty ones dropped, since a trailing comma or ",," would
+            // yield an empty string, and string.Contains("") is true for every name.
             string[] forbiddenStrings = ta.text.Split(',');
-            ForbiddenString = forbiddenStrings.ToList();
+            ForbiddenString = forbiddenStrings.Select(w => w.Trim()).Where(w => w.Length > 0).ToList();
         }
 
         public string GenerateARandomName()
