@@ -187,9 +187,9 @@ namespace IxdeZo.Data
             Dictionary<RefineKey, SLAttribute> table = Singleton<EquipRefineManager>.Instance.SetRefineTableToUseBasedOnCurHero(type);
             foreach (RefineKey key in table.Keys)
             {
-                // The band width is this key's CorresLevel minus the running sum of earlier keys.
+                // The band width is this key's CorresLevel minus the previous key's CorresLevel.
                 level -= key.CorresLevel - passedLevel;
-                passedLevel += key.CorresLevel;
+                passedLevel = key.CorresLevel;
                 if (level <= 0)
                 {
                     corresLevel = key.CorresLevel;
