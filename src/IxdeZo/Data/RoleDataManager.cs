@@ -348,7 +348,7 @@ namespace IxdeZo.Data
                     // Null and dead roles in the list are skipped.
                     if (role!=null && role.RoleData.ALive)
                     {
-                        damageData.DamageValue = MonoSingleton<RoleBuffManager>.Instance.TriggerCruelty(hitMessage.RoleFrom, role, damageData.DamageValue);
+                        damageData.DamageValue = MonoSingleton<RoleBuffManager>.Instance.TriggerCruelty(hitMessage.RoleFrom, role, thisDamage.DamageValue * hitMessage.RoleFrom.RoleData.AttackAOERatio);
                         damageData.DamageValue = MonoSingleton<RoleBuffManager>.Instance.TriggerAttackFirst(hitMessage.RoleFrom, role, damageData.DamageValue);
                         DealDirectHurt(damageData, role);
                     }
