@@ -136,7 +136,7 @@ namespace IxdeZo.Data
             TotalSignUpPrizeList = new List<TotalSignUpPrize>();
             isSignUpAvailable = true;
             // This runs before any saved CurrentPrizeListID is loaded, so the list is built from
-            // list 0. Loading a different list ID later does not rebuild SignUpPrizeList.
+            // list 0. Loading a different list ID later rebuilds SignUpPrizeList.
             InitClassData();
         }
 
@@ -203,6 +203,8 @@ namespace IxdeZo.Data
             if (loadData != null)
             {
                 CurrentPrizeListID = loadData.CurrentPrizeListID;
+                SignUpPrizeList.Clear();
+                InitClassData();
                 CurrentSignUpPositionID = loadData.CurrentSignUpPositionID;
                 CurrentTotalSignUpPositionID = loadData.CurrentTotalSignUpPositionID;
                 TotalSignUpCount = loadData.TotalSignUpCount;
@@ -221,6 +223,8 @@ namespace IxdeZo.Data
             if (loadData != null)
             {
                 CurrentPrizeListID = loadData.CurrentPrizeListID;
+                SignUpPrizeList.Clear();
+                InitClassData();
                 CurrentSignUpPositionID = loadData.CurrentSignUpPositionID;
                 CurrentTotalSignUpPositionID = loadData.CurrentTotalSignUpPositionID;
                 TotalSignUpCount = loadData.TotalSignUpCount;
@@ -403,6 +407,8 @@ namespace IxdeZo.Data
 
             //在0-5之间随机生成一组新的奖品序列编号id
             CurrentPrizeListID = UnityEngine.Random.Range(0, 6);
+            SignUpPrizeList.Clear();
+            InitClassData();
             SaveSignUpManagerData();
         }
 

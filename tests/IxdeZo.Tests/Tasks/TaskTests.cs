@@ -125,6 +125,15 @@ namespace IxdeZo.Tests.Tasks
             signUp.TotalSignUpCount = 3;
             signUp.GetATotalSignUpPrize();
             Assert.Equal(diamonds + 50, (int)User.Me.CurHero.Diamond);
+
+            // A later cycle's prize list, kept in the save, gives its own prizes after a restart:
+            // its second day is 5000 gold where list 0 gives 20 diamonds.
+            signUp.CurrentPrizeListID = 2;
+            signUp.isSignUpAvailable = true;
+            signUp.SaveSignUpManagerData();
+            float before = Restart().Gold;
+            SignUpManager.Instance.GetASignUpPrize();
+            Assert.Equal(before + 5000, (float)User.Me.CurHero.Gold);
         }
 
         [Fact]
