@@ -71,7 +71,7 @@ namespace IxdeZo.Lua
         private byte[] ResourceLoader(ref string fileName)
         {
             TextAsset asset = Singleton<AssetBundleManager>.Instance.AssetBundleData.LoadAsset<TextAsset>(fileName);
-            return asset.bytes;
+            return asset != null ? asset.bytes : null;
         }
     }
 }
