@@ -406,6 +406,7 @@ namespace IxdeZo.Stage
             m_PendingPVPEnemey = false;
             m_PendingInvadingGhostEnemey = false;
             m_PendingGhostEnemey = false;
+            m_PendingGuildBoss = false;
             m_pendingStartSecret = false;
             m_PendingExitSecrect = false;
             m_PendingEnemyBorn = false;
@@ -418,6 +419,7 @@ namespace IxdeZo.Stage
             m_FightingSecretBoss = false;
             m_InvadingGhostEnemey = false;
             m_DefendingGhostEnemey = false;
+            m_FightingGuildBoss = false;
             IsStart = false;
             // Roles are copied first because Recycle may remove roles from the collection being
             // enumerated.
