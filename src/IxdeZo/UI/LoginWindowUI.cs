@@ -76,6 +76,13 @@ namespace IxdeZo.UI
                                 Refresh();
                                 MonoSingleton<ServerManager>.Instance.ConnectCurServer();
                             }
+                            else
+                            {
+                                CommonWaiting.Instance.SetActive(false);
+                                RefreshLoginUI();
+                                Refresh();
+                                MessageHelper.ShowShortMessage(message);
+                            }
                         });
                     }
                 }
