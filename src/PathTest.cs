@@ -18,7 +18,7 @@ public class PathTest : MonoBehaviour {
 		try {
 			var directoryEntries = System.IO.Directory.GetFileSystemEntries(directoryPath);
 			foreach(var entry in directoryEntries){
-				var pathArray = StringExtention.SplitWithString(entry, "/Assets/" + path+@"\");
+				var pathArray = StringExtention.SplitWithString(entry.Replace('\\', '/'), "/Assets/" + path+"/");
 				if(pathArray[1].EndsWith(".meta")){
 					continue;
 				}
