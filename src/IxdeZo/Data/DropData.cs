@@ -89,7 +89,7 @@ namespace IxdeZo.Data
             for (int i = 0; i < dropStrings.Length; i++)
             {
                 int groupId = int.Parse(dropStrings[i].Split('#')[0]);
-                float groupOdds = float.Parse(dropStrings[i].Split('#')[1]);
+                float groupOdds = float.Parse(dropStrings[i].Split('#')[1], System.Globalization.CultureInfo.InvariantCulture);
                 // A repeated group ID in one entry throws here, and so does a pair without '#'.
                 DropDic.Add(groupId, groupOdds);
             }

@@ -59,7 +59,7 @@ namespace IxdeZo.Data
             {
                 string[] tempStr = tempDrop[i].Split('#');
                 int itemID = Int32.Parse(tempStr[0]);
-                float chance = float.Parse(tempStr[1]);
+                float chance = float.Parse(tempStr[1], System.Globalization.CultureInfo.InvariantCulture);
 
                 ItemInfo parsedItem = ItemManager.Instance.AllItemDic[itemID];
 
