@@ -2,7 +2,7 @@
 -- Hot fixes (xlua.hotfix(CS.<Class>, '<member>', f)) and the Lua windows (a global table named after
 -- the window's UIKeyName with OnInit/OnOpen/OnClose/OnUpdate/OnDestroy) are loaded from here.
 
--- Lua windows of the login flow (A4): create/select hero, announcement
+-- Lua windows of the login flow: create/select hero, announcement
 local modules = { 'CreateHeroWindow', 'AnnouncementPopup', 'NormalMessagePopup' }
 for _, name in ipairs(modules) do
     require(name)
