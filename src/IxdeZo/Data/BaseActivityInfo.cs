@@ -15,44 +15,44 @@ namespace IxdeZo.Data
 [XLua.Hotfix(XLua.HotfixFlag.Stateless)]
 public class BaseActivityInfo
 {
-	private static __Gen_Hotfix_Delegate0 _c__Hitfix0_ctor;
-	private static __Gen_Hotfix_Delegate1 _c__Hitfix1_ctor;
-	private static __Gen_Hotfix_Delegate7 __Hitfix0_get_ID;
-	private static __Gen_Hotfix_Delegate2 __Hitfix0_set_ID;
-	private static __Gen_Hotfix_Delegate26 __Hitfix0_get_TargetValue;
-	private static __Gen_Hotfix_Delegate27 __Hitfix0_set_TargetValue;
-	private static __Gen_Hotfix_Delegate11 __Hitfix0_get_ActivitySource;
-	private static __Gen_Hotfix_Delegate11 __Hitfix0_get_ActivityName;
-	private static __Gen_Hotfix_Delegate1 __Hitfix0_set_ActivityName;
-	private static __Gen_Hotfix_Delegate26 __Hitfix0_get_CurrentValue;
-	private static __Gen_Hotfix_Delegate27 __Hitfix0_set_CurrentValue;
-	private static __Gen_Hotfix_Delegate28 __Hitfix0_get_RewardList;
-	private static __Gen_Hotfix_Delegate1 __Hitfix0_set_RewardList;
-	private static __Gen_Hotfix_Delegate6 __Hitfix0_get_IsCompleted;
-	private static __Gen_Hotfix_Delegate6 __Hitfix0_get_IsReceived;
-	private static __Gen_Hotfix_Delegate10 __Hitfix0_set_IsReceived;
-	private static __Gen_Hotfix_Delegate0 __Hitfix0_GetReward;
-	private static __Gen_Hotfix_Delegate29 __Hitfix0_get_ThisTaskCompleteType;
-	private static __Gen_Hotfix_Delegate30 __Hitfix0_GetSaveData;
-	private static __Gen_Hotfix_Delegate1 __Hitfix0_RefreshActivity;
-	private static __Gen_Hotfix_Delegate1 __Hitfix0_SetActivitySource;
+	private static __Gen_Hotfix_Delegate0 _c__Hotfix0_ctor;
+	private static __Gen_Hotfix_Delegate1 _c__Hotfix1_ctor;
+	private static __Gen_Hotfix_Delegate7 __Hotfix0_get_ID;
+	private static __Gen_Hotfix_Delegate2 __Hotfix0_set_ID;
+	private static __Gen_Hotfix_Delegate26 __Hotfix0_get_TargetValue;
+	private static __Gen_Hotfix_Delegate27 __Hotfix0_set_TargetValue;
+	private static __Gen_Hotfix_Delegate11 __Hotfix0_get_ActivitySource;
+	private static __Gen_Hotfix_Delegate11 __Hotfix0_get_ActivityName;
+	private static __Gen_Hotfix_Delegate1 __Hotfix0_set_ActivityName;
+	private static __Gen_Hotfix_Delegate26 __Hotfix0_get_CurrentValue;
+	private static __Gen_Hotfix_Delegate27 __Hotfix0_set_CurrentValue;
+	private static __Gen_Hotfix_Delegate28 __Hotfix0_get_RewardList;
+	private static __Gen_Hotfix_Delegate1 __Hotfix0_set_RewardList;
+	private static __Gen_Hotfix_Delegate6 __Hotfix0_get_IsCompleted;
+	private static __Gen_Hotfix_Delegate6 __Hotfix0_get_IsReceived;
+	private static __Gen_Hotfix_Delegate10 __Hotfix0_set_IsReceived;
+	private static __Gen_Hotfix_Delegate0 __Hotfix0_GetReward;
+	private static __Gen_Hotfix_Delegate29 __Hotfix0_get_ThisTaskCompleteType;
+	private static __Gen_Hotfix_Delegate30 __Hotfix0_GetSaveData;
+	private static __Gen_Hotfix_Delegate1 __Hotfix0_RefreshActivity;
+	private static __Gen_Hotfix_Delegate1 __Hotfix0_SetActivitySource;
 
     private int _id;
 	public int ID
 	{
 		get
 		{
-			if (__Hitfix0_get_ID != null)
+			if (__Hotfix0_get_ID != null)
 			{
-				return __Hitfix0_get_ID(this);
+				return __Hotfix0_get_ID(this);
 			}
             return _id;
 		}
 		set
 		{
-			if (__Hitfix0_set_ID != null)
+			if (__Hotfix0_set_ID != null)
 			{
-				__Hitfix0_set_ID(this, value);
+				__Hotfix0_set_ID(this, value);
                 return;
 			}
             _id = value;
@@ -63,17 +63,17 @@ public class BaseActivityInfo
 	{
 		get
 		{
-			if (__Hitfix0_get_TargetValue != null)
+			if (__Hotfix0_get_TargetValue != null)
 			{
-				return __Hitfix0_get_TargetValue(this);
+				return __Hotfix0_get_TargetValue(this);
 			}
             return _targetValue;
 		}
 		set
 		{
-			if (__Hitfix0_set_TargetValue != null)
+			if (__Hotfix0_set_TargetValue != null)
 			{
-				__Hitfix0_set_TargetValue(this, value);
+				__Hotfix0_set_TargetValue(this, value);
                 return;
 			}
             _targetValue = value;
@@ -86,9 +86,9 @@ public class BaseActivityInfo
 	{
 		get
 		{
-			if (__Hitfix0_get_ActivitySource != null)
+			if (__Hotfix0_get_ActivitySource != null)
 			{
-				return __Hitfix0_get_ActivitySource(this);
+				return __Hotfix0_get_ActivitySource(this);
 			}
 
 			return activitySource;
@@ -99,17 +99,17 @@ public class BaseActivityInfo
 	{
 		get
 		{
-			if (__Hitfix0_get_ActivityName != null)
+			if (__Hotfix0_get_ActivityName != null)
 			{
-				return __Hitfix0_get_ActivityName(this);
+				return __Hotfix0_get_ActivityName(this);
 			}
             return _activityName;
 		}
 		set
 		{
-			if (__Hitfix0_set_ActivityName != null)
+			if (__Hotfix0_set_ActivityName != null)
 			{
-				__Hitfix0_set_ActivityName(this, value);
+				__Hotfix0_set_ActivityName(this, value);
                 return;
 			}
             _activityName = value;
@@ -120,17 +120,17 @@ public class BaseActivityInfo
 	{
 		get
 		{
-			if (__Hitfix0_get_CurrentValue != null)
+			if (__Hotfix0_get_CurrentValue != null)
 			{
-				return __Hitfix0_get_CurrentValue(this);
+				return __Hotfix0_get_CurrentValue(this);
 			}
             return _currentValue;
 		}
 		set
 		{
-			if (__Hitfix0_set_CurrentValue != null)
+			if (__Hotfix0_set_CurrentValue != null)
 			{
-				__Hitfix0_set_CurrentValue(this, value);
+				__Hotfix0_set_CurrentValue(this, value);
                 return;
 			}
             _currentValue = value;
@@ -141,17 +141,17 @@ public class BaseActivityInfo
 	{
 		get
 		{
-			if (__Hitfix0_get_RewardList != null)
+			if (__Hotfix0_get_RewardList != null)
 			{
-				return __Hitfix0_get_RewardList(this);
+				return __Hotfix0_get_RewardList(this);
 			}
             return _rewardList;
 		}
 		set
 		{
-			if (__Hitfix0_set_RewardList != null)
+			if (__Hotfix0_set_RewardList != null)
 			{
-				__Hitfix0_set_RewardList(this, value);
+				__Hotfix0_set_RewardList(this, value);
                 return;
 			}
             _rewardList = value;
@@ -162,9 +162,9 @@ public class BaseActivityInfo
 	{
 		get
 		{
-			if (__Hitfix0_get_IsCompleted != null)
+			if (__Hotfix0_get_IsCompleted != null)
 			{
-				return __Hitfix0_get_IsCompleted(this);
+				return __Hotfix0_get_IsCompleted(this);
 			}
 
 			// Counts as complete once the progress reaches the target, and overshooting still
@@ -177,17 +177,17 @@ public class BaseActivityInfo
 	{
 		get
 		{
-			if (__Hitfix0_get_IsReceived != null)
+			if (__Hotfix0_get_IsReceived != null)
 			{
-				return __Hitfix0_get_IsReceived(this);
+				return __Hotfix0_get_IsReceived(this);
 			}
             return _isReceived;
 		}
 		set
 		{
-			if (__Hitfix0_set_IsReceived != null)
+			if (__Hotfix0_set_IsReceived != null)
 			{
-				__Hitfix0_set_IsReceived(this, value);
+				__Hotfix0_set_IsReceived(this, value);
                 return;
 			}
             _isReceived = value;
@@ -198,9 +198,9 @@ public class BaseActivityInfo
 	{
 		activitySource = "普通任务";
 
-		if (_c__Hitfix0_ctor != null)
+		if (_c__Hotfix0_ctor != null)
 		{
-			_c__Hitfix0_ctor(this);
+			_c__Hotfix0_ctor(this);
 		}
 	}
 
@@ -219,9 +219,9 @@ public class BaseActivityInfo
 		CommonRewardData reward = new CommonRewardData((CommonRewardType)Enum.Parse(typeof(CommonRewardType), data.RewardType), data.RewardID, data.RewardNum);
 		RewardList.Add(reward);
 
-		if (_c__Hitfix1_ctor != null)
+		if (_c__Hotfix1_ctor != null)
 		{
-			_c__Hitfix1_ctor(this, data);
+			_c__Hotfix1_ctor(this, data);
 		}
 	}
 
@@ -230,9 +230,9 @@ public class BaseActivityInfo
 	/// </summary>
 	public virtual void GetReward()
 	{
-		if (__Hitfix0_GetReward != null)
+		if (__Hotfix0_GetReward != null)
 		{
-			__Hitfix0_GetReward(this);
+			__Hotfix0_GetReward(this);
             return;
 		}
 
@@ -260,9 +260,9 @@ public class BaseActivityInfo
 	{
 		get
 		{
-			if (__Hitfix0_get_ThisTaskCompleteType != null)
+			if (__Hotfix0_get_ThisTaskCompleteType != null)
 			{
-				return __Hitfix0_get_ThisTaskCompleteType(this);
+				return __Hotfix0_get_ThisTaskCompleteType(this);
 			}
 
 			// Received takes priority over Complete, so a claimed task never shows as claimable.
@@ -278,9 +278,9 @@ public class BaseActivityInfo
 	/// <returns>The save data.</returns>
 	public virtual EDActivitySaveData GetSaveData()
 	{
-		if (__Hitfix0_GetSaveData != null)
+		if (__Hotfix0_GetSaveData != null)
 		{
-			return __Hitfix0_GetSaveData(this);
+			return __Hotfix0_GetSaveData(this);
 		}
 
 		EDActivitySaveData data = new EDActivitySaveData();
@@ -296,9 +296,9 @@ public class BaseActivityInfo
 	/// <param name="data">Data.</param>
 	public virtual void RefreshActivity(EDActivitySaveData data)
 	{
-		if (__Hitfix0_RefreshActivity != null)
+		if (__Hotfix0_RefreshActivity != null)
 		{
-			__Hitfix0_RefreshActivity(this, data);
+			__Hotfix0_RefreshActivity(this, data);
             return;
 		}
 
@@ -308,9 +308,9 @@ public class BaseActivityInfo
 
 	public virtual void SetActivitySource(string activitySource)
 	{
-		if (__Hitfix0_SetActivitySource != null)
+		if (__Hotfix0_SetActivitySource != null)
 		{
-			__Hitfix0_SetActivitySource(this, activitySource);
+			__Hotfix0_SetActivitySource(this, activitySource);
             return;
 		}
 

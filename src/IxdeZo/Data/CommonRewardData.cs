@@ -47,22 +47,22 @@ public class CommonRewardData : IComparable<CommonRewardData>
 
 	public int Value;
 
-	private static __Gen_Hotfix_Delegate22 _c__Hitfix0_ctor;
-	private static __Gen_Hotfix_Delegate23 _c__Hitfix1_ctor;
-	private static __Gen_Hotfix_Delegate23 _c__Hitfix2_ctor;
-	private static __Gen_Hotfix_Delegate23 _c__Hitfix3_ctor;
-	private static __Gen_Hotfix_Delegate24 _c__Hitfix4_ctor;
-	private static __Gen_Hotfix_Delegate24 _c__Hitfix5_ctor;
-	private static __Gen_Hotfix_Delegate24 _c__Hitfix6_ctor;
-	private static __Gen_Hotfix_Delegate24 _c__Hitfix7_ctor;
-	private static __Gen_Hotfix_Delegate25 _c__Hitfix8_ctor;
-	private static __Gen_Hotfix_Delegate1 _c__Hitfix9_ctor;
-	private static __Gen_Hotfix_Delegate17 __Hitfix0_CompareTo;
-	private static __Gen_Hotfix_Delegate18 __Hitfix0_get_RewardType;
-	private static __Gen_Hotfix_Delegate19 __Hitfix0_set_RewardType;
-	private static __Gen_Hotfix_Delegate11 __Hitfix0_ToString;
-	private static __Gen_Hotfix_Delegate20 __Hitfix0_GetSaveData;
-	private static __Gen_Hotfix_Delegate21 __Hitfix0_GetCopy;
+	private static __Gen_Hotfix_Delegate22 _c__Hotfix0_ctor;
+	private static __Gen_Hotfix_Delegate23 _c__Hotfix1_ctor;
+	private static __Gen_Hotfix_Delegate23 _c__Hotfix2_ctor;
+	private static __Gen_Hotfix_Delegate23 _c__Hotfix3_ctor;
+	private static __Gen_Hotfix_Delegate24 _c__Hotfix4_ctor;
+	private static __Gen_Hotfix_Delegate24 _c__Hotfix5_ctor;
+	private static __Gen_Hotfix_Delegate24 _c__Hotfix6_ctor;
+	private static __Gen_Hotfix_Delegate24 _c__Hotfix7_ctor;
+	private static __Gen_Hotfix_Delegate25 _c__Hotfix8_ctor;
+	private static __Gen_Hotfix_Delegate1 _c__Hotfix9_ctor;
+	private static __Gen_Hotfix_Delegate17 __Hotfix0_CompareTo;
+	private static __Gen_Hotfix_Delegate18 __Hotfix0_get_RewardType;
+	private static __Gen_Hotfix_Delegate19 __Hotfix0_set_RewardType;
+	private static __Gen_Hotfix_Delegate11 __Hotfix0_ToString;
+	private static __Gen_Hotfix_Delegate20 __Hotfix0_GetSaveData;
+	private static __Gen_Hotfix_Delegate21 __Hotfix0_GetCopy;
 	/// <summary>
 	/// The constructors set the fields first and then call any constructor patch, so the patch sees
 	/// the filled-in fields.
@@ -72,9 +72,9 @@ public class CommonRewardData : IComparable<CommonRewardData>
 		RewardType = rewardType;
 		Value = value;
 
-		if (_c__Hitfix0_ctor != null)
+		if (_c__Hotfix0_ctor != null)
 		{
-			_c__Hitfix0_ctor(this, rewardType, value);
+			_c__Hotfix0_ctor(this, rewardType, value);
 		}
 	}
 
@@ -87,9 +87,9 @@ public class CommonRewardData : IComparable<CommonRewardData>
 		Equip = equip;
 		Value = 1;
 
-		if (_c__Hitfix1_ctor != null)
+		if (_c__Hotfix1_ctor != null)
 		{
-			_c__Hitfix1_ctor(this, rewardType, equip);
+			_c__Hotfix1_ctor(this, rewardType, equip);
 		}
 	}
 
@@ -99,9 +99,9 @@ public class CommonRewardData : IComparable<CommonRewardData>
 		this.fashion = fashion;
 		Value = 1;
 
-		if (_c__Hitfix2_ctor != null)
+		if (_c__Hotfix2_ctor != null)
 		{
-			_c__Hitfix2_ctor(this, rewardType, fashion);
+			_c__Hotfix2_ctor(this, rewardType, fashion);
 		}
 	}
 
@@ -111,9 +111,9 @@ public class CommonRewardData : IComparable<CommonRewardData>
 		FashionReward = fashionReward;
 		Value = 1;
 
-		if (_c__Hitfix3_ctor != null)
+		if (_c__Hotfix3_ctor != null)
 		{
-			_c__Hitfix3_ctor(this, rewardType, fashionReward);
+			_c__Hotfix3_ctor(this, rewardType, fashionReward);
 		}
 	}
 
@@ -123,9 +123,9 @@ public class CommonRewardData : IComparable<CommonRewardData>
 		Item = item;
 		Value = value;
 
-		if (_c__Hitfix4_ctor != null)
+		if (_c__Hotfix4_ctor != null)
 		{
-			_c__Hitfix4_ctor(this, rewardType, item, value);
+			_c__Hotfix4_ctor(this, rewardType, item, value);
 		}
 	}
 
@@ -135,9 +135,9 @@ public class CommonRewardData : IComparable<CommonRewardData>
 		Genius = genius;
 		Value = value;
 
-		if (_c__Hitfix5_ctor != null)
+		if (_c__Hotfix5_ctor != null)
 		{
-			_c__Hitfix5_ctor(this, rewardType, genius, value);
+			_c__Hotfix5_ctor(this, rewardType, genius, value);
 		}
 	}
 
@@ -147,9 +147,9 @@ public class CommonRewardData : IComparable<CommonRewardData>
         this.jewel = jewel;
         this.Value = value;
 
-		if (_c__Hitfix6_ctor != null)
+		if (_c__Hotfix6_ctor != null)
 		{
-			_c__Hitfix6_ctor(this, rewardType, jewel, value);
+			_c__Hotfix6_ctor(this, rewardType, jewel, value);
 		}
 	}
 
@@ -159,9 +159,9 @@ public class CommonRewardData : IComparable<CommonRewardData>
         this.pet = pet;
         Value = value;
 
-		if (_c__Hitfix7_ctor != null)
+		if (_c__Hotfix7_ctor != null)
 		{
-			_c__Hitfix7_ctor(this, rewardType, pet, value);
+			_c__Hotfix7_ctor(this, rewardType, pet, value);
 		}
 	}
 
@@ -275,9 +275,9 @@ public class CommonRewardData : IComparable<CommonRewardData>
 
 	public int CompareTo(CommonRewardData other)
 	{
-		if (__Hitfix0_CompareTo != null)
+		if (__Hotfix0_CompareTo != null)
 		{
-			return __Hitfix0_CompareTo(this, other);
+			return __Hotfix0_CompareTo(this, other);
 		}
 
 		// Sorts only by the numeric value of the enum, so reordering CommonRewardType changes the
@@ -290,18 +290,18 @@ public class CommonRewardData : IComparable<CommonRewardData>
 	{
 		get
 		{
-			if (__Hitfix0_get_RewardType != null)
+			if (__Hotfix0_get_RewardType != null)
 			{
-				return __Hitfix0_get_RewardType(this);
+				return __Hotfix0_get_RewardType(this);
 			}
 
 			return _rewardType;
 		}
 		set
 		{
-			if (__Hitfix0_set_RewardType != null)
+			if (__Hotfix0_set_RewardType != null)
 			{
-				__Hitfix0_set_RewardType(this, value);
+				__Hotfix0_set_RewardType(this, value);
                 return;
 			}
 
@@ -315,9 +315,9 @@ public class CommonRewardData : IComparable<CommonRewardData>
 	/// </summary>
 	public string ToString()
 	{
-		if (__Hitfix0_ToString != null)
+		if (__Hotfix0_ToString != null)
 		{
-			return __Hitfix0_ToString(this);
+			return __Hotfix0_ToString(this);
 		}
 
 		switch (RewardType)
@@ -344,9 +344,9 @@ public class CommonRewardData : IComparable<CommonRewardData>
 
 	public CommonRewardSaveData GetSaveData()
 	{
-		if (__Hitfix0_GetSaveData != null)
+		if (__Hotfix0_GetSaveData != null)
 		{
-			return __Hitfix0_GetSaveData(this);
+			return __Hotfix0_GetSaveData(this);
 		}
 
 		CommonRewardSaveData data = new CommonRewardSaveData();
@@ -397,9 +397,9 @@ public class CommonRewardData : IComparable<CommonRewardData>
     /// </summary>
     public CommonRewardData GetCopy()
     {
-        if (__Hitfix0_GetCopy != null)
+        if (__Hotfix0_GetCopy != null)
         {
-            return __Hitfix0_GetCopy(this);
+            return __Hotfix0_GetCopy(this);
         }
 
         return (CommonRewardData)MemberwiseClone();

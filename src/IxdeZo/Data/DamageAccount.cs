@@ -16,15 +16,15 @@ namespace IxdeZo.Data
 public class DamageAccount : Singleton<DamageAccount>
 {
 
-	private static __Gen_Hotfix_Delegate0 _c__Hitfix0_ctor;
-	private static __Gen_Hotfix_Delegate3 __Hitfix0_EventHandler;
-	private static __Gen_Hotfix_Delegate0 __Hitfix0_InitEventListener;
-	private static __Gen_Hotfix_Delegate1 __Hitfix0_DealDamage;
+	private static __Gen_Hotfix_Delegate0 _c__Hotfix0_ctor;
+	private static __Gen_Hotfix_Delegate3 __Hotfix0_EventHandler;
+	private static __Gen_Hotfix_Delegate0 __Hotfix0_InitEventListener;
+	private static __Gen_Hotfix_Delegate1 __Hotfix0_DealDamage;
 	public DamageAccount()
 	{
-		if (_c__Hitfix0_ctor != null)
+		if (_c__Hotfix0_ctor != null)
 		{
-			_c__Hitfix0_ctor(this);
+			_c__Hotfix0_ctor(this);
 		}
 	}
 
@@ -33,9 +33,9 @@ public class DamageAccount : Singleton<DamageAccount>
 	/// </summary>
 	public void EventHandler(string key, Hashtable hash)
 	{
-		if (__Hitfix0_EventHandler != null)
+		if (__Hotfix0_EventHandler != null)
 		{
-			__Hitfix0_EventHandler(this, key, hash);
+			__Hotfix0_EventHandler(this, key, hash);
             return;
 		}
 
@@ -48,9 +48,9 @@ public class DamageAccount : Singleton<DamageAccount>
 
 	public override void InitEventListener()
 	{
-		if (__Hitfix0_InitEventListener != null)
+		if (__Hotfix0_InitEventListener != null)
 		{
-			__Hitfix0_InitEventListener(this);
+			__Hotfix0_InitEventListener(this);
             return;
 		}
 
@@ -59,9 +59,9 @@ public class DamageAccount : Singleton<DamageAccount>
 
 	public void DealDamage(object value)
 	{
-		if (__Hitfix0_DealDamage != null)
+		if (__Hotfix0_DealDamage != null)
 		{
-			__Hitfix0_DealDamage(this, value);
+			__Hotfix0_DealDamage(this, value);
             return;
 		}
 
