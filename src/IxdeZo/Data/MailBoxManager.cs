@@ -171,8 +171,8 @@ namespace IxdeZo.Data
 
         void OnServerMessage(string eventName, JsonData data)
         {
-            // Replies with isSuccess false are ignored, so a failed single claim leaves
-            // WaitingMail set.
+            // Replies with isSuccess false grant nothing; a failed single claim still takes its
+            // mail off the queue.
             if (eventName == "getMailList" && (bool)data["isSuccess"])
             {
                 DealJsonMailList(data["emailData"]);
