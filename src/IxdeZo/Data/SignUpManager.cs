@@ -203,7 +203,6 @@ namespace IxdeZo.Data
             if (loadData != null)
             {
                 CurrentPrizeListID = loadData.CurrentPrizeListID;
-                SignUpPrizeList.Clear();
                 InitClassData();
                 CurrentSignUpPositionID = loadData.CurrentSignUpPositionID;
                 CurrentTotalSignUpPositionID = loadData.CurrentTotalSignUpPositionID;
@@ -223,7 +222,6 @@ namespace IxdeZo.Data
             if (loadData != null)
             {
                 CurrentPrizeListID = loadData.CurrentPrizeListID;
-                SignUpPrizeList.Clear();
                 InitClassData();
                 CurrentSignUpPositionID = loadData.CurrentSignUpPositionID;
                 CurrentTotalSignUpPositionID = loadData.CurrentTotalSignUpPositionID;
@@ -236,6 +234,8 @@ namespace IxdeZo.Data
         public override void InitClassData()
         {
             //初始化签到系统信息
+            // The list is rebuilt from scratch for the current CurrentPrizeListID.
+            SignUpPrizeList.Clear();
             for (int i = 0; i < 30; i++)
             {
                 SignUpPrize tempPrize = new SignUpPrize();
@@ -407,7 +407,6 @@ namespace IxdeZo.Data
 
             //在0-5之间随机生成一组新的奖品序列编号id
             CurrentPrizeListID = UnityEngine.Random.Range(0, 6);
-            SignUpPrizeList.Clear();
             InitClassData();
             SaveSignUpManagerData();
         }
