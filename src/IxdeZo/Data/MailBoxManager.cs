@@ -79,7 +79,6 @@ namespace IxdeZo.Data
         {
             JsonData data = new JsonData();
             data["mailId"] = thisMail.MailID.ToString();
-            WaitingMail = thisMail;
             WaitingMailQueue.Enqueue(thisMail);
             MonoSingleton<ServerManager>.Instance.Send("receiveMailReward", data, "receiveMailReward");
         }
