@@ -94,13 +94,13 @@ namespace IxdeZo.Data
                 RegisterTime = temp;
 
             }
-            // The close check runs before RefreshHappySeven so a player past the final deadline is
-            // never sent an automatic reward request.
+            RefreshHappySeven();
+            // The close check runs after RefreshHappySeven, so a player back from day 12 on with
+            // claimed tasks is still sent the automatic reward request before the activity closes.
             if (MonoSingleton<ServerManager>.Instance.CurrentServerTime > EndReceiveTime)
             {
                 IsSevenDayClose = true;
             }
-            RefreshHappySeven();
         }
         public void RefreshHappySeven()
         {

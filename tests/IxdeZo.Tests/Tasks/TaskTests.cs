@@ -198,6 +198,21 @@ namespace IxdeZo.Tests.Tasks
         }
 
         [Fact]
+        public void J43_AHeroBackOnDay12WithClaimedTasksIsSentTheGrandPrize()
+        {
+            NewHero("七天乐回归");
+            User.Me.CurHero.CurLevel = 6;
+            Cast("LevelUp", 6);
+            HappySevenDayManager.Instance.ReceiveTask(HappySevenDayManager.Instance.AllHappySevenActivityInfo.Find(t => t.ID == 1));
+            JsonData record = Record(User.Me.CurHero.HeroUUID);
+            record["createdTime"] = System.DateTime.Now.AddDays(-12).ToString("yyyy-MM-dd HH:mm:ss");
+
+            Restart();
+            Until(() => record.ContainsKey("happySevenRewarded"));
+            Assert.True(HappySevenDayManager.Instance.IsSevenDayClose);
+        }
+
+        [Fact]
         public void J44_PurchaseActivitiesFollowTheMoneyPaid()
         {
             NewHero("充值活动");
