@@ -1039,8 +1039,8 @@ namespace IxdeZo.Data
                     belongedRole.RoleData.SkillDamageRatio += buffData.BuffValue;
                     break;
                 case RoleBuffEffect.LessAtkHurt:
-                    // Adds to AtkHurtRatio, which scales incoming normal attack damage.
-                    belongedRole.RoleData.AtkHurtRatio += buffData.BuffValue;
+                    // Lowers AtkHurtRatio, which scales incoming normal attack damage.
+                    belongedRole.RoleData.AtkHurtRatio -= buffData.BuffValue;
                     break;
                 case RoleBuffEffect.LessSkillHurt:
                     // Lowers SkillHurtRatio, which scales incoming skill damage.
@@ -1171,7 +1171,7 @@ namespace IxdeZo.Data
                     belongedRole.RoleData.SkillDamageRatio -= buffData.BuffValue;
                     break;
                 case RoleBuffEffect.LessAtkHurt:
-                    belongedRole.RoleData.AtkHurtRatio -= buffData.BuffValue;
+                    belongedRole.RoleData.AtkHurtRatio += buffData.BuffValue;
                     break;
                 case RoleBuffEffect.LessSkillHurt:
                     belongedRole.RoleData.SkillHurtRatio += buffData.BuffValue;

@@ -63,10 +63,14 @@ namespace IxdeZo.Tests.Fight
             Buffs.AddABuff(hero, hero, RoleBuffEffect.ExtraAttackSpeed, true, 1f, 0.5f, 0f, RoleBehaviourFxEnum.None);
             Buffs.AddABuff(hero, hero, RoleBuffEffect.ExtraAttackSpeed, true, 1f, 0.3f, 0f, RoleBehaviourFxEnum.None);
             Assert.Equal(1.3f, hero.RoleData.AttackSpeedRatio, 4);
+            // A positive LessAtkHurt lowers the normal attack damage taken, as LessSkillHurt does for skills.
+            Buffs.AddABuff(hero, hero, RoleBuffEffect.LessAtkHurt, true, 1f, 0.2f, 0f, RoleBehaviourFxEnum.None);
+            Assert.Equal(0.8f, hero.RoleData.AtkHurtRatio, 4);
             Player.Wait(1.2f);
 
             Assert.Null(Buffs.GetAnExistBuff(RoleBuffEffect.ExtraAttackSpeed, hero));
             Assert.Equal(1f, hero.RoleData.AttackSpeedRatio, 4);
+            Assert.Equal(1f, hero.RoleData.AtkHurtRatio, 4);
         }
 
         [Fact]
