@@ -83,6 +83,7 @@ namespace IxdeZo.UI
 
         void OnDestroy()
         {
+            MessageManager.Instance.RemoveListener(EventHandler, "Data");
         }
         #endregion
 

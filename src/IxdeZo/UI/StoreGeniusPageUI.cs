@@ -69,7 +69,7 @@ namespace IxdeZo.UI
 
         void OnDestroy()
         {
-
+            MessageManager.Instance.RemoveListener(EventHandler, "Data");
         }
 
         public void LoadContent()

@@ -86,6 +86,11 @@ namespace IxdeZo.Tests.Stores
             Assert.Equal(diamond - GeniusStoreManager.Instance.GoldTencePrice + Won(), (int)User.Me.CurHero.Diamond);
             Assert.Equal(2, (int)GeniusStoreManager.Instance.GoldTenceTimes);
             Until(() => Active("UIRoot/DrawingRewardPopup/btn_retry"));
+
+            // A destroyed store window no longer hears the data messages.
+            Object.Destroy(Player.Find("UIRoot/StoreWindow"));
+            Player.RunFrames(1);
+            Assert.DoesNotContain(MessageManager.Instance.BindingList["Data"], l => l.Target is IxdeZo.UI.StoreGeniusPageUI || l.Target is IxdeZo.UI.DressStorePageUI);
         }
 
         static int Won()
