@@ -1,4 +1,4 @@
-// Stand-in for the game's plain HTTP hosts, answered as BestHTTP local handlers from the same server
+// Stand-in for the game's HTTP and HTTPS hosts, answered as BestHTTP local handlers from the same server
 // state as the game server: account.example (the district list with each district's load, and
 // account binding) and verify.example (channel account verification). Registered when the program
 // starts (module initializer), as the real hosts are up before the game runs.

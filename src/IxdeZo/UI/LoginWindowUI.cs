@@ -287,7 +287,7 @@ namespace IxdeZo.UI
 
         void Binding()
         {
-            HTTPRequest request = new HTTPRequest(new Uri("http://account.example/user/binding"));
+            HTTPRequest request = new HTTPRequest(new Uri("https://account.example/user/binding"));
             request.MethodType = HTTPMethods.Post;
             request.Timeout = new TimeSpan(0, 0, 8);
             request.ConnectTimeout = new TimeSpan(0, 0, 8);

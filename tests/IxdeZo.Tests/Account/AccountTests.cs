@@ -1,4 +1,7 @@
+using System;
 using System.IO;
+using System.Reflection;
+using BestHTTP;
 using FensaVel.UI;
 using GameServer;
 using IxdeZo;
@@ -67,12 +70,31 @@ namespace IxdeZo.Tests.Account
             string uuid = NewHero("游客的英雄");
             string userId = User.Me.UserId;
 
-            // Second start: the guest is asked to bind; the binding page's QQ sign-in binds and logs in.
+            // Second start: the guest is asked to bind; the binding page's QQ sign-in binds (over HTTPS) and logs in.
             Start(folder, "U8", "WeChatAndQQ");
             Tap(LoginWin + "LoginPanel/btn_quickLogin");
             Tap("UIRoot/NormalMessagePopup/btn_yes");
-            Tap(LoginWin + "bindingPage/btn_qq");
-            Until(() => Active("UIRoot/CreateHeroWindow/heroList/slot_1"));
+            var account = (Func<HTTPRequest, HTTPResponse>)Delegate.CreateDelegate(typeof(Func<HTTPRequest, HTTPResponse>),
+                typeof(AccountHost).GetMethod("Account", BindingFlags.NonPublic | BindingFlags.Static));
+            string scheme = null;
+            HTTPManager.SetHandler("account.example", r =>
+            {
+                if (r.Uri.AbsolutePath == "/user/binding")
+                {
+                    scheme = r.Uri.Scheme;
+                }
+                return account(r);
+            });
+            try
+            {
+                Tap(LoginWin + "bindingPage/btn_qq");
+                Until(() => Active("UIRoot/CreateHeroWindow/heroList/slot_1"));
+            }
+            finally
+            {
+                HTTPManager.SetHandler("account.example", account);
+            }
+            Assert.Equal("https", scheme);
             string qqUser = MMSDKBrige.SDKUserName;
             Assert.Equal(userId, (string)World.Accounts[qqUser]["userId"]);
             Assert.False(World.Accounts.ContainsKey(SystemInfo.deviceUniqueIdentifier));
